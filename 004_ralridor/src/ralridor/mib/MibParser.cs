@@ -1,0 +1,493 @@
+using ralridor.mib;
+using ralridor.mib.attribute;
+using fr.cynero.tools.commons;
+using java.lang;
+using java.util;
+using org.antlr.runtime;
+using org.apache.commons.logging;
+using ArrayList = System.Collections.ArrayList;
+using BitSet = org.antlr.runtime.BitSet;
+using Boolean = System.Boolean;
+using CultureInfo = System.Globalization.CultureInfo;
+using StringBuilder = System.Text.StringBuilder;
+using Console = System.Console;
+
+namespace ralridor.mib
+{
+	public partial class MibParser:Parser
+	{
+		internal static string[] tokenNames;
+
+		/// <summary>
+		/// Token type numbers must stay the same as those of the lexer producing the stream,
+		/// because every decision and match compares against them. EOF is -1 as in the ANTLR
+		/// runtime.
+		/// </summary>
+		public const int EOF = - 1;
+		public const int ACCESS_LEVEL_LITERAL = 4;
+		public const int ACTION_LITERAL = 5;
+		public const int AND_LITERAL = 6;
+		public const int ATTRIBUTE_GROUP_LITERAL = 7;
+		public const int BOOLEAN_LITERAL = 8;
+		public const int BYTE_STRING_LITERAL = 9;
+		public const int CHAR = 10;
+		public const int CHARACTERIZED_BY_ATTRIBUTES_WITH_SYNTAX_LITERAL = 11;
+		public const int CLOSING_BRACE = 12;
+		public const int CLOSING_PARENTHESIS = 13;
+		public const int COLON = 14;
+		public const int COMMA = 15;
+		public const int CREATE_LITERAL = 16;
+		public const int DEFAULT_VALUE_LITERAL = 17;
+		public const int DELETE_LITERAL = 18;
+		public const int DESCRIPTION_LITERAL = 19;
+		public const int DIGIT = 20;
+		public const int DISABLE_LITERAL = 21;
+		public const int ECHO_LITERAL = 22;
+		public const int ENABLE_LITERAL = 23;
+		public const int ENUMERATED_LITERAL = 24;
+		public const int FILTERING_LITERAL = 25;
+		public const int GET_LITERAL = 26;
+		public const int GROUP_ELEMENTS_LITERAL = 27;
+		public const int HEXADECIMAL_LITERAL = 28;
+		public const int HIDDEN_LITERAL = 29;
+		public const int INTEGER_LITERAL = 30;
+		public const int LETTER = 31;
+		public const int LETTER_OR_DIGIT = 32;
+		public const int LINE_COMMENT = 33;
+		public const int LOWER_LETTER = 34;
+		public const int MANAGED_OBJECT_CLASS_LITERAL = 35;
+		public const int MASKED_LITERAL = 36;
+		public const int NAMED_BY_SUPERIOR_OBJECT_CLASS_LITERAL = 37;
+		public const int NEWLINE = 38;
+		public const int NODE_NUMBER_LITERAL = 39;
+		public const int NUMBER = 40;
+		public const int OCTET_STRING_LITERAL = 41;
+		public const int OPENING_BRACE = 42;
+		public const int OPENING_PARENTHESIS = 43;
+		public const int OPERATOR = 44;
+		public const int OPTIONAL_LITERAL = 45;
+		public const int OR_LITERAL = 46;
+		public const int RANGE = 47;
+		public const int REGISTERED_AS_LITERAL = 48;
+		public const int RELATED_TO_LITERAL = 49;
+		public const int SEPARATOR = 50;
+		public const int SEQUENCE_LITERAL = 51;
+		public const int SET_LITERAL = 52;
+		public const int SET_OF_LITERAL = 53;
+		public const int SIGN = 54;
+		public const int STRING = 55;
+		public const int TEMPLATE_LITERAL = 56;
+		public const int TEST_LITERAL = 57;
+		public const int THROUGH_LITERAL = 58;
+		public const int TYPEDEF = 59;
+		public const int UNITS_LITERAL = 60;
+		public const int UPPER_LETTER = 61;
+		public const int USED_WHEN_LITERAL = 62;
+		public const int USER_INPUT_LITERAL = 63;
+		public const int VISIBLE_LITERAL = 64;
+		public const int WHITESPACE = 65;
+		public const int WITH_ATTRIBUTE_SYNTAX_LITERAL = 66;
+		public const int WITH_INFORMATION_SYNTAX_LITERAL = 67;
+		public const int WORD = 68;
+
+		private Log log;
+
+		/// <summary>
+		/// The constructor does not set this. It must be assigned before parsing reaches
+		/// typeDefinition or objectClassRegistering, which call into it.
+		/// </summary>
+		private MibBase mibBase;
+
+		private int classCreated = 0;
+		private int classRegistered = 0;
+		private int typesCreated = 0;
+		private int groupsCreated = 0;
+		private int attributesCreated = 0;
+		private int typeResolutions = 0;
+		private List resolutions = new LinkedList();
+		private List resolutionsSet = new LinkedList();
+
+		/// <summary>
+		/// These follow sets are passed to match and pushFollow. Recovery uses them to decide which
+		/// tokens it may resync on.
+		/// </summary>
+		internal static BitSet followSet1;
+		internal static BitSet followSet2;
+		internal static BitSet FOLLOW_definition_in_definitions51;
+		internal static BitSet FOLLOW_typeDefinition_in_definition70;
+		internal static BitSet FOLLOW_objectClassRegistering_in_definition85;
+		internal static BitSet FOLLOW_objectClassDefinition_in_definition98;
+		internal static BitSet FOLLOW_groupDefinition_in_definition106;
+		internal static BitSet FOLLOW_WORD_in_typeDefinition131;
+		internal static BitSet FOLLOW_TYPEDEF_in_typeDefinition133;
+		internal static BitSet FOLLOW_type_in_typeDefinition136;
+		internal static BitSet FOLLOW_optionalDefaultValue_in_typeDefinition138;
+		internal static BitSet FOLLOW_classLabel_in_objectClassRegistering176;
+		internal static BitSet FOLLOW_REGISTERED_AS_LITERAL_in_objectClassRegistering180;
+		internal static BitSet FOLLOW_INTEGER_LITERAL_in_objectClassRegistering183;
+		internal static BitSet FOLLOW_OPENING_PARENTHESIS_in_objectClassRegistering185;
+		internal static BitSet FOLLOW_NUMBER_in_objectClassRegistering189;
+		internal static BitSet FOLLOW_CLOSING_PARENTHESIS_in_objectClassRegistering191;
+		internal static BitSet followSet18, followSet19, followSet20, followSet21, followSet22, followSet23, followSet24, followSet25, followSet26, followSet27;
+		internal static BitSet followSet28, followSet29, followSet30, followSet31, followSet32, followSet33, followSet34, followSet35, followSet36, followSet37;
+		internal static BitSet followSet38, followSet39, followSet40, followSet41, followSet42, followSet43, followSet44, followSet45, followSet46, followSet47;
+		internal static BitSet followSet48, followSet49, followSet50, followSet51, followSet52, followSet53, followSet54, followSet55, followSet56, followSet57;
+		internal static BitSet followSet58, followSet59, followSet60, followSet61, followSet62, followSet63, followSet64, followSet65, followSet66, followSet67;
+		internal static BitSet followSet68, followSet69, followSet70, followSet71, followSet72, followSet73, followSet74, followSet75, followSet76, followSet77;
+		internal static BitSet followSet78, followSet79, followSet80, followSet81, followSet82, followSet83, followSet84, followSet85, followSet86, followSet87;
+		internal static BitSet followSet88, followSet89, followSet90, followSet91, followSet92, followSet93, followSet94, followSet95, followSet96, followSet97;
+		internal static BitSet followSet98, followSet99, followSet100, followSet101, followSet102, followSet103, followSet104, followSet105, followSet106, followSet107;
+		internal static BitSet followSet108, followSet109, followSet110, followSet111, followSet112, followSet113, followSet114, followSet115, followSet116, followSet117;
+		internal static BitSet followSet118, followSet119, followSet120, followSet121, followSet122, followSet123, followSet124, followSet125, followSet126, followSet127;
+		internal static BitSet followSet128, followSet129, followSet130, followSet131, followSet132, followSet133, followSet134, followSet135, followSet136, followSet137;
+		internal static BitSet followSet138, followSet139, followSet140, followSet141, followSet142, followSet143, followSet144, followSet145, followSet146, followSet147;
+		internal static BitSet followSet148, followSet149, followSet150, followSet151, followSet152, followSet153, followSet154, followSet155, followSet156, followSet157;
+		internal static BitSet followSet158, followSet159, followSet160, followSet161, followSet162, followSet163, followSet164, followSet165, followSet166, followSet167;
+		internal static BitSet followSet168, followSet169, followSet170, followSet171, followSet172, followSet173, followSet174, followSet175, followSet176, followSet177;
+		internal static BitSet followSet178, followSet179, followSet180, followSet181, followSet182, followSet183, followSet184, followSet185, followSet186, followSet187;
+		internal static BitSet followSet188, followSet189, followSet190, followSet191, followSet192, followSet193, followSet194, followSet195, followSet196, followSet197;
+		internal static BitSet followSet198, followSet199, followSet200, followSet201, followSet202, followSet203, followSet204, followSet205, followSet206, followSet207;
+		internal static BitSet followSet208, followSet209, followSet210, followSet211, followSet212, followSet213, followSet214, followSet215, followSet216, followSet217;
+		internal static BitSet followSet218, followSet219, followSet220, followSet221, followSet222, followSet223, followSet224, followSet225, followSet226, followSet227;
+		internal static BitSet followSet228, followSet229, followSet230, followSet231, followSet232, followSet233, followSet234, followSet235, followSet236, followSet237;
+		internal static BitSet followSet238, followSet239, followSet240, followSet241, followSet242;
+
+		public MibParser(TokenStream input, RecognizerSharedState state):base(input, state)
+		{
+			// The log is named after the runtime class, so a subclass logs under its own name.
+			log = LogFactory.getLog(Object.instancehelper_getClass(this));
+		}
+
+		// $ANTLR start "definitions"
+		// MibParser.g:53:1: definitions : ( definition )+ ;
+		/// <exception cref="org.antlr.runtime.RecognitionException"/>
+		public void  definitions()
+		{
+			try
+			{
+				// MibParser.g:54:2: ( ( definition )+ )
+				// MibParser.g:54:4: ( definition )+
+				{
+					// MibParser.g:54:4: ( definition )+
+					int cnt1 = 0;
+					do 
+					{
+						// 2 is the exit choice. It is replaced with 1 only when the next token can
+						// begin a definition.
+						int alt1 = 2;
+						int LA1_0 = input.LA(1);
+
+						if ((LA1_0 == WORD))
+						{
+							alt1 = 1;
+						}
+
+
+						switch (alt1) 
+						{
+
+						case 1: 
+							// MibParser.g:54:4: definition
+							{
+								// Every pushFollow must be paired with the _fsp-- after the call
+								// returns. Otherwise the follow stack drifts, and error recovery
+								// syncs against the wrong follow set.
+								pushFollow(FOLLOW_definition_in_definitions51);
+								definition();
+								state._fsp--;
+							}
+							break;
+
+						default: 
+							// This break only leaves the switch. The check after the switch is
+							// what ends the loop once at least one definition has been read.
+							if (cnt1 >= 1) 
+								break;
+							// Reached only when the very first token is not WORD, because the rule
+							// needs one or more definitions.
+							EarlyExitException eee =
+								new EarlyExitException(2, input);
+							throw eee;
+					}
+						// Ends the loop at the first token that is not WORD. Nothing here requires
+						// that token to be EOF, so input after it is left unread.
+						if (alt1 != 1)
+							break;
+						cnt1++;
+					}
+					while (true);
+
+				}
+
+			}
+			catch (RecognitionException e)
+			{
+				// Errors are reported and recovered from here, not rethrown, so the caller of
+				// definitions never sees a RecognitionException.
+				reportError(e);
+				recover(input,e);
+			}
+			finally 
+			{
+			}
+			return ;
+		}
+		// $ANTLR end "definitions"
+
+		// $ANTLR start "definition"
+		// MibParser.g:57:1: definition : ( typeDefinition | objectClassRegistering | objectClassDefinition | groupDefinition );
+		/// <exception cref="org.antlr.runtime.RecognitionException"/>
+		public void  definition()
+		{
+			try
+			{
+				// MibParser.g:58:2: ( typeDefinition | objectClassRegistering | objectClassDefinition | groupDefinition )
+				int alt2 = 4;
+				int LA2_0 = input.LA(1);
+
+				if ((LA2_0 == WORD))
+				{
+					// All four forms start with WORD, so the choice is made on the second token:
+					// "x TYPEDEF ..." is a type and "x REGISTERED_AS ..." is a registration.
+					switch (input.LA(2)) 
+					{
+						case TYPEDEF:
+						{
+							alt2 = 1;
+						}
+						break;
+						case REGISTERED_AS_LITERAL:
+						{
+							alt2 = 2;
+						}
+						break;
+						case MANAGED_OBJECT_CLASS_LITERAL:
+						{
+							alt2 = 3;
+						}
+						break;
+						case ATTRIBUTE_GROUP_LITERAL:
+						{
+							alt2 = 4;
+						}
+						break;
+						default:
+						{
+							// Consuming first makes the exception report the second token as the
+							// offending one. The rewind in finally puts the stream back, so
+							// recovery starts from the same place.
+							int nvaeMark = input.mark();
+							try 
+							{
+								input.consume();
+								NoViableAltException nvae =
+									new NoViableAltException("", 3, 1, input);
+								throw nvae;
+							}
+							finally 
+							{
+								input.rewind(nvaeMark);
+							}
+						}
+
+					}
+
+				}
+				else 
+				{
+					NoViableAltException nvae =
+						new NoViableAltException("", 3, 0, input);
+					throw nvae;
+				}
+				switch (alt2) 
+				{
+
+				case 1: 
+					// MibParser.g:58:4: typeDefinition
+					{
+						pushFollow(FOLLOW_typeDefinition_in_definition70);
+						typeDefinition();
+						state._fsp--;
+
+						// MibParser.g:58:19: ( typesCreated++ )
+						// MibParser.g:58:20: typesCreated++
+						{
+							// The subrule handles its own RecognitionException and returns
+							// normally, so this count also goes up for a type definition that was
+							// only partly parsed.
+							typesCreated++;
+						}
+					}
+					break;
+				case 2: 
+					// MibParser.g:60:4: objectClassRegistering
+					{
+						pushFollow(FOLLOW_objectClassRegistering_in_definition85);
+						objectClassRegistering();
+						state._fsp--;
+
+						// MibParser.g:60:27: ( classRegistered++ )
+						// MibParser.g:60:28: classRegistered++
+						{
+							// This count goes up even when the registration was skipped with a
+							// warning because the class already existed.
+							classRegistered++;
+						}
+					}
+					break;
+				case 3: 
+					// MibParser.g:62:4: objectClassDefinition
+					{
+						pushFollow(FOLLOW_objectClassDefinition_in_definition98);
+						objectClassDefinition();
+						state._fsp--;
+
+						// MibParser.g:62:26: ( classCreated++ )
+						// MibParser.g:62:27: classCreated++
+						{
+							classCreated++;
+						}
+					}
+					break;
+				case 4: 
+					// MibParser.g:63:4: groupDefinition
+					{
+						pushFollow(FOLLOW_groupDefinition_in_definition106);
+						groupDefinition();
+						state._fsp--;
+
+						// MibParser.g:63:21: ( groupsCreated++ )
+						// MibParser.g:63:22: groupsCreated++
+						{
+							groupsCreated++;
+						}
+					}
+					break;
+
+				}
+			}
+
+			catch (RecognitionException e)
+			{
+				reportError(e);
+				recover(input,e);
+			}
+			finally 
+			{
+			}
+			return ;
+		}
+		// $ANTLR end "definition"
+
+		// $ANTLR start "typeDefinition"
+		// MibParser.g:66:1: typeDefinition : typeLabel TYPEDEF type optionalDefaultValue ;
+		/// <exception cref="org.antlr.runtime.RecognitionException"/>
+		public void  typeDefinition()
+		{
+			try
+			{
+				// MibParser.g:67:2: ( typeLabel TYPEDEF type optionalDefaultValue )
+				// MibParser.g:67:4: typeLabel TYPEDEF type optionalDefaultValue
+				{
+					Token typeLabel1 = null;
+					AttributeType type2 = null;
+
+					string optionalDefaultValue3 = null;
+
+					// MibParser.g:67:13: ( typeLabel )
+					// MibParser.g:67:14: typeLabel
+					{
+						// The label is matched as a plain WORD token, so any word is accepted as a
+						// type name.
+						typeLabel1 = (Token) match(input, WORD, FOLLOW_WORD_in_typeDefinition131);
+					}
+
+					match(input, TYPEDEF, FOLLOW_TYPEDEF_in_typeDefinition133);
+					pushFollow(FOLLOW_type_in_typeDefinition136);
+					type2 = type();
+					state._fsp--;
+
+					pushFollow(FOLLOW_optionalDefaultValue_in_typeDefinition138);
+					optionalDefaultValue3 = optionalDefaultValue();
+					state._fsp--;
+
+					AttributeType t = type2;
+					// A reference is resolved against the model as it stands now. A type that is
+					// defined later in the file is not seen by this lookup.
+					if (t is ReferenceType)
+					{
+						t = mibBase.getType(((ReferenceType) t).getName());
+					}
+					// The label is null only if match returned no token. The name stored is the
+					// label text, not the referenced type's name.
+					mibBase.addType(typeLabel1 != null ? typeLabel1.getText() : null, t, optionalDefaultValue3);
+				}
+
+			}
+
+			catch (RecognitionException e)
+			{
+				reportError(e);
+				recover(input,e);
+			}
+			finally 
+			{
+			}
+			return ;
+		}
+		// $ANTLR end "typeDefinition"
+
+		// $ANTLR start "objectClassRegistering"
+		// MibParser.g:79:1: objectClassRegistering : classLabel REGISTERED_AS_LITERAL INTEGER_LITERAL OPENING_PARENTHESIS nodeNumber= NUMBER CLOSING_PARENTHESIS ;
+		/// <exception cref="org.antlr.runtime.RecognitionException"/>
+		public void  objectClassRegistering()
+		{
+			try
+			{
+				// MibParser.g:80:2: ( classLabel REGISTERED_AS_LITERAL INTEGER_LITERAL OPENING_PARENTHESIS nodeNumber= NUMBER CLOSING_PARENTHESIS )
+				// MibParser.g:80:5: classLabel REGISTERED_AS_LITERAL INTEGER_LITERAL OPENING_PARENTHESIS nodeNumber= NUMBER CLOSING_PARENTHESIS
+				{
+					Token nodeNumber = null;
+
+					pushFollow(FOLLOW_classLabel_in_objectClassRegistering176);
+					string classLabel4 = classLabel();
+					state._fsp--;
+
+					match(input, REGISTERED_AS_LITERAL, FOLLOW_REGISTERED_AS_LITERAL_in_objectClassRegistering180);
+					match(input, INTEGER_LITERAL, FOLLOW_INTEGER_LITERAL_in_objectClassRegistering183);
+					match(input, OPENING_PARENTHESIS, FOLLOW_OPENING_PARENTHESIS_in_objectClassRegistering185);
+					nodeNumber = (Token) match(input, NUMBER, FOLLOW_NUMBER_in_objectClassRegistering189);
+					match(input, CLOSING_PARENTHESIS, FOLLOW_CLOSING_PARENTHESIS_in_objectClassRegistering191);
+					// Add Object Class
+					MibObject mibObject = mibBase.getObject(classLabel4);
+					// Only a class that is not yet in the model gets the node number. An existing
+					// entry keeps whatever identifier it already has.
+					if (mibObject == null)
+					{
+						// The NUMBER text is turned into the identifier, so "(42)" gives 42. A
+						// NumberFormatException from parseInt is not a RecognitionException, so
+						// the handler below does not catch it.
+						mibBase.addObject(new MibObject().setClassLabel(classLabel4).setObjectIdentifier(Integer.parseInt(nodeNumber != null ? nodeNumber.getText() : null)));
+					}
+					else
+					{
+						// Object already present before registration: warn in log
+						log.warn("object created before being registered: " + classLabel4);
+					}
+				}
+
+			}
+
+			catch (RecognitionException e)
+			{
+				reportError(e);
+				recover(input,e);
+			}
+			finally 
+			{
+			}
+			return ;
+		}
+		// $ANTLR end "objectClassRegistering"
+	}
+}
