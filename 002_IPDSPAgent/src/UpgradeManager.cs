@@ -44,7 +44,7 @@ namespace IPDSPAgent
         {
             Controller.log.Info("UpgradeManager constructor " + url);
             upgradeUrl = url;
-            resManager = new System.Resources.ResourceManager("IPDSPAgent.Dic.Messages", Assembly.GetExecutingAssembly());
+            resManager = new System.Resources.ResourceManager("IPDSPAgent.dic.Messages", Assembly.GetExecutingAssembly());
         }
 
         ///<summary>
@@ -79,7 +79,7 @@ namespace IPDSPAgent
                     ServicePointManager.ServerCertificateValidationCallback = (senderX, certificate, chain, sslPolicyErrors) => { return true; };
                 }
 
-                var webClient = new HttpClient();
+                var webClient = new HttpClient(newHandler(bypass));
                 webClient.BaseAddress = new Uri(url);
                 webClient.DefaultRequestHeaders.Accept.Clear();
                 webClient.Timeout = TimeSpan.FromMilliseconds(REQUEST_TIMEOUT);
@@ -108,7 +108,7 @@ namespace IPDSPAgent
                     (e.InnerException is WebException && ((WebException)e.InnerException).Status == WebExceptionStatus.TrustFailure))
                 {
                     log.Warn("The server certificate is not trusted.");
-                    if (Controller.bypassCertCheck)
+                    if (Controller.bypassCertCheck && !bypass)
                     {
                         log.Warn("The server certificate is not trusted. but bypassCertCheck is true");
                         return await downloadIpdspInfoFile(true);
@@ -243,7 +243,7 @@ namespace IPDSPAgent
                     ServicePointManager.ServerCertificateValidationCallback = (senderX, certificate, chain, sslPolicyErrors) => { return true; };
                 }
 
-                using (var webClient = new HttpClient())
+                using (var webClient = new HttpClient(newHandler(bypass)))
                 {
                     var res_url = "";
 
@@ -450,6 +450,15 @@ namespace IPDSPAgent
                 log.Error("loopDirectoryForCertificat exception:" + e.Message);
                 return null;
             }
+        }
+
+        // Mono's HttpClient ignores ServicePointManager's callback: the handler runs the same check
+        private static HttpClientHandler newHandler(Boolean bypass)
+        {
+            var handler = new HttpClientHandler();
+            handler.ServerCertificateCustomValidationCallback = (message, certificate, chain, sslPolicyErrors) =>
+                bypass || CertificateValidationCallBack(message.RequestUri.Host, certificate, chain, sslPolicyErrors);
+            return handler;
         }
 
         private static bool CertificateValidationCallBack(

@@ -25,10 +25,7 @@ namespace IPDSPUpdateService.Tests
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             foreach (string f in new[] { "IPDSPUpdateService.exe", "log4net.dll", "log4net.xml", "websocket-sharp.dll" })
                 File.Copy(Path.Combine(bin, f), Path.Combine(Dir, f));
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            int port = FreePort();
             File.WriteAllText(Path.Combine(Dir, "IPDSPUpdateService.exe.config"),
                 File.ReadAllText(Path.Combine(bin, "IPDSPUpdateService.exe.config")).Replace("\"1452\"", "\"" + port + "\""));
             Url = "ws://127.0.0.1:" + port + "/IPDSPUpdateService";
@@ -42,12 +39,26 @@ namespace IPDSPUpdateService.Tests
             psi.EnvironmentVariables["TEMP"] = Dir + "/"; // Mono drops the unquoted backslash of TEMP\IPdesktopSoftphone.log
             psi.EnvironmentVariables["MSIEXEC_PRODUCTS"] = Products;
             Process = Process.Start(psi);
+            WaitFor(port);
+        }
+
+        public static int FreePort()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        public static void WaitFor(int port)
+        {
             for (int i = 0; i < 100; i++)
             {
                 try { new TcpClient("127.0.0.1", port).Close(); return; }
                 catch (SocketException) { Thread.Sleep(200); }
             }
-            throw new TimeoutException("update service did not start");
+            throw new TimeoutException("nothing listens on " + port);
         }
 
         public WebSocket Connect()
