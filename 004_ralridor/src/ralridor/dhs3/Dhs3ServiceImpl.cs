@@ -21,7 +21,7 @@ namespace ralridor.dhs3
 		
 		private ralridor.dhs3.Dhs3Readers readers;
 		
-		private ralridor.java.ArraysWrapper arrays;
+		private ralridor.javawrapper.ArraysWrapper arrays;
 		
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {
 			34, 112, 139, 111, 103, 101, 133,
@@ -169,7 +169,7 @@ namespace ralridor.dhs3
 			// Only readers and arrays get defaults here; the setters may replace them.
 			log = org.apache.commons.logging.LogFactory.getLog(global::java.lang.Object.instancehelper_getClass(this));
 			readers = new ralridor.dhs3.Dhs3Readers();
-			arrays = new ralridor.java.ArraysWrapper();
+			arrays = new ralridor.javawrapper.ArraysWrapper();
 		}
 		
 		public virtual void setBerService(ralridor.ber.BerService berService)
@@ -192,7 +192,7 @@ namespace ralridor.dhs3
 			this.readers = readers;
 		}
 		
-		public virtual void setArraysWrapper(ralridor.java.ArraysWrapper arrays)
+		public virtual void setArraysWrapper(ralridor.javawrapper.ArraysWrapper arrays)
 		{
 			this.arrays = arrays;
 		}

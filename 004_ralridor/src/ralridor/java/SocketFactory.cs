@@ -1,4 +1,4 @@
-namespace ralridor.java
+namespace ralridor.javawrapper
 {
 	using System;
 	

@@ -19,8 +19,8 @@ namespace ralridor.mib
     {
         private global::org.apache.commons.logging.Log log;
         private MibListener mibListener;
-        private global::ralridor.java.FileWrapper files;
-        private global::ralridor.java.ResourcesWrapper resources;
+        private global::ralridor.javawrapper.FileWrapper files;
+        private global::ralridor.javawrapper.ResourcesWrapper resources;
         private string MIBPath;
         private string attributsFile;
         private string objectsFile;
@@ -34,8 +34,8 @@ namespace ralridor.mib
 			this.log = global::org.apache.commons.logging.LogFactory.getLog(global::java.lang.Object.instancehelper_getClass(this));
 			// These are default wrappers. The setters may replace them, but only before a readMib
 			// call.
-			this.files = new global::ralridor.java.FileWrapper();
-			this.resources = new global::ralridor.java.ResourcesWrapper();
+			this.files = new global::ralridor.javawrapper.FileWrapper();
+			this.resources = new global::ralridor.javawrapper.ResourcesWrapper();
 			// Remote files are MIBPath joined with a file name. For example, "/usr2/oneshot/mtcl/"
 			// + "attr.cry" gives "/usr2/oneshot/mtcl/attr.cry".
 			MIBPath = "/usr2/oneshot/mtcl/";
@@ -118,12 +118,12 @@ namespace ralridor.mib
 		    this.mibListener = mibListener;
 		}
 
-		public virtual void setFileWrapper(global::ralridor.java.FileWrapper files)
+		public virtual void setFileWrapper(global::ralridor.javawrapper.FileWrapper files)
 		{
             this.files = files;
 		}
 
-		public virtual void setResourcesWrapper(global::ralridor.java.ResourcesWrapper resources)
+		public virtual void setResourcesWrapper(global::ralridor.javawrapper.ResourcesWrapper resources)
 		{
 		    this.resources = resources;
 		}

@@ -33,6 +33,10 @@ namespace ralridor.socket
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final | Modifiers.Synthetic)]
 		private static SocketProblem[] problems;
 
+		// The names SocketServiceImpl reads.
+		internal static SocketProblem HOST_UNKNOWN { get { return unknownHost; } }
+		internal static SocketProblem CONNECT_ERROR { get { return connectionFailed; } }
+
 		[LineNumberTable(new byte[] { 159, 147, 112, 240, 61 })]
 		static SocketProblem()
 		{

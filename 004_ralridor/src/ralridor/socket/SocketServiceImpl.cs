@@ -1,4 +1,4 @@
-using ralridor.java;
+using ralridor.javawrapper;
 using IKVM.Attributes;
 using IKVM.Runtime;
 using java.lang;

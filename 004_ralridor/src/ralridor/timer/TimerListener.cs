@@ -1,0 +1,7 @@
+namespace ralridor.timer
+{
+    public interface TimerListener
+    {
+        void timeout(string str, object obj);
+    }
+}
