@@ -57,7 +57,7 @@ namespace Ralridor.Tests
         }
 
         // Reads one DHS3 frame: two length bytes, then the command byte and its payload.
-        static byte[] ReadFrame(NetworkStream s)
+        internal static byte[] ReadFrame(NetworkStream s)
         {
             var head = Read(s, 2);
             return Read(s, head[0] << 8 | head[1]);

@@ -47,6 +47,16 @@ namespace ralridor.rose.protocol {
         /// </summary>
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
         private static global::ralridor.rose.protocol.InvokeProblem[] allValues;
+
+        // The names ProblemConverter and RoseServiceImpl read, in declaration order.
+        public static global::ralridor.rose.protocol.InvokeProblem auw { get { return duplicateInvocation; } }
+        public static global::ralridor.rose.protocol.InvokeProblem aux { get { return unrecognisedOperation; } }
+        public static global::ralridor.rose.protocol.InvokeProblem auy { get { return mistypedArgument; } }
+        public static global::ralridor.rose.protocol.InvokeProblem auz { get { return resourceLimitation; } }
+        public static global::ralridor.rose.protocol.InvokeProblem ava { get { return initiatorReleasing; } }
+        public static global::ralridor.rose.protocol.InvokeProblem avb { get { return unrecognisedLinkedId; } }
+        public static global::ralridor.rose.protocol.InvokeProblem avc { get { return linkedResponseUnexpected; } }
+        public static global::ralridor.rose.protocol.InvokeProblem avd { get { return unexpectedChildOperation; } }
         
         /// <summary>
         /// Returns a fresh copy on each call, so a caller writing into the result cannot change

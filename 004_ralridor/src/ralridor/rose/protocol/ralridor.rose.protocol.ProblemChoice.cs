@@ -29,6 +29,12 @@ namespace ralridor.rose.protocol {
         /// </summary>
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
         private static global::ralridor.rose.protocol.ProblemChoice[] allValues;
+
+        // The names ProblemConverter and RoseServiceImpl read, in declaration order.
+        public static global::ralridor.rose.protocol.ProblemChoice avi { get { return generalProblem; } }
+        public static global::ralridor.rose.protocol.ProblemChoice avj { get { return invokeProblem; } }
+        public static global::ralridor.rose.protocol.ProblemChoice avk { get { return returnResultProblem; } }
+        public static global::ralridor.rose.protocol.ProblemChoice avl { get { return returnErrorProblem; } }
         
         [global::IKVM.Attributes.LineNumberTable(3)]
         [global::IKVM.Attributes.Signature("()V")]

@@ -36,6 +36,13 @@ namespace ralridor.rose.protocol {
         /// </summary>
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
         private static global::ralridor.rose.protocol.ReturnErrorProblem[] allValues;
+
+        // The names ProblemConverter and RoseServiceImpl read, in declaration order.
+        public static global::ralridor.rose.protocol.ReturnErrorProblem avo { get { return unrecognisedInvocation; } }
+        public static global::ralridor.rose.protocol.ReturnErrorProblem avp { get { return errorResponseUnexpected; } }
+        public static global::ralridor.rose.protocol.ReturnErrorProblem avq { get { return unrecognisedError; } }
+        public static global::ralridor.rose.protocol.ReturnErrorProblem avr { get { return unexpectedError; } }
+        public static global::ralridor.rose.protocol.ReturnErrorProblem avs { get { return mistypedParameter; } }
         
         [global::IKVM.Attributes.LineNumberTable(3)]
         [global::IKVM.Attributes.Signature("()V")]

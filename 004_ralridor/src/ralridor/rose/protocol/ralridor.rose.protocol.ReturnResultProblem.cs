@@ -28,6 +28,11 @@ namespace ralridor.rose.protocol {
         /// </summary>
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
         private static global::ralridor.rose.protocol.ReturnResultProblem[] allValues;
+
+        // The names ProblemConverter and RoseServiceImpl read, in declaration order.
+        public static global::ralridor.rose.protocol.ReturnResultProblem avv { get { return unrecognisedInvocation; } }
+        public static global::ralridor.rose.protocol.ReturnResultProblem avw { get { return resultResponseUnexpected; } }
+        public static global::ralridor.rose.protocol.ReturnResultProblem avx { get { return mistypedResult; } }
         
         [global::IKVM.Attributes.LineNumberTable(3)]
         [global::IKVM.Attributes.Signature("()V")]

@@ -31,6 +31,12 @@ namespace ralridor.rose.protocol {
         /// </summary>
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
         private static global::ralridor.rose.protocol.RoseApdusChoice[] allValues;
+
+        // The names ProblemConverter and RoseServiceImpl read, in declaration order.
+        public static global::ralridor.rose.protocol.RoseApdusChoice awa { get { return roivApdu; } }
+        public static global::ralridor.rose.protocol.RoseApdusChoice awb { get { return rorsApdu; } }
+        public static global::ralridor.rose.protocol.RoseApdusChoice awc { get { return roerApdu; } }
+        public static global::ralridor.rose.protocol.RoseApdusChoice awd { get { return rorjApdu; } }
         
         [global::IKVM.Attributes.LineNumberTable(3)]
         [global::IKVM.Attributes.Signature("()V")]

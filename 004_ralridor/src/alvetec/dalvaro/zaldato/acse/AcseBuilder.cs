@@ -1,9 +1,9 @@
-using alvetec.dalvaro.zaldato.acse.protocol;
-using alvetec.dalvaro.zaldato.asn1;
+using ralridor.acse.protocol;
+using ralridor.asn1;
 
 using org.apache.commons.logging;
 
-namespace alvetec.dalvaro.zaldato.acse {
+namespace ralridor.acse {
   /// <summary>
   /// Turns ACSE protocol structures into ASN.1 objects. Every build method returns null for null
   /// input, so callers can skip optional fields.

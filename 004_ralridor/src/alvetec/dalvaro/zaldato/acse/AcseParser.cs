@@ -1,11 +1,11 @@
-namespace alvetec.dalvaro.zaldato.acse
+namespace ralridor.acse
 {
-  using Asn1Object = alvetec.dalvaro.zaldato.asn1.Asn1Object;
-  using Aare = alvetec.dalvaro.zaldato.acse.protocol.Aare;
-  using Apdu = alvetec.dalvaro.zaldato.acse.protocol.Apdu;
+  using Asn1Object = ralridor.asn1.Asn1Object;
+  using Aare = ralridor.acse.protocol.Aare;
+  using Apdu = ralridor.acse.protocol.Apdu;
 
   /// <summary> Object to convert an ASN.1 structure into an
-  /// <code>{@link alvetec.dalvaro.zaldato.acse.protocol.Apdu}</code>
+  /// <code>{@link ralridor.acse.protocol.Apdu}</code>
   /// structure.
   /// </summary>
   /// <version>  V2.1
@@ -49,4 +49,4 @@ namespace alvetec.dalvaro.zaldato.acse
   	}
   }
 
-} // alvetec.dalvaro.zaldato.acse
+} // ralridor.acse

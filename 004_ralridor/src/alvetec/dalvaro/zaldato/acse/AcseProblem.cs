@@ -1,6 +1,6 @@
 using System;
 
-namespace alvetec.dalvaro.zaldato.acse
+namespace ralridor.acse
 {
 
   /// <summary> <code>AcseProblem</code> describe problems on ACSE connections.
@@ -36,6 +36,14 @@ namespace alvetec.dalvaro.zaldato.acse
     /// </summary>
     private static AcseProblem[] allValues;
 
+    // The names RoseServiceImpl reads, in declaration order.
+    public static AcseProblem rf { get { return None; } }
+    public static AcseProblem rg { get { return UnknownHost; } }
+    public static AcseProblem rh { get { return ConnectionFailed; } }
+    public static AcseProblem ri { get { return ConnectionClosed; } }
+    public static AcseProblem rj { get { return SlaveConnection; } }
+    public static AcseProblem rk { get { return UnknownConnection; } }
+
     static AcseProblem()
     {
       // Ordinals must match each value's position in allValues. valueOf looks values up by the
@@ -64,4 +72,4 @@ namespace alvetec.dalvaro.zaldato.acse
     }
   }
 
-} // alvetec.dalvaro.zaldato.acse
+} // ralridor.acse

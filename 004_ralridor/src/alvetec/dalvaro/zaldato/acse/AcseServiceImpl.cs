@@ -1,20 +1,20 @@
-namespace alvetec.dalvaro.zaldato.acse
+namespace ralridor.acse
 {
   using Log = org.apache.commons.logging.Log;
   using LogFactory = org.apache.commons.logging.LogFactory;
 
-  using Aarq = alvetec.dalvaro.zaldato.acse.protocol.Aarq;
-  using AeQualifier = alvetec.dalvaro.zaldato.acse.protocol.AeQualifier;
-  using ApduChoice = alvetec.dalvaro.zaldato.acse.protocol.ApduChoice;
-  using ApplicationContextName = alvetec.dalvaro.zaldato.acse.protocol.ApplicationContextName;
-  using AssociationInformation = alvetec.dalvaro.zaldato.acse.protocol.AssociationInformation;
-  using AttributeValueAssertion = alvetec.dalvaro.zaldato.acse.protocol.AttributeValueAssertion;
-  using RelativeDistinguishedName = alvetec.dalvaro.zaldato.acse.protocol.RelativeDistinguishedName;
-  using Apdu = alvetec.dalvaro.zaldato.acse.protocol.Apdu;
-  using Asn1Object = alvetec.dalvaro.zaldato.asn1.Asn1Object;
-  using Dhs3Listener = alvetec.dalvaro.zaldato.dhs3.Dhs3Listener;
-  using Dhs3Problem = alvetec.dalvaro.zaldato.dhs3.Dhs3Problem;
-  using Dhs3Service = alvetec.dalvaro.zaldato.dhs3.Dhs3Service;
+  using Aarq = ralridor.acse.protocol.Aarq;
+  using AeQualifier = ralridor.acse.protocol.AeQualifier;
+  using ApduChoice = ralridor.acse.protocol.ApduChoice;
+  using ApplicationContextName = ralridor.acse.protocol.ApplicationContextName;
+  using AssociationInformation = ralridor.acse.protocol.AssociationInformation;
+  using AttributeValueAssertion = ralridor.acse.protocol.AttributeValueAssertion;
+  using RelativeDistinguishedName = ralridor.acse.protocol.RelativeDistinguishedName;
+  using Apdu = ralridor.acse.protocol.Apdu;
+  using Asn1Object = ralridor.asn1.Asn1Object;
+  using Dhs3Listener = ralridor.dhs3.Dhs3Listener;
+  using Dhs3Problem = ralridor.dhs3.Dhs3Problem;
+  using Dhs3Service = ralridor.dhs3.Dhs3Service;
 
   /// <summary> Perform the connection establishment to an ACSE enabled server. The
   /// object also manage the disconnection.
@@ -283,7 +283,7 @@ namespace alvetec.dalvaro.zaldato.acse
             // The AARE's contents are not examined, so any AARE moves the connection to Ready.
             Apdu apdu = parser.parseApdu(data);
             if (apdu != null) {
-              if (apdu.getChoice() == ApduChoice.aare) {
+              if (apdu.getChoice() == ApduChoice.Aare) {
                 // Ready is set before notifying, so the listener may call send() from inside
                 // connected().
                 associations.updateState(name, AcseState.Ready);
@@ -319,4 +319,4 @@ namespace alvetec.dalvaro.zaldato.acse
     }
   }
 
-} // alvetec.dalvaro.zaldato.acse
+} // ralridor.acse

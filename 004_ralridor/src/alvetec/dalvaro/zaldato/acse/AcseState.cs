@@ -1,6 +1,6 @@
 using System;
 
-namespace alvetec.dalvaro.zaldato.acse
+namespace ralridor.acse
 {
 
   using Log = org.apache.commons.logging.Log;
@@ -34,6 +34,9 @@ namespace alvetec.dalvaro.zaldato.acse
     /// </summary>
     private static AcseState[] allValues;
 
+    // The name Associations reads: the second constant (rv to ry in declaration order).
+    public static AcseState rw { get { return Connecting; } }
+
     static AcseState()
     {
       // The service moves a connection from Connecting to Connected once the AARQ is sent, and to
@@ -59,4 +62,4 @@ namespace alvetec.dalvaro.zaldato.acse
     }
   }
 
-} // alvetec.dalvaro.zaldato.acse
+} // ralridor.acse

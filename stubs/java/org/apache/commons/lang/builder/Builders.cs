@@ -107,6 +107,8 @@ namespace org.apache.commons.lang.builder
 		public static readonly ToStringStyle SHORT_PREFIX_STYLE = new ToStringStyle(true, ",", false, "]");
 		/// <summary>The default style with each field on its own indented line.</summary>
 		public static readonly ToStringStyle MULTI_LINE_STYLE = new ToStringStyle(false, "\n  ", true, "\n]");
+		/// <summary>The name 004's protocol classes read: the short prefix style.</summary>
+		public static ToStringStyle bmz { get { return SHORT_PREFIX_STYLE; } }
 
 		internal readonly bool shortName, separatorAtStart;
 		internal readonly string separator, end;
