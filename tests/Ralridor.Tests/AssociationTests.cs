@@ -7,23 +7,28 @@ using java.lang;
 using ralridor.acse;
 using ralridor.asn1;
 using ralridor.ber;
+using ralridor.cmise;
 using ralridor.connection;
 using ralridor.dhs3;
 using ralridor.queue;
 using ralridor.rose;
 using ralridor.socket;
+using ralridor.timer;
 using Xunit;
 
 namespace Ralridor.Tests
 {
-    // ACSE and ROSE wired over DHS3 as ZaldatoStack wires them, against a scripted peer on
+    // ACSE, ROSE and CMISE wired over DHS3 as ZaldatoStack wires them, against a scripted peer on
     // 127.0.0.1; each test listens at the layer it drives, as MainApp's tabs do.
     public class AssociationTests : IDisposable
     {
         readonly QueueService network = new QueueFactory().createMultiQueue("Test-Network");
         readonly QueueService model = new QueueFactory().createSingleQueue("Test-Model");
+        readonly QueueService timers = new QueueFactory().createSingleQueue("Test-Timer");
         readonly AcseComponent acse;
         readonly RoseComponent rose;
+        readonly CmiseComponent cmise;
+        readonly TimerComponent timer;
         readonly Events events = new Events();
         readonly BerServiceImpl ber = new BerServiceImpl();
         readonly TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
@@ -37,6 +42,8 @@ namespace Ralridor.Tests
             var dhs3 = (Dhs3Component)model.create(new Dhs3ServiceImpl(), typeof(Dhs3Component));
             acse = (AcseComponent)model.create(new AcseServiceImpl(), typeof(AcseComponent));
             rose = (RoseComponent)model.create(new RoseServiceImpl(), typeof(RoseComponent));
+            cmise = (CmiseComponent)model.create(new CmiseServiceImpl(), typeof(CmiseComponent));
+            timer = (TimerComponent)timers.create(new TimerImpl(), typeof(TimerComponent));
             socket.setSocketListener(connection);
             connection.setSocketService(socket);
             dhs3.setBerService(ber);
@@ -46,6 +53,10 @@ namespace Ralridor.Tests
             dhs3.setDhs3Listener(acse);
             rose.setAcseService(acse);
             acse.setAcseListener(rose);
+            cmise.setRoseService(rose);
+            rose.setRoseListener(cmise);
+            cmise.setCmiseListener(events);
+            timer.setTimerListener(cmise);
             peer.Start();
         }
 
@@ -53,8 +64,10 @@ namespace Ralridor.Tests
         {
             client?.Close();
             peer.Stop();
+            timer.shutdown();
             network.shutdown();
             model.shutdown();
+            timers.shutdown();
         }
 
         int Port => ((IPEndPoint)peer.LocalEndpoint).Port;
@@ -113,10 +126,62 @@ namespace Ralridor.Tests
             Assert.Equal("rorj pbx 1 MistypedArgument", events.Next());
         }
 
+        [Fact]
+        public void GetAndSetResultsComeBackDecodedAndAnUnansweredRequestTimesOut()
+        {
+            cmise.connect("pbx", "127.0.0.1", Port, 5000);
+            // The AARQ ends with [30]: an EXTERNAL 2.9.1.0.1 holding version 2 and the functional units.
+            var aarq = Associate();
+            Assert.Equal(new byte[] { 0xBE, 0x14, 0x28, 0x12, 6, 4, 0x59, 1, 0, 1, 0xA0, 0x0A, 0x30, 8, 0x80, 2, 6, 0x40, 0x81, 2, 3, 0xE8 }, aarq.Skip(aarq.Length - 22));
+            var instance = new java.util.ArrayList();
+            instance.add(new CmiseAttribute().setId(Integer.valueOf(1)).setValue(Int(2, 7)));
+            var ids = new java.util.ArrayList();
+            ids.add(new CmiseAttribute().setId(Integer.valueOf(3)));
+            cmise.mGet("pbx", Integer.valueOf(1), new CmiseObject().setObjectClass(Integer.valueOf(5)).setObjectInstance(instance).setObjectAttributes(ids), null);
+            // ROIV 1, m-Get (3): class [1] 5, instance [2] {{[1] 1, 7}}, attribute ids [12] {[1] 3}.
+            Assert.Equal(new byte[] { 4, 0xA1, 0x1C, 2, 1, 1, 2, 1, 3, 0x30, 0x14, 0x81, 1, 5, 0xA2, 0x0A, 0x31, 8, 0x30, 6, 0x81, 1, 1, 2, 1, 7, 0xAC, 3, 0x81, 1, 3 },
+                Dhs3LinkTests.ReadFrame(s));
+            Send(Rors(1, 3, "ok"));
+            Assert.Equal("result pbx 1 [5 [1=7] [3=ok]]", events.Next());
+
+            var values = new java.util.ArrayList();
+            values.add(new CmiseAttribute().setId(Integer.valueOf(3)).setValue(new Asn1OctetString(4, "new")));
+            cmise.mSet("pbx", Integer.valueOf(2), new CmiseObject().setObjectClass(Integer.valueOf(5)).setObjectInstance(instance).setObjectAttributes(values), null);
+            var roiv = Dhs3LinkTests.ReadFrame(s);
+            Assert.Equal(new byte[] { 2, 1, 2, 2, 1, 5 }, roiv.Skip(3).Take(6)); // m-Set-Confirmed (5)
+            Send(Rors(2, 5, "new"));
+            Assert.Equal("result pbx 2 [5 [1=7] [3=new]]", events.Next());
+
+            timer.timerStart("cmise", null, 0L, 50L);
+            cmise.mGet("pbx", Integer.valueOf(3), new CmiseObject().setObjectClass(Integer.valueOf(5)), null);
+            Dhs3LinkTests.ReadFrame(s);
+            Assert.Equal("error pbx 3 Timeout", events.Next());
+        }
+
+        // RORS for invokeId: the operation and one object, class 5, instance {[1] 1 = 7}, attribute [1] 3 = value.
+        static Asn1Object Rors(int invokeId, int operation, string value)
+        {
+            var instance = new Asn1List(0xA2).add(new Asn1List(0x31).add(new Asn1List().add(Int(0x81, 1)).add(Int(2, 7))));
+            var attributes = new Asn1List(0xA6).add(new Asn1List().add(Int(0x81, 3)).add(new Asn1OctetString(4, value)));
+            var result = new Asn1List().add(Int(0x81, 5)).add(instance).add(attributes);
+            return new Asn1List(0xA2).add(Int(2, invokeId)).add(new Asn1List().add(Int(2, operation)).add(result));
+        }
+
         static string V(Asn1Object a) => a == null ? "-" : a.getTag() == 2 ? a.getInteger().toString() : a.getString();
 
+        static string Attrs(java.util.List list)
+        {
+            var items = new System.Collections.Generic.List<string>();
+            for (var i = list.iterator(); i.hasNext();)
+            {
+                var a = (CmiseAttribute)i.next();
+                items.Add(a.getId() + "=" + V(a.getValue()));
+            }
+            return "[" + string.Join(", ", items) + "]";
+        }
+
         // Records what the layer under test reports, in order.
-        public class Events : AcseListener, RoseListener
+        public class Events : AcseListener, RoseListener, CmiseListener
         {
             readonly BlockingCollection<string> seen = new BlockingCollection<string>();
 
@@ -141,6 +206,23 @@ namespace Ralridor.Tests
             public void receivedRoer(string name, Integer invokeId, Asn1Object error, Asn1Object parameter) => seen.Add($"roer {name} {invokeId} {V(error)} {V(parameter)}");
 
             public void receivedRorj(string name, Integer invokeId, RoseProblem problem) => seen.Add($"rorj {name} {invokeId} {problem}");
+
+            public void disconnected(string name, CmiseProblem problem) => seen.Add("disconnected " + name + " " + problem);
+
+            public void result(string name, Integer invokeId, java.util.List objects)
+            {
+                var items = new System.Collections.Generic.List<string>();
+                for (var i = objects.iterator(); i.hasNext();)
+                {
+                    var o = (CmiseObject)i.next();
+                    items.Add(o.getObjectClass() + " " + Attrs(o.getObjectInstance()) + " " + Attrs(o.getObjectAttributes()));
+                }
+                seen.Add($"result {name} {invokeId} [{string.Join(", ", items)}]");
+            }
+
+            public void error(string name, Integer invokeId, CmiseError error) => seen.Add($"error {name} {invokeId} {error.getProblem()}");
+
+            public void alarm(string name, Integer invokeId, CmiseObject o, int eventType, string time) => seen.Add("alarm " + name);
         }
     }
 }

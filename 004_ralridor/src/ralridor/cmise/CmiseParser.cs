@@ -284,34 +284,35 @@ namespace ralridor.cmise
 		{
 			if (data != null)
 			{
-				// Maps codes 0 to 10 to operation kinds. Any other code is logged and yields null.
+				// Maps codes 0 to 10 to the operation kinds in their declared order, as CmiseBuilder
+				// encodes them. Any other code is logged and yields null.
 				switch (data.getInteger().intValue())
 				{
 				default:
 					log.warn((object)new StringBuilder().append("parseOperationValue, unknown operation value : ").append((object)data.getInteger()).append(", data=").append((object)data).append(".").toString());
 					break;
 				case 0:
-					return OperationValue.GET;
+					return OperationValue.eventReport;
 				case 1:
-					return OperationValue.SET;
+					return OperationValue.eventReportConfirmed;
 				case 2:
-					return OperationValue.ACTION;
+					return OperationValue.linkedReply;
 				case 3:
-					return OperationValue.CREATE;
+					return OperationValue.@get;
 				case 4:
-					return OperationValue.DELETE;
+					return OperationValue.@set;
 				case 5:
-					return OperationValue.EVENT_REPORT;
+					return OperationValue.setConfirmed;
 				case 6:
-					return OperationValue.cancelGet;
+					return OperationValue.action;
 				case 7:
-					return OperationValue.PROCESSING_FAILURE;
+					return OperationValue.actionConfirmed;
 				case 8:
-					return OperationValue.LINKED_REPLY;
+					return OperationValue.create;
 				case 9:
-					return OperationValue.linkedCancelGet;
+					return OperationValue.delete;
 				case 10:
-					return OperationValue.multipleReply;
+					return OperationValue.cancelGet;
 				}
 			}
 			else
@@ -559,59 +560,61 @@ namespace ralridor.cmise
 				return null;
 			}
 			Integer integer = data.getInteger();
-			// Codes without a mapping return null without logging, unlike parseOperationValue.
+			// The cases stand in the declared order of the error constants, from accessDenied to
+			// syncNotSupported. Codes without a mapping return null without logging, unlike
+			// parseOperationValue.
 			if (integer != null)
 			{
 				switch (integer.intValue())
 				{
 				case 2:
-					return CmiseProblem.NO_SUCH_ACTION;
+					return CmiseProblem.accessDenied;
 				case 19:
-					return CmiseProblem.INVALID_NOTIFICATION_INFO;
+					return CmiseProblem.classInstanceConflict;
 				case 20:
-					return CmiseProblem.CLASS_INSTANCE_CLASH_DETECTED;
+					return CmiseProblem.complexityLimitation;
 				case 11:
-					return CmiseProblem.NSS_PARTIAL_DUPLICATE_NAME;
+					return CmiseProblem.duplicateManagedObjectInstance;
 				case 7:
-					return CmiseProblem.MISSING_ATTRIBUTE_VALUE;
+					return CmiseProblem.getListError;
 				case 15:
-					return CmiseProblem.ACCESS_DENIED;
+					return CmiseProblem.invalidArgumentValue;
 				case 6:
-					return CmiseProblem.INVALID_ATTRIBUTE_IDENTIFIER;
+					return CmiseProblem.invalidAttributeValue;
 				case 4:
-					return CmiseProblem.NO_SUCH_ATTRIBUTE_ID;
+					return CmiseProblem.invalidFilter;
 				case 17:
-					return CmiseProblem.NO_SUCH_REFERENCE_OBJECT;
+					return CmiseProblem.invalidObjectInstance;
 				case 16:
-					return CmiseProblem.COMPLEXITY_LIMITATION;
+					return CmiseProblem.invalidScope;
 				case 18:
-					return CmiseProblem.INVALID_NOTIFICATION_ID;
+					return CmiseProblem.missingAttributeValue;
 				case 21:
-					return CmiseProblem.NOTIFICATION_ID_CLASH_DETECTED;
+					return CmiseProblem.mistypedOperation;
 				case 9:
-					return CmiseProblem.NOTIFICATION_ALREADY_REGISTERED;
+					return CmiseProblem.noSuchAction;
 				case 14:
-					return CmiseProblem.SYNCHRONISATION_NOT_SUPPORTED;
+					return CmiseProblem.noSuchArgument;
 				case 5:
-					return CmiseProblem.INVALID_OPERATION;
+					return CmiseProblem.noSuchAttribute;
 				case 13:
-					return CmiseProblem.NO_SUCH_EVENT_TYPE;
+					return CmiseProblem.noSuchEventType;
 				case 22:
-					return CmiseProblem.SCOPE_EXCESSIVE;
+					return CmiseProblem.noSuchInvokeId;
 				case 0:
-					return CmiseProblem.DUPLICATE_INVOCATION;
+					return CmiseProblem.noSuchObjectClass;
 				case 1:
-					return CmiseProblem.NO_SUCH_OBJECT_CLASS;
+					return CmiseProblem.noSuchObjectInstance;
 				case 12:
-					return CmiseProblem.NSS_WHOLE_DUPLICATED_NAME;
+					return CmiseProblem.noSuchReferenceObject;
 				case 23:
-					return CmiseProblem.CLASS_INSTANCE_CONFLICT;
+					return CmiseProblem.operationCancelled;
 				case 10:
-					return CmiseProblem.NO_SUCH_NOTIFICATION_ID;
+					return CmiseProblem.processingFailure;
 				case 8:
-					return CmiseProblem.NO_SUCH_OBJECT_INSTANCE;
+					return CmiseProblem.setListError;
 				case 3:
-					return CmiseProblem.PROCESSING_FAILURE;
+					return CmiseProblem.syncNotSupported;
 				}
 			}
 			return null;

@@ -117,7 +117,7 @@ namespace ralridor.cmise
 					LinkedReplyArgument linkedReplyArgument = parser.parseLinkedReplyArgument(argument);
 					if (linkedReplyArgument != null)
 					{
-						if (linkedReplyArgument.getChoice() == LinkedReplyChoice.getResult)
+						if (linkedReplyArgument.getChoice() == LinkedReplyChoice.operationResult)
 						{
 							// Linked replies are stored under linkId, the invoke id of the
 							// original request, so that every reply to one multiple-reply request
@@ -154,7 +154,7 @@ namespace ralridor.cmise
 		/// <summary>
 		/// Each timer callback counts as one tick; ticks is never reset. Responses decides which
 		/// entries are older than tickTimeout ticks from the current count. Each such invoke id
-		/// gets a requestTimeout error and is then removed, so it is reported once. For example,
+		/// gets a timeout error and is then removed, so it is reported once. For example,
 		/// with the default of 4, a request stamped at tick 10 becomes a candidate once the count
 		/// reaches about 14.
 		/// </summary>
@@ -170,7 +170,7 @@ namespace ralridor.cmise
 				while (iterator2.hasNext())
 				{
 					int num = ((global::java.lang.Integer)iterator2.next()).intValue();
-					cmiseListener.error(text, global::java.lang.Integer.valueOf(num), new CmiseError().setProblem(CmiseProblem.requestTimeout));
+					cmiseListener.error(text, global::java.lang.Integer.valueOf(num), new CmiseError().setProblem(CmiseProblem.timeout));
 					responses.removeResponses(text, global::java.lang.Integer.valueOf(num));
 				}
 			}
@@ -184,8 +184,8 @@ namespace ralridor.cmise
 				if (operationValue2 == OperationValue.create
 					|| operationValue2 == OperationValue.delete
 					|| operationValue2 == OperationValue.@get
-					|| operationValue2 == OperationValue.confirmedSet
-					|| operationValue2 == OperationValue.confirmedAction)
+					|| operationValue2 == OperationValue.setConfirmed
+					|| operationValue2 == OperationValue.actionConfirmed)
 				{
 					if (data != null)
 					{
@@ -295,7 +295,7 @@ namespace ralridor.cmise
 		public virtual void receivedRorj(string name, global::java.lang.Integer invokeId, RoseProblem problem) {
 			log.trace("--> receivedRorj ");
 			// String.valueOf turns a null problem into the text "null".
-			cmiseListener.error(name, invokeId, new CmiseError().setProblem(CmiseProblem.protocolError).setMessage(global::java.lang.String.valueOf(problem)));
+			cmiseListener.error(name, invokeId, new CmiseError().setProblem(CmiseProblem.roseProblem).setMessage(global::java.lang.String.valueOf(problem)));
 		}
 
 		
@@ -375,18 +375,18 @@ namespace ralridor.cmise
 			}
 			Asn1Object argument = builder.build(setArgument);
 			// mSet is the only request that checks the encoded argument. On failure nothing is
-			// sent and no entry is created, so the caller gets encodingError now instead of a
+			// sent and no entry is created, so the caller gets a cmiseProblem error now instead of a
 			// timeout later.
 			if (argument != null)
 			{
-				roseService.sendRoiv(name, invokeId, null, builder.build(OperationValue.confirmedSet), argument);
+				roseService.sendRoiv(name, invokeId, null, builder.build(OperationValue.setConfirmed), argument);
 				responses.createResponses(name, invokeId, global::java.lang.Integer.valueOf(ticks));
 			}
 			else
 			{
 				log.warn("mSet, asn1Argument=null : generates a CmiseProblem.");
 				CmiseError cmiseError = new CmiseError();
-				cmiseError.setProblem(CmiseProblem.encodingError);
+				cmiseError.setProblem(CmiseProblem.cmiseProblem);
 				cmiseListener.error(name, invokeId, cmiseError);
 			}
 		}
@@ -451,7 +451,7 @@ namespace ralridor.cmise
 			{
 				log.warn("mAction, actionType=null.");
 			}
-			roseService.sendRoiv(name, invokeId, null, builder.build(OperationValue.confirmedAction), builder.build(actionArgument));
+			roseService.sendRoiv(name, invokeId, null, builder.build(OperationValue.actionConfirmed), builder.build(actionArgument));
 			responses.createResponses(name, invokeId, global::java.lang.Integer.valueOf(ticks));
 		}
 

@@ -1,6 +1,6 @@
-namespace alvetec.dalvaro.zaldato.cmise.protocol
+namespace ralridor.cmise.protocol
 {
-	using alvetec.dalvaro.zaldato.asn1;
+	using ralridor.asn1;
 	using System;
 	using System.Runtime.CompilerServices;
 	using java.lang;

@@ -1,4 +1,4 @@
-namespace alvetec.dalvaro.zaldato.cmise.protocol
+namespace ralridor.cmise.protocol
 {
 	using System;
 	using System.Runtime.CompilerServices;
