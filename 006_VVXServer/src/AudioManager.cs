@@ -1,5 +1,4 @@
 using log4net;
-using Microsoft.Toolkit.Uwp.Notifications;
 using NAudio.CoreAudioApi;
 using System;
 using System.IO;
@@ -8,7 +7,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Security.Principal;
 using System.Windows.Forms;
-using Windows.Storage;
 using static System.Net.Mime.MediaTypeNames;
 
 namespace VVXServer

@@ -161,7 +161,7 @@ namespace VVXServer
             // User name
             string userName = Environment.UserName;
             // Path to configuration files
-            string appPath = Path.Combine(applicationDataFolderPath, @"RenbeZa Enterprise\IP Desktop Softphone\config");
+            string appPath = Path.Combine(applicationDataFolderPath, @"Lormevan-Lucent Enterprise\IP Desktop Softphone\config");
             // Path to additional file
             string logsPath = Path.Combine(new string[] { applicationDataFolderPath, @"Temp\RenbeZa Enterprise\VVX\logs" });
             // The softphone config file is per user and is named "<user>_lanpbx.cfg".

@@ -313,7 +313,7 @@ namespace VVXServer
             // .NET RSA object.
             RsaPrivateCrtKeyParameters rsaparams = new RsaPrivateCrtKeyParameters(
             rsa.Modulus, rsa.PublicExponent, rsa.PrivateExponent, rsa.Prime1, rsa.Prime2, rsa.Exponent1, rsa.Exponent2, rsa.Coefficient);
-            myCert.PrivateKey = DotNetUtilities.ToRSA(rsaparams);
+            myCert = myCert.CopyWithPrivateKey(DotNetUtilities.ToRSA(rsaparams));
             return myCert;
         }
     }

@@ -1,0 +1,8 @@
+using WebSocketSharp.Server;
+
+namespace ApplicationManager
+{
+    public class PcmmWSBehavior : WebSocketBehavior
+    {
+    }
+}

@@ -1,0 +1,225 @@
+/*
+ * Stand-in for pcmm.dll, the native library through which 006_VVXServer reaches the phone
+ * system (PBX link) and receives the phone's NOE screen. There is no phone system here: the link
+ * comes up as soon as pcmm_connect is called (in protected mode, once the server certificate
+ * prompt, code 79, is accepted), and the screen is a few NOE objects kept in this library: the
+ * screen, a text box that shows the keys pressed, a list box and two action boxes. Status goes
+ * to the pcmm callback, objects to the NOE parser callback, in the layouts of NOEStructures.cs.
+ * When PCMM_TRACE names a file, each call is also written there as one line.
+ * Built by gcc from 006's project into squalelibs/libpcmm.so (see VVXServer.exe.config).
+ */
+#include <stdarg.h>
+#include <stdint.h>
+#include <stdio.h>
+#include <stdlib.h>
+#include <string.h>
+
+typedef void (*pcmm_callback)(int code, void *param);
+typedef void (*noe_callback)(int code, void *param, uint8_t wparam);
+
+/* Status codes (pcmmCbMessagesCodes) and NOE codes (callback_code). */
+enum { UA_LINK_UP = 8, UA_LINK_DOWN = 9, UA_DTLS_NEW_SERVER_CERT = 79 };
+enum { NOE_CREATE_ACTIONBOX = 31, NOE_CREATE_LISTBOX = 34, NOE_CREATE_TEXTBOX = 36,
+       NOE_SET_TEXTBOX = 43, NOE_END_EVENTS = 82, NOE_SET_SCREEN = 104 };
+enum { OPCODE_EVT_KEY_PRESS = 2 };
+enum { SCREEN_ID = 6, CS_FRAME_ID = 130, TEXTBOX_ID = 0x1010, LISTBOX_ID = 0x1020, ACTIONBOX_ID = 0x1030 };
+
+#define NOE_BOX uint16_t objectid, anchorid; uint8_t grid, x, y, w, h, visible; uint16_t cycling_time;
+
+typedef struct { uint16_t objectid; uint8_t clearscreen; } C_screen_t;
+typedef struct { NOE_BOX uint8_t fontid, halign, valign, padding_1; uint16_t icon, padding_2;
+                 char *label, *append; uint8_t mode; } C_textbox_t;
+typedef struct { uint16_t icon, padding_1; char *label, *value; uint8_t ownership, padding_2;
+                 uint16_t padding_3; } s_listbox_item;
+typedef struct { NOE_BOX uint8_t fontid, halign, valign, mode, active, showevent, showactive, circular,
+                 realcount, start, count, border, disablelongpress, padding_1; uint16_t padding_2;
+                 s_listbox_item item[32]; } C_listbox_t;
+typedef struct { NOE_BOX uint8_t fontid, padding_1; uint16_t icon; char *label, *value;
+                 uint8_t ownership; } C_actionbox_t;
+
+typedef struct {
+    noe_callback noe;
+    pcmm_callback status;
+    int connected, cert_pending, muted, handsfree, fsne, bypass;
+    char dialled[32];
+    char server_cn[128];
+} pcmm_t;
+
+static void trace(const char *format, ...)
+{
+    const char *path = getenv("PCMM_TRACE");
+    FILE *f = path ? fopen(path, "a") : NULL;
+    if (!f)
+        return;
+    va_list args;
+    va_start(args, format);
+    vfprintf(f, format, args);
+    va_end(args);
+    fputc('\n', f);
+    fclose(f);
+}
+
+static void send_dial_text(pcmm_t *p, int code)
+{
+    C_textbox_t text = { .objectid = TEXTBOX_ID, .anchorid = CS_FRAME_ID, .grid = 1, .w = 20, .h = 1, .visible = 1,
+                         .label = p->dialled[0] ? p->dialled : "Enter a number", .append = "" };
+    p->noe(code, &text, 0);
+}
+
+/* The link is up: report it, then draw the idle screen. */
+static void link_up(pcmm_t *p)
+{
+    p->connected = 1;
+    p->dialled[0] = 0;
+    p->status(UA_LINK_UP, NULL);
+    if (!p->noe)
+        return;
+    C_screen_t screen = { SCREEN_ID, 1 };
+    p->noe(NOE_SET_SCREEN, &screen, 0);
+    send_dial_text(p, NOE_CREATE_TEXTBOX);
+    C_listbox_t list = { .objectid = LISTBOX_ID, .anchorid = CS_FRAME_ID, .grid = 1, .y = 1, .w = 20, .h = 3,
+                         .visible = 1, .active = 255, .realcount = 3, .count = 3 };
+    const char *lines[] = { "Call log", "Voice mail", "Directory" };
+    for (int i = 0; i < 3; i++) {
+        list.item[i].label = (char *)lines[i];
+        list.item[i].value = "";
+    }
+    p->noe(NOE_CREATE_LISTBOX, &list, 0);
+    const char *actions[] = { "Call", "Clear" };
+    for (int i = 0; i < 2; i++) {
+        C_actionbox_t action = { .objectid = ACTIONBOX_ID + i, .anchorid = CS_FRAME_ID, .grid = 1, .x = 10 * i, .y = 4,
+                                 .w = 10, .h = 1, .visible = 1, .label = (char *)actions[i], .value = "" };
+        p->noe(NOE_CREATE_ACTIONBOX, &action, 0);
+    }
+    p->noe(NOE_END_EVENTS, NULL, 0);
+}
+
+void *pcmm_new(void) { return calloc(1, sizeof(pcmm_t)); }
+
+void pcmm_delete(void *h) { trace("delete"); free(h); }
+
+void pcmm_set_internals(void *h, int use_wnd_messaging, int use_named_mutex, const char *customization) { }
+
+int pcmm_initNoeParser(void *h, noe_callback callback)
+{
+    ((pcmm_t *)h)->noe = callback;
+    return 1;
+}
+
+int pcmm_connect(void *h, const char *local_ip, const char *cpu, const char *tftp, const char *tscip_id,
+                 pcmm_callback callback, void *context, int bt_port, int protect, int csm_port, int ike_port)
+{
+    pcmm_t *p = h;
+    trace("connect %s %s %s %d", cpu, tftp, tscip_id, protect);
+    p->status = callback;
+    if (!protect) {
+        link_up(p);
+        return 1;
+    }
+    /* Protected mode: the phone system's certificate is unknown until the user accepts it. */
+    p->cert_pending = 1;
+    snprintf(p->server_cn, sizeof p->server_cn, "%s", cpu);
+    p->status(UA_DTLS_NEW_SERVER_CERT, p->server_cn);
+    return 1;
+}
+
+int pcmm_is_connected(void *h) { return h && ((pcmm_t *)h)->connected; }
+
+int pcmm_is_ua_connected(void *h) { return pcmm_is_connected(h); }
+
+int pcmm_disconnect(void *h, int wait_for_release)
+{
+    pcmm_t *p = h;
+    trace("disconnect");
+    p->connected = 0;
+    p->status(UA_LINK_DOWN, NULL);
+    return 1;
+}
+
+void pcmm_release_ua_link(void *h) { trace("release_ua_link"); }
+
+/* 1 and 2 accept the pending certificate (always, this time), 3 refuses it; 4 and 5 are options. */
+int pcmm_dtls_manager_cmd(void *h, int cmd, int param)
+{
+    pcmm_t *p = h;
+    trace("dtls_manager_cmd %d", cmd);
+    if (cmd == 4)
+        p->fsne = param;
+    else if (cmd == 5)
+        p->bypass = param;
+    else if (cmd >= 1 && cmd <= 3) {
+        /* The token is the prompt's pointer, as the caller keeps it: its low 32 bits. */
+        if (!p->cert_pending || param != (int)(intptr_t)p->server_cn)
+            return 0;
+        p->cert_pending = 0;
+        if (cmd == 3)
+            p->status(UA_LINK_DOWN, NULL);
+        else
+            link_up(p);
+    }
+    return 1;
+}
+
+int pcmm_dtls_get_cert_mgr_flags(void *h) { return 0; }
+
+int pcmm_is_fsne_enabled(void *h) { return ((pcmm_t *)h)->fsne; }
+
+int pcmm_mute_microphone(void *h, int mute)
+{
+    trace("mute_microphone %d", mute);
+    ((pcmm_t *)h)->muted = mute;
+    return 1;
+}
+
+int pcmm_is_microphone_muted(void *h) { return ((pcmm_t *)h)->muted; }
+
+int pcmm_loudSpeaker(void *h, int handsfree)
+{
+    trace("loudSpeaker %d", handsfree);
+    ((pcmm_t *)h)->handsfree = handsfree;
+    return 1;
+}
+
+int pcmm_test_speaker(void *h, int start, const char *device, const char *sound)
+{
+    trace("test_speaker %d %s %s", start, device ? device : "", sound ? sound : "");
+    return 1;
+}
+
+int pcmm_test_microphone(void *h, int start, const char *device) { return 1; }
+
+void pcmm_load_audio_properties(void *h, const char *ini_path) { trace("load_audio_properties %s", ini_path); }
+
+/* A key pressed on the phone screen: digits, * and # are shown in the text box. */
+int pcmm_noe_snd_notify(void *h, uint8_t opcode, int16_t objid, uint8_t index, const uint8_t *value,
+                        uint32_t context, uint8_t routing)
+{
+    pcmm_t *p = h;
+    trace("noe_snd_notify %d %d", opcode, objid);
+    if (!p->connected || opcode != OPCODE_EVT_KEY_PRESS || !value || !strchr("0123456789*#", value[0]) || !value[0])
+        return 1;
+    size_t n = strlen(p->dialled);
+    if (n + 1 < sizeof p->dialled) {
+        p->dialled[n] = (char)value[0];
+        p->dialled[n + 1] = 0;
+    }
+    send_dial_text(p, NOE_SET_TEXTBOX);
+    p->noe(NOE_END_EVENTS, NULL, 0);
+    return 1;
+}
+
+uint8_t pcmm_getVtaType(void *h) { return 0; }
+
+void pcmm_setVtaType(void *h, uint8_t type, uint8_t aom_type) { }
+
+void pcmm_setDeviceSubType(void *h, const char *sub_type, uint8_t aom_type) { trace("setDeviceSubType %s %d", sub_type, aom_type); }
+
+void pcmm_set_custom_param(void *h, int param, const char *value) { trace("set_custom_param %d %s", param, value); }
+
+void pcmm_set_https_tftp_order(void *h, int mode) { trace("set_https_tftp_order %d", mode); }
+
+void pcmm_dtls_set_pkey_cert_file(void *h, const char *cert_file, const char *pkey_file) { }
+
+void pcmm_dtls_set_pkey_passphrase(void *h, const char *passphrase) { trace("dtls_set_pkey_passphrase"); }
+
+void pcmm_dtls_set_win_store_cert_name(void *h, const uint16_t *cn) { }
