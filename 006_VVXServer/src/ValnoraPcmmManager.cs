@@ -508,7 +508,7 @@ namespace VVXServer
                 string configPath = "";
                 string fileName = "";
                 string assemblyPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-                configPath = Environment.GetEnvironmentVariable("LOCALAPPDATA") + "\\RenbeZa Enterprise\\IP Desktop Softphone\\config";
+                configPath = Environment.GetEnvironmentVariable("LOCALAPPDATA") + "\\Lormevan-Lucent Enterprise\\IP Desktop Softphone\\config";
                 fileName = configPath + PATH_DELIM + msiFileName;
                 log.Info("installNewMsi fileName=" + fileName);
                 log.Info("installNewMsi installNewMsi.Length=" + installNewMsi.Length.ToString());

@@ -5,7 +5,8 @@
  * prompt, code 79, is accepted), and the screen is a few NOE objects kept in this library: the
  * screen, a text box that shows the keys pressed, a list box and two action boxes. Status goes
  * to the pcmm callback, objects to the NOE parser callback, in the layouts of NOEStructures.cs.
- * When PCMM_TRACE names a file, each call is also written there as one line.
+ * When PCMM_TRACE names a file, each call is also written there as one line. Calls on a NULL
+ * instance (before pcmm_new) do nothing and return 0.
  * Built by gcc from 006's project into squalelibs/libpcmm.so (see VVXServer.exe.config).
  */
 #include <stdarg.h>
@@ -102,6 +103,8 @@ void pcmm_set_internals(void *h, int use_wnd_messaging, int use_named_mutex, con
 
 int pcmm_initNoeParser(void *h, noe_callback callback)
 {
+    if (!h)
+        return 0;
     ((pcmm_t *)h)->noe = callback;
     return 1;
 }
@@ -110,6 +113,8 @@ int pcmm_connect(void *h, const char *local_ip, const char *cpu, const char *tft
                  pcmm_callback callback, void *context, int bt_port, int protect, int csm_port, int ike_port)
 {
     pcmm_t *p = h;
+    if (!p)
+        return 0;
     trace("connect %s %s %s %d", cpu, tftp, tscip_id, protect);
     p->status = callback;
     if (!protect) {
@@ -130,6 +135,8 @@ int pcmm_is_ua_connected(void *h) { return pcmm_is_connected(h); }
 int pcmm_disconnect(void *h, int wait_for_release)
 {
     pcmm_t *p = h;
+    if (!p)
+        return 0;
     trace("disconnect");
     p->connected = 0;
     p->status(UA_LINK_DOWN, NULL);
@@ -142,6 +149,8 @@ void pcmm_release_ua_link(void *h) { trace("release_ua_link"); }
 int pcmm_dtls_manager_cmd(void *h, int cmd, int param)
 {
     pcmm_t *p = h;
+    if (!p)
+        return 0;
     trace("dtls_manager_cmd %d", cmd);
     if (cmd == 4)
         p->fsne = param;
@@ -162,20 +171,24 @@ int pcmm_dtls_manager_cmd(void *h, int cmd, int param)
 
 int pcmm_dtls_get_cert_mgr_flags(void *h) { return 0; }
 
-int pcmm_is_fsne_enabled(void *h) { return ((pcmm_t *)h)->fsne; }
+int pcmm_is_fsne_enabled(void *h) { return h && ((pcmm_t *)h)->fsne; }
 
 int pcmm_mute_microphone(void *h, int mute)
 {
     trace("mute_microphone %d", mute);
+    if (!h)
+        return 0;
     ((pcmm_t *)h)->muted = mute;
     return 1;
 }
 
-int pcmm_is_microphone_muted(void *h) { return ((pcmm_t *)h)->muted; }
+int pcmm_is_microphone_muted(void *h) { return h && ((pcmm_t *)h)->muted; }
 
 int pcmm_loudSpeaker(void *h, int handsfree)
 {
     trace("loudSpeaker %d", handsfree);
+    if (!h)
+        return 0;
     ((pcmm_t *)h)->handsfree = handsfree;
     return 1;
 }
@@ -196,7 +209,7 @@ int pcmm_noe_snd_notify(void *h, uint8_t opcode, int16_t objid, uint8_t index, c
 {
     pcmm_t *p = h;
     trace("noe_snd_notify %d %d", opcode, objid);
-    if (!p->connected || opcode != OPCODE_EVT_KEY_PRESS || !value || !strchr("0123456789*#", value[0]) || !value[0])
+    if (!p || !p->connected || opcode != OPCODE_EVT_KEY_PRESS || !value || !value[0] || !strchr("0123456789*#", value[0]))
         return 1;
     size_t n = strlen(p->dialled);
     if (n + 1 < sizeof p->dialled) {
