@@ -107,9 +107,12 @@ namespace org.apache.commons.lang.builder
 		public static readonly ToStringStyle SHORT_PREFIX_STYLE = new ToStringStyle(true, ",", false, "]");
 		/// <summary>The default style with each field on its own indented line.</summary>
 		public static readonly ToStringStyle MULTI_LINE_STYLE = new ToStringStyle(false, "\n  ", true, "\n]");
+		/// <summary>SIMPLE_STYLE, under the name the files use: "5", the values alone.</summary>
+		public static readonly ToStringStyle bmz = new ToStringStyle(true, ",", false, "") { valuesOnly = true };
 
 		internal readonly bool shortName, separatorAtStart;
 		internal readonly string separator, end;
+		internal bool valuesOnly;
 
 		private ToStringStyle(bool shortName, string separator, bool separatorAtStart, string end)
 		{
@@ -128,9 +131,9 @@ namespace org.apache.commons.lang.builder
 
 		public ToStringBuilder(object o, ToStringStyle style)
 		{
-			this.style = style;
+			this.style = style = style ?? ToStringStyle.DEFAULT_STYLE;
 			Type t = o.GetType();
-			text.Append(style.shortName ? t.Name : t.FullName.Replace('+', '$') + "@" + RuntimeHelpers.GetHashCode(o).ToString("x")).Append('[');
+			if (!style.valuesOnly) text.Append(style.shortName ? t.Name : t.FullName.Replace('+', '$') + "@" + RuntimeHelpers.GetHashCode(o).ToString("x")).Append('[');
 		}
 
 		public static string reflectionToString(object o, ToStringStyle style)
@@ -144,7 +147,8 @@ namespace org.apache.commons.lang.builder
 		{
 			if (!first || style.separatorAtStart) text.Append(style.separator);
 			first = false;
-			text.Append(name).Append('=').Append(Text(value));
+			if (!style.valuesOnly) text.Append(name).Append('=');
+			text.Append(Text(value));
 			return this;
 		}
 
