@@ -15,7 +15,7 @@ namespace ralridor.mib
 			MibAttribute attribute;
 			try
 			{
-				base.pushFollow(MibParser.aga);
+				base.pushFollow(MibParser.FOLLOW_classLabel_in_objectClassDefinition219);
 				a = classLabel();
 				// Each pushFollow is paired with this pop so the follow stack stays balanced for
 				// error recovery.
@@ -24,36 +24,36 @@ namespace ralridor.mib
 				// label.
 				a2 = ((a[0] != '@') ? a : a.Substring(1));
 				mibObject = mibBase.getObject(a2);
-				match(this.input, 35, MibParser.agb);
-				match(this.input, 37, MibParser.agc);
-				base.pushFollow(MibParser.agd);
+				match(this.input, 35, MibParser.FOLLOW_MANAGED_OBJECT_CLASS_LITERAL_in_objectClassDefinition231);
+				match(this.input, 37, MibParser.FOLLOW_NAMED_BY_SUPERIOR_OBJECT_CLASS_LITERAL_in_objectClassDefinition237);
+				base.pushFollow(MibParser.FOLLOW_superiorClassLabel_in_objectClassDefinition243);
 				superiorObjectClassLabel = superiorClassLabel();
 				this.state._fsp--;
-				base.pushFollow(MibParser.age);
+				base.pushFollow(MibParser.FOLLOW_optionalHiddenFlag_in_objectClassDefinition249);
 				num = (optionalHiddenFlag() ? 1 : 0);
 				this.state._fsp--;
-				base.pushFollow(MibParser.agf);
+				base.pushFollow(MibParser.FOLLOW_optionalObjectOperationFlags_in_objectClassDefinition255);
 				optionalObjectOperationFlags = this.optionalObjectOperationFlags();
 				this.state._fsp--;
-				base.pushFollow(MibParser.agg);
+				base.pushFollow(MibParser.FOLLOW_optionalActions_in_objectClassDefinition261);
 				optionalActions(mibObject);
 				this.state._fsp--;
-				base.pushFollow(MibParser.agh);
+				base.pushFollow(MibParser.FOLLOW_optionalUsedWhen_in_objectClassDefinition268);
 				optionalUsedWhen();
 				this.state._fsp--;
-				base.pushFollow(MibParser.agi);
+				base.pushFollow(MibParser.FOLLOW_optionalAccessLevel_in_objectClassDefinition274);
 				optionalAccessLevel();
 				this.state._fsp--;
-				match(this.input, 66, MibParser.agj);
-				match(this.input, 42, MibParser.agk);
-				base.pushFollow(MibParser.agl);
+				match(this.input, 66, MibParser.FOLLOW_WITH_ATTRIBUTE_SYNTAX_LITERAL_in_objectClassDefinition280);
+				match(this.input, 42, MibParser.FOLLOW_OPENING_BRACE_in_objectClassDefinition286);
+				base.pushFollow(MibParser.FOLLOW_attribute_in_objectClassDefinition292);
 				attribute = this.attribute();
 				this.state._fsp--;
-				match(this.input, 11, MibParser.agm);
-				base.pushFollow(MibParser.agn);
+				match(this.input, 11, MibParser.FOLLOW_CHARACTERIZED_BY_ATTRIBUTES_WITH_SYNTAX_LITERAL_in_objectClassDefinition298);
+				base.pushFollow(MibParser.FOLLOW_optionalAttributes_in_objectClassDefinition304);
 				optionalAttributes(mibObject);
 				this.state._fsp--;
-				match(this.input, 12, MibParser.ago);
+				match(this.input, 12, MibParser.FOLLOW_CLOSING_BRACE_in_objectClassDefinition311);
 				// The class must already be registered in mibBase. Otherwise only a warning is
 				// logged and everything parsed for it is discarded.
 				if (mibObject != null)
@@ -87,13 +87,13 @@ namespace ralridor.mib
 		{
 			try
 			{
-				match(this.input, 68, MibParser.aie);
-				match(this.input, 7, MibParser.aif);
-				match(this.input, 27, MibParser.aig);
-				base.pushFollow(MibParser.aih);
+				match(this.input, 68, MibParser.FOLLOW_WORD_in_groupDefinition712);
+				match(this.input, 7, MibParser.FOLLOW_ATTRIBUTE_GROUP_LITERAL_in_groupDefinition714);
+				match(this.input, 27, MibParser.FOLLOW_GROUP_ELEMENTS_LITERAL_in_groupDefinition716);
+				base.pushFollow(MibParser.FOLLOW_attributeNames_in_groupDefinition718);
 				attributeNames();
 				this.state._fsp--;
-				base.pushFollow(MibParser.aii);
+				base.pushFollow(MibParser.FOLLOW_optionalDescription_in_groupDefinition720);
 				optionalDescription();
 				this.state._fsp--;
 			}
@@ -238,13 +238,13 @@ namespace ralridor.mib
 				// Alternative 1 reads a user-defined type and alternative 2 a built-in one.
 				if (alternative == 1)
 				{
-					base.pushFollow(MibParser.aje);
+					base.pushFollow(MibParser.FOLLOW_unknownType_in_type863);
 					attributeType = unknownType();
 					this.state._fsp--;
 				}
 				else if (alternative == 2)
 				{
-					base.pushFollow(MibParser.ajf);
+					base.pushFollow(MibParser.FOLLOW_builtinType_in_type873);
 					attributeType = builtinType();
 					this.state._fsp--;
 				}

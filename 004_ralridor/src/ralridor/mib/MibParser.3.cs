@@ -32,10 +32,10 @@ public partial class MibParser : Parser
                     case 1:
                         // Mib.g:690:10: 'Default-Value' STRING
                         {
-                            match(input, MibParser.DEFAULT_VALUE_LITERAL, MibParser.anl);
+                            match(input, MibParser.DEFAULT_VALUE_LITERAL, MibParser._followSet204);
 
                             var tokenString =
-                                (Token)match(input, MibParser.STRING, MibParser.anm);
+                                (Token)match(input, MibParser.STRING, MibParser._followSet205);
 
                             var text = tokenString == null ? null : tokenString.getText();
                             // The STRING token keeps its quotes, so the value is cut from just
@@ -78,7 +78,7 @@ public partial class MibParser : Parser
             {
                 // Exactly one WORD token is expected. On a mismatch, null is returned after the
                 // error is reported.
-                var tokenWord = (Token)match(input, MibParser.WORD, MibParser.agp);
+                var tokenWord = (Token)match(input, MibParser.WORD, MibParser.FOLLOW_WORD_in_classLabel330);
                 retval = tokenWord == null ? null : tokenWord.getText();
             }
         }
@@ -104,7 +104,7 @@ public partial class MibParser : Parser
             {
                 // Same as classLabel, but with its own follow set for recovery. Null is returned
                 // on a mismatch.
-                var tokenWord = (Token)match(input, MibParser.WORD, MibParser.agq);
+                var tokenWord = (Token)match(input, MibParser.WORD, MibParser.FOLLOW_WORD_in_superiorClassLabel344);
                 retval = tokenWord == null ? null : tokenWord.getText();
             }
         }
@@ -143,7 +143,7 @@ public partial class MibParser : Parser
                     case 1:
                         // Mib.g:443:10: 'Hidden'
                         {
-                            match(input, MibParser.HIDDEN_LITERAL, MibParser.agr);
+                            match(input, MibParser.HIDDEN_LITERAL, MibParser.FOLLOW_HIDDEN_LITERAL_in_optionalHiddenFlag360);
                             i = 1;
                         }
                         break;
@@ -204,7 +204,7 @@ public partial class MibParser : Parser
                             // _fsp-- right after the call pops it. Every pushFollow must be paired
                             // with exactly one decrement, or later recovery works from the wrong
                             // set.
-                            pushFollow(MibParser.ags);
+                            pushFollow(MibParser.FOLLOW_objectOperationFlag_in_optionalObjectOperationFlags389);
 
                             var mibOperation = objectOperationFlag();
                             state._fsp--;
@@ -251,7 +251,7 @@ public partial class MibParser : Parser
                     case 1:
                         // Mib.g:0:0: actions[object]
                         {
-                            pushFollow(MibParser.aij);
+                            pushFollow(MibParser.FOLLOW_actions_in_optionalActions731);
                             actions(object1);
                             state._fsp--;
                         }
@@ -294,8 +294,8 @@ public partial class MibParser : Parser
                     case 1:
                         // Mib.g:0:0: usedWhen
                         {
-                            match(input, MibParser.USED_WHEN_LITERAL, MibParser.aom);
-                            pushFollow(MibParser.aon);
+                            match(input, MibParser.USED_WHEN_LITERAL, MibParser.FOLLOW_USED_WHEN_LITERAL_in_optionalUsedWhen1962);
+                            pushFollow(MibParser.FOLLOW_orConditions_in_optionalUsedWhen1964);
                             orConditions();
                             state._fsp--;
                             // This is set only after the keyword and orConditions have both
@@ -339,8 +339,8 @@ public partial class MibParser : Parser
                     case 1:
                         // Mib.g:0:0: accessLevel
                         {
-                            match(input, 4, MibParser.aha);
-                            pushFollow(MibParser.ahb);
+                            match(input, 4, MibParser.FOLLOW_ACCESS_LEVEL_LITERAL_in_optionalAccessLevel489);
+                            pushFollow(MibParser.FOLLOW_accessLevels_in_optionalAccessLevel491);
                             accessLevels();
                             state._fsp--;
                         }
@@ -367,59 +367,59 @@ public partial class MibParser : Parser
             // Mib.g:677:6: ( attributeName optionalAttributeOperationFlags optionalUsedWhen optionalRelatedReference optionalUserInput optionalOptional optionalUnits optionalFiltering optionalEcho optionalVisible optionalTemplate 'Registered-As' 'Integer' '(' c= Number ')' )
             // Mib.g:677:8: attributeName optionalAttributeOperationFlags optionalUsedWhen optionalRelatedReference optionalUserInput optionalOptional optionalUnits optionalFiltering optionalEcho optionalVisible optionalTemplate 'Registered-As' 'Integer' '(' c= Number ')'
             {
-                pushFollow(MibParser.aho);
+                pushFollow(MibParser.FOLLOW_attributeName_in_attribute607);
 
                 var name = attributeName();
                 state._fsp--;
-                pushFollow(MibParser.ahp);
+                pushFollow(MibParser.FOLLOW_optionalAttributeOperationFlags_in_attribute613);
 
                 optionalAttributeOperationFlags();
                 state._fsp--;
-                pushFollow(MibParser.ahq);
+                pushFollow(MibParser.FOLLOW_optionalUsedWhen_in_attribute619);
 
                 // The sub-rules run in grammar order, and each optional one decides on the next
                 // token alone. Reordering these calls changes which clauses are recognised.
                 var optionalUsedWhen = this.optionalUsedWhen() ? 1 : 0;
                 state._fsp--;								
-                pushFollow(MibParser.ahr);
+                pushFollow(MibParser.FOLLOW_optionalRelatedReference_in_attribute625);
 
                 optionalRelatedReference();
                 state._fsp--;								
-                pushFollow(MibParser.ahs);
+                pushFollow(MibParser.FOLLOW_optionalUserInput_in_attribute631);
 
                 optionalUserInput();
                 state._fsp--;								
-                pushFollow(MibParser.aht);
+                pushFollow(MibParser.FOLLOW_optionalOptional_in_attribute637);
 
                 var optionalOptional = this.optionalOptional() ? 1 : 0;
                 state._fsp--;								
-                pushFollow(MibParser.ahu);
+                pushFollow(MibParser.FOLLOW_optionalUnits_in_attribute643);
 
                 optionalUnits();
                 state._fsp--;								
-                pushFollow(MibParser.ahv);
+                pushFollow(MibParser.FOLLOW_optionalFiltering_in_attribute649);
 
                 var optionalFiltering = this.optionalFiltering() ? 1 : 0;
                 state._fsp--;								
-                pushFollow(MibParser.ahw);
+                pushFollow(MibParser.FOLLOW_optionalEcho_in_attribute655);
 
                 var optionalEcho = this.optionalEcho() ? 1 : 0;
                 state._fsp--;								
-                pushFollow(MibParser.ahx);
+                pushFollow(MibParser.FOLLOW_optionalVisible_in_attribute661);
 
                 optionalVisible();
                 state._fsp--;								
-                pushFollow(MibParser.ahy);
+                pushFollow(MibParser.FOLLOW_optionalTemplate_in_attribute667);
 
                 optionalTemplate();
                 state._fsp--;								
                 // A mismatch in this fixed tail goes to the handler before the assignments below
                 // run, so the method returns null even though the name was parsed.
-                match(input, MibParser.REGISTERED_AS_LITERAL, MibParser.ahz);	
-                match(input, MibParser.INTEGER_LITERAL, MibParser.aia);	
-                match(input, MibParser.OPENING_PARENTHESIS, MibParser.aib);	
-                var c = (Token)match(input, MibParser.NUMBER, MibParser.aic);	
-                match(input, MibParser.CLOSING_PARENTHESIS, MibParser.aid);
+                match(input, MibParser.REGISTERED_AS_LITERAL, MibParser.FOLLOW_REGISTERED_AS_LITERAL_in_attribute673);	
+                match(input, MibParser.INTEGER_LITERAL, MibParser.FOLLOW_INTEGER_LITERAL_in_attribute679);	
+                match(input, MibParser.OPENING_PARENTHESIS, MibParser.FOLLOW_OPENING_PARENTHESIS_in_attribute685);	
+                var c = (Token)match(input, MibParser.NUMBER, MibParser.FOLLOW_NUMBER_in_attribute691);	
+                match(input, MibParser.CLOSING_PARENTHESIS, MibParser.FOLLOW_CLOSING_PARENTHESIS_in_attribute697);
                 
                 // The object returned by attributeName is updated in place and returned. The flags
                 // are applied only after the whole clause, including the registration number, has
@@ -467,7 +467,7 @@ public partial class MibParser : Parser
                     case 1:
                         // Mib.g:0:0: attributes[$object]
                         {
-                            pushFollow(MibParser.ahj);
+                            pushFollow(MibParser.FOLLOW_attributes_in_optionalAttributes542);
 
                             attributes(object1);
                             state._fsp--;
@@ -493,7 +493,7 @@ public partial class MibParser : Parser
             // Mib.g:492:6: ( accessLevel (',' accessLevel )* )
             // Mib.g:492:8: accessLevel (',' accessLevel )*
             {
-                pushFollow(MibParser.ahc);
+                pushFollow(MibParser.FOLLOW_accessLevel_in_accessLevels502);
 
                 // At least one access level is required, and each further one must be preceded by
                 // a comma.
@@ -516,8 +516,8 @@ public partial class MibParser : Parser
                         {
                             // A comma commits to another access level, so a trailing comma is
                             // reported as an error in accessLevel.
-                            match(input, MibParser.COMMA, MibParser.ahd);
-                            pushFollow(MibParser.ahe);
+                            match(input, MibParser.COMMA, MibParser.FOLLOW_COMMA_in_accessLevels505);
+                            pushFollow(MibParser.FOLLOW_accessLevel_in_accessLevels507);
 
                             accessLevel();
                             state._fsp--;
@@ -547,12 +547,12 @@ public partial class MibParser : Parser
             // Mib.g:496:6: ( objectOperationIndex Number )
             // Mib.g:496:8: objectOperationIndex Number
             {
-                pushFollow(MibParser.ahf);
+                pushFollow(MibParser.FOLLOW_objectOperationIndex_in_accessLevel517);
 
                 objectOperationIndex();
                 state._fsp--;				
                 // The number is matched but its value is not kept.
-                match(input, MibParser.NUMBER, MibParser.ahg);
+                match(input, MibParser.NUMBER, MibParser.FOLLOW_NUMBER_in_accessLevel519);
             }
         }
         catch (RecognitionException ex)
@@ -606,7 +606,7 @@ public partial class MibParser : Parser
                     case 1:
                         // Mib.g:0:0: objectOperationFlag
                         {
-                            pushFollow(MibParser.ahh);
+                            pushFollow(MibParser.FOLLOW_objectOperationFlag_in_objectOperationIndex527);
 
                             objectOperationFlag();
                             state._fsp--;
@@ -615,7 +615,7 @@ public partial class MibParser : Parser
                     case 2:
                         // Mib.g:501:12: '*'
                         {
-                            match(input, 5, MibParser.ahi);// "*"
+                            match(input, 5, MibParser.FOLLOW_ACTION_LITERAL_in_objectOperationIndex531);// "*"
 
                         }
                         break;
@@ -698,49 +698,49 @@ public partial class MibParser : Parser
                     case 1:
                         // Mib.g:504:11: 'Create'
                         {
-                            match(input, CREATE_LITERAL, MibParser.agt);
+                            match(input, CREATE_LITERAL, MibParser.FOLLOW_CREATE_LITERAL_in_objectOperationFlag411);
                             mibOperation = MibOperation.Create;
                         }
                         break;
                     case 2:
                         // Mib.g:505:13: 'Delete'
                         {
-                            match(input, DELETE_LITERAL, MibParser.agu);
+                            match(input, DELETE_LITERAL, MibParser.FOLLOW_DELETE_LITERAL_in_objectOperationFlag421);
                             mibOperation = MibOperation.Delete;
                         }
                         break;
                     case 3:
                         // Mib.g:506:13: 'Set'
                         {
-                            match(input, SET_LITERAL, MibParser.agv);
+                            match(input, SET_LITERAL, MibParser.FOLLOW_SET_LITERAL_in_objectOperationFlag432);
                             mibOperation = MibOperation.Set;
                         }
                         break;
                     case 4:
                         // Mib.g:507:13: 'Get'
                         {
-                            match(input, GET_LITERAL, MibParser.agw);
+                            match(input, GET_LITERAL, MibParser.FOLLOW_GET_LITERAL_in_objectOperationFlag443);
                             mibOperation = MibOperation.Get;
                         }
                         break;
                     case 5:
                         // Mib.g:508:13: 'Test'
                         {
-                            match(input, TEST_LITERAL, MibParser.agx);
+                            match(input, TEST_LITERAL, MibParser.FOLLOW_TEST_LITERAL_in_objectOperationFlag454);
                             mibOperation = MibOperation.Test;
                         }
                         break;
                     case 6:
                         // Mib.g:509:13: 'Enable'
                         {
-                            match(input, ENABLE_LITERAL, MibParser.agy);
+                            match(input, ENABLE_LITERAL, MibParser.FOLLOW_ENABLE_LITERAL_in_objectOperationFlag465);
                             mibOperation = MibOperation.Enable;
                         }
                         break;
                     case 7:
                         // Mib.g:510:13: 'Disable'
                         {
-                            match(input, DISABLE_LITERAL, MibParser.agz);
+                            match(input, DISABLE_LITERAL, MibParser.FOLLOW_DISABLE_LITERAL_in_objectOperationFlag476);
                             mibOperation = MibOperation.Disable;
                         }
                         break;

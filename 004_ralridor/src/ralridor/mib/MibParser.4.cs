@@ -6,7 +6,6 @@ namespace ralridor.mib
 	using IKVM.Attributes;
 	using ralridor.mib.attribute;
 	
-	using AttributeAccess = ralridor.mib.attribute.AttributeAccess;
 	using AttributeType = ralridor.mib.attribute.AttributeType;
 	public partial class MibParser:Parser
 	{
@@ -22,7 +21,7 @@ namespace ralridor.mib
 				// pushFollow records the follow set that recover uses. Each one must stay paired
 				// with the state._fsp-- after the call, or the follow stack drifts and later
 				// recovery resyncs to the wrong tokens.
-				pushFollow(FOLLOW_attribute_in_attributes329);
+				pushFollow(FOLLOW_attribute_in_attributes559);
 				MibAttribute attribute1 = this.attribute();
 				state._fsp--;
 				@object.addMibAttribute(attribute1);
@@ -41,7 +40,7 @@ namespace ralridor.mib
 					if (alt3 == 1)
 					{
 						// .mib.g:131:15: commaAttribute
-						pushFollow(FOLLOW_commaAttribute_in_attributes332);
+						pushFollow(FOLLOW_commaAttribute_in_attributes569);
 						MibAttribute attribute2 = commaAttribute();
 						state._fsp--;
 
@@ -80,8 +79,8 @@ namespace ralridor.mib
 				// .mib.g:135:9: ( COMMA attribute )
 				// .mib.g:135:17: COMMA attribute
 				{
-					match(input, COMMA, FOLLOW_COMMA_in_commaAttribute358);
-					pushFollow(FOLLOW_attribute_in_commaAttribute360);
+					match(input, COMMA, FOLLOW_COMMA_in_commaAttribute587);
+					pushFollow(FOLLOW_attribute_in_commaAttribute589);
 					MibAttribute attribute1 = this.attribute();
 					state._fsp--;
 					
@@ -114,12 +113,12 @@ namespace ralridor.mib
 				// .mib.g:139:9: (atName= WORD type optionalDefaultValue )
 				// .mib.g:139:17: atName= WORD type optionalDefaultValue
 				{
-					Token atName = (Token)match(input, WORD, FOLLOW_WORD_in_attributeName396);
-					pushFollow(FOLLOW_type_in_attributeName398);
+					Token atName = (Token)match(input, WORD, _followSet185);
+					pushFollow(_followSet186);
 					ralridor.mib.attribute.AttributeType type1 = type();
 					state._fsp--;
 
-					pushFollow(FOLLOW_optionalDefaultValue_in_attributeName400);
+					pushFollow(_followSet187);
 					string value1 = optionalDefaultValue();
 					state._fsp--;
 					
@@ -175,7 +174,7 @@ namespace ralridor.mib
 						case 1:
 							// .mib.g:197:19: attributeOperationFlags
 						{
-							pushFollow(FOLLOW_attributeOperationFlags_in_optionalAttributeOperationFlags552);
+							pushFollow(_followSet202);
 							attributeOperationFlags();
 							state._fsp--;
 							
@@ -226,9 +225,9 @@ namespace ralridor.mib
 							// .mib.g:201:19: RELATED_TO_LITERAL WORD optionalNamingPath
 						{
 							// The related name is matched but not returned or stored by this rule.
-							match(input, RELATED_TO_LITERAL, FOLLOW_RELATED_TO_LITERAL_in_optionalRelatedReference604);
-							match(input, WORD, FOLLOW_WORD_in_optionalRelatedReference606);
-							pushFollow(FOLLOW_optionalNamingPath_in_optionalRelatedReference608);
+							match(input, RELATED_TO_LITERAL, _followSet206);
+							match(input, WORD, _followSet207);
+							pushFollow(_followSet208);
 							optionalNamingPath();
 							state._fsp--;
 							
@@ -279,9 +278,9 @@ namespace ralridor.mib
 							// .mib.g:205:19: USER_INPUT_LITERAL STRING
 						{
 							match(input, USER_INPUT_LITERAL,
-							      FOLLOW_USER_INPUT_LITERAL_in_optionalUserInput659);
+							      _followSet214);
 							// The STRING is consumed only; its text is not kept.
-							match(input, STRING, FOLLOW_STRING_in_optionalUserInput661);
+							match(input, STRING, _followSet215);
 							
 						}
 							break;
@@ -352,10 +351,10 @@ namespace ralridor.mib
 										// .mib.g:210:19: OPTIONAL_LITERAL STRING
 										{
 											match(input, OPTIONAL_LITERAL,
-											      FOLLOW_OPTIONAL_LITERAL_in_optionalOptional720);
+											      _followSet216);
 											Token STRING2 =
 												(Token)match(input, STRING,
-												             FOLLOW_STRING_in_optionalOptional722);
+												             FOLLOW_STRING_in_optionalOptional1842);
 											String value = (STRING2 == null)?null:STRING2.getText();
 											String sql = "TRUE";
 
@@ -422,8 +421,8 @@ namespace ralridor.mib
 						case 1:
 							// .mib.g:215:19: UNITS_LITERAL STRING
 						{
-							match(input, UNITS_LITERAL, FOLLOW_UNITS_LITERAL_in_optionalUnits780);
-							match(input, STRING, FOLLOW_STRING_in_optionalUnits782);
+							match(input, UNITS_LITERAL, FOLLOW_UNITS_LITERAL_in_optionalUnits1857);
+							match(input, STRING, FOLLOW_STRING_in_optionalUnits1859);
 							
 						}
 							break;
@@ -493,11 +492,11 @@ namespace ralridor.mib
 										// .mib.g:220:19: FILTERING_LITERAL STRING
 										{
 											match(input, FILTERING_LITERAL,
-											      FOLLOW_FILTERING_LITERAL_in_optionalFiltering842);
+											      FOLLOW_FILTERING_LITERAL_in_optionalFiltering1878);
 											Token STRING3 =
 												(Token)
 												match(input, STRING,
-												      FOLLOW_STRING_in_optionalFiltering844);
+												      FOLLOW_STRING_in_optionalFiltering1880);
 											String value = (STRING3 == null)?null:STRING3.getText();
 											String sql = "TRUE";
 
@@ -585,11 +584,11 @@ namespace ralridor.mib
 										// .mib.g:225:19: ECHO_LITERAL STRING
 										{
 											match(input, ECHO_LITERAL,
-											      FOLLOW_ECHO_LITERAL_in_optionalEcho904);
+											      FOLLOW_ECHO_LITERAL_in_optionalEcho1901);
 											Token STRING4 =
 												(Token)
 												match(input, STRING,
-												      FOLLOW_STRING_in_optionalEcho906);
+												      FOLLOW_STRING_in_optionalEcho1903);
 											String value = (STRING4 == null)?null:STRING4.getText();
 											String sql = "TRUE";
 
@@ -653,10 +652,10 @@ namespace ralridor.mib
 						case 1:
 							// .mib.g:228:19: VISIBLE_LITERAL NUMBER
 						{
-							match(input, VISIBLE_LITERAL, FOLLOW_VISIBLE_LITERAL_in_optionalVisible954);
+							match(input, VISIBLE_LITERAL, FOLLOW_VISIBLE_LITERAL_in_optionalVisible1918);
 							// VISIBLE takes a NUMBER token, not a string, and the value is not
 							// kept.
-							match(input, NUMBER, FOLLOW_NUMBER_in_optionalVisible956);
+							match(input, NUMBER, FOLLOW_NUMBER_in_optionalVisible1920);
 							
 						}
 							break;
@@ -706,8 +705,8 @@ namespace ralridor.mib
 						{
 							// TEMPLATE must be followed by whatever templates() requires. Its
 							// result is not kept here.
-							match(input, TEMPLATE_LITERAL, FOLLOW_TEMPLATE_LITERAL_in_optionalTemplate1012);
-							pushFollow(FOLLOW_templates_in_optionalTemplate1014);
+							match(input, TEMPLATE_LITERAL, FOLLOW_TEMPLATE_LITERAL_in_optionalTemplate1933);
+							pushFollow(FOLLOW_templates_in_optionalTemplate1935);
 							templates();
 							state._fsp--;
 							
@@ -747,7 +746,7 @@ namespace ralridor.mib
 				{
 					// At least one WORD is required, and every further name needs a comma before
 					// it. Names are matched only, not returned.
-					match(input, WORD, FOLLOW_WORD_in_attributeNames1171);
+					match(input, WORD, FOLLOW_WORD_in_attributeNames825);
 					// .mib.g:240:17: ( COMMA WORD )*
 					while (true)
 					{
@@ -760,8 +759,8 @@ namespace ralridor.mib
 						}
 						if (alt24 == 1)
 						{
-							match(input, COMMA, FOLLOW_COMMA_in_attributeNames1190);
-							match(input, WORD, FOLLOW_WORD_in_attributeNames1192);
+							match(input, COMMA, FOLLOW_COMMA_in_attributeNames828);
+							match(input, WORD, FOLLOW_WORD_in_attributeNames830);
 						}
 						else
 						{
@@ -809,8 +808,8 @@ namespace ralridor.mib
 							// .mib.g:245:19: DESCRIPTION_LITERAL STRING
 						{
 							match(input, DESCRIPTION_LITERAL,
-							      FOLLOW_DESCRIPTION_LITERAL_in_optionalDescription1226);
-							match(input, STRING, FOLLOW_STRING_in_optionalDescription1228);
+							      FOLLOW_DESCRIPTION_LITERAL_in_optionalDescription842);
+							match(input, STRING, FOLLOW_STRING_in_optionalDescription844);
 							
 						}
 							break;
@@ -846,7 +845,7 @@ namespace ralridor.mib
 				// .mib.g:248:9: ( action[ object ] ( COMMA )* )
 				// .mib.g:248:17: action[ object ] ( COMMA )*
 				{
-					pushFollow(FOLLOW_action_in_actions1295);
+					pushFollow(FOLLOW_action_in_actions745);
 					action(@object);
 					state._fsp--;
 					while (true)
@@ -878,7 +877,7 @@ namespace ralridor.mib
 								case 1:
 									// .mib.g:248:33: COMMA
 								{
-									match(input, COMMA, FOLLOW_COMMA_in_actions1302);
+									match(input, COMMA, FOLLOW_COMMA_in_actions750);
 								}
 									break;
 								
@@ -887,7 +886,7 @@ namespace ralridor.mib
 
 							} // LA26 switch
 
-							pushFollow(FOLLOW_action_in_actions1313);
+							pushFollow(FOLLOW_action_in_actions754);
 							action(@object);
 							state._fsp--;
 
@@ -922,17 +921,17 @@ namespace ralridor.mib
 			{
 				// Tokens must appear in exactly this order: name, ':', optional syntax,
 				// REGISTERED_AS_LITERAL, INTEGER_LITERAL, '(', NUMBER, ')'.
-				Token atName = (Token)match(input, WORD, FOLLOW_WORD_in_action1367);
+				Token atName = (Token)match(input, WORD, FOLLOW_WORD_in_action771);
 				// Token type 5 is the ':' literal shown in the rule comment above.
-				match(input, 5, FOLLOW_5_in_action1369);
-				pushFollow(FOLLOW_optionalInformationSyntax_in_action1379);
+				match(input, 5, FOLLOW_ACTION_LITERAL_in_action773);
+				pushFollow(FOLLOW_optionalInformationSyntax_in_action775);
 				optionalInformationSyntax();
 				state._fsp--;
-				match(input, REGISTERED_AS_LITERAL, FOLLOW_REGISTERED_AS_LITERAL_in_action1381);
-				match(input, INTEGER_LITERAL, FOLLOW_INTEGER_LITERAL_in_action1383);
-				match(input, OPENING_PARENTHESIS, FOLLOW_OPENING_PARENTHESIS_in_action1385);
-				Token n = (Token)match(input, NUMBER, FOLLOW_NUMBER_in_action1390);
-				match(input, CLOSING_PARENTHESIS, FOLLOW_CLOSING_PARENTHESIS_in_action1392);
+				match(input, REGISTERED_AS_LITERAL, FOLLOW_REGISTERED_AS_LITERAL_in_action777);
+				match(input, INTEGER_LITERAL, FOLLOW_INTEGER_LITERAL_in_action779);
+				match(input, OPENING_PARENTHESIS, FOLLOW_OPENING_PARENTHESIS_in_action781);
+				Token n = (Token)match(input, NUMBER, FOLLOW_NUMBER_in_action783);
+				match(input, CLOSING_PARENTHESIS, FOLLOW_CLOSING_PARENTHESIS_in_action785);
 				
 				// Integer.parseInt reads the NUMBER text as a decimal int, so "(12)" records the
 				// action under 12. Text beyond the int range throws NumberFormatException. That is

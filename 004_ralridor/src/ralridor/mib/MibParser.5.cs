@@ -24,8 +24,8 @@ namespace ralridor.mib
 				{
 					case 1:
 					{
-						match(input, WITH_INFORMATION_SYNTAX_LITERAL, aiv);
-						pushFollow(aiw);
+						match(input, WITH_INFORMATION_SYNTAX_LITERAL, FOLLOW_WITH_INFORMATION_SYNTAX_LITERAL_in_optionalInformationSyntax802);
+						pushFollow(FOLLOW_actionInformation_in_optionalInformationSyntax804);
 						actionInformation();
 						// Every pushFollow must be paired with this pop once the sub-rule returns.
 						// Otherwise the follow stack that ANTLR uses for error recovery goes out
@@ -46,10 +46,10 @@ namespace ralridor.mib
 		{
 			try
 			{
-				pushFollow(aix);
+				pushFollow(FOLLOW_type_in_actionInformation815);
 				type();
 				state._fsp += -1;
-				pushFollow(aiy);
+				pushFollow(FOLLOW_optionalDefaultValue_in_actionInformation817);
 				optionalDefaultValue();
 				state._fsp += -1;
 			}
@@ -65,7 +65,7 @@ namespace ralridor.mib
 			ReferenceType referenceType = null;
 			try
 			{
-				Token token = (Token)match(input, WORD, ajg);
+				Token token = (Token)match(input, WORD, FOLLOW_WORD_in_unknownType891);
 				referenceType = new ReferenceType().setName(token == null ? null : token.getText());
 				if (referenceType == null)
 				{
@@ -170,7 +170,7 @@ namespace ralridor.mib
 					}
 					case 2:
 					{
-						pushFollow(ajh);
+						pushFollow(FOLLOW_booleanType_in_builtinType917);
 						attributeType2 = booleanType();
 						state._fsp += -1;
 						attributeType = attributeType2;
@@ -178,7 +178,7 @@ namespace ralridor.mib
 					}
 					case 3:
 					{
-						pushFollow(aji);
+						pushFollow(FOLLOW_enumerated_in_builtinType927);
 						attributeType2 = enumerated();
 						state._fsp += -1;
 						attributeType = attributeType2;
@@ -186,7 +186,7 @@ namespace ralridor.mib
 					}
 					case 4:
 					{
-						pushFollow(ajj);
+						pushFollow(FOLLOW_integer_in_builtinType937);
 						attributeType2 = integer();
 						state._fsp += -1;
 						attributeType = attributeType2;
@@ -194,7 +194,7 @@ namespace ralridor.mib
 					}
 					case 5:
 					{
-						pushFollow(ajk);
+						pushFollow(FOLLOW_octetString_in_builtinType947);
 						attributeType2 = octetString();
 						state._fsp += -1;
 						attributeType = attributeType2;
@@ -202,7 +202,7 @@ namespace ralridor.mib
 					}
 					case 6:
 					{
-						pushFollow(ajl);
+						pushFollow(FOLLOW_byteString_in_builtinType957);
 						attributeType2 = byteString();
 						state._fsp += -1;
 						attributeType = attributeType2;
@@ -210,7 +210,7 @@ namespace ralridor.mib
 					}
 					case 7:
 					{
-						pushFollow(ajm);
+						pushFollow(FOLLOW_sequence_in_builtinType967);
 						attributeType2 = sequence();
 						state._fsp += -1;
 						attributeType = attributeType2;
@@ -218,7 +218,7 @@ namespace ralridor.mib
 					}
 					case 8:
 					{
-						pushFollow(ajn);
+						pushFollow(FOLLOW_set_in_builtinType977);
 						attributeType2 = set();
 						state._fsp += -1;
 						attributeType = attributeType2;
@@ -241,7 +241,7 @@ namespace ralridor.mib
 			{
 				// The result is created only after the keyword matches, so a failed match returns
 				// null.
-				match(input, 8, ajo);
+				match(input, 8, FOLLOW_BOOLEAN_LITERAL_in_booleanType995);
 				result = new BooleanType();
 			}
 			catch (RecognitionException ex)
@@ -261,12 +261,12 @@ namespace ralridor.mib
 				// they are parsed, but a syntax error returns a partly filled type rather than
 				// null.
 				enumeratedType = new EnumeratedType();
-				match(input, ENUMERATED_LITERAL, ajp);
-				match(input, OPENING_BRACE, ajq);
-				pushFollow(ajr);
+				match(input, ENUMERATED_LITERAL, FOLLOW_ENUMERATED_LITERAL_in_enumerated1024);
+				match(input, OPENING_BRACE, FOLLOW_OPENING_BRACE_in_enumerated1026);
+				pushFollow(FOLLOW_enumLabels_in_enumerated1028);
 				enumLabels(enumeratedType);
 				state._fsp += -1;
-				match(input, CLOSING_BRACE, ajs);
+				match(input, CLOSING_BRACE, FOLLOW_CLOSING_BRACE_in_enumerated1031);
 			}
 			catch (RecognitionException ex)
 			{
@@ -283,8 +283,8 @@ namespace ralridor.mib
 			{
 				// The integer ranges are consumed and not passed to the new IntegerType, and the
 				// type is created only after they parse.
-				match(input, INTEGER_LITERAL, akh);
-				pushFollow(aki);
+				match(input, INTEGER_LITERAL, _followSet129);
+				pushFollow(_followSet130);
 				optionalIntegerRanges();
 				state._fsp += -1;
 				integerType = new IntegerType();
@@ -302,18 +302,18 @@ namespace ralridor.mib
 			OctetStringType octetStringType = null;
 			try
 			{
-				match(input, OCTET_STRING_LITERAL, akp);
-				match(input, OPENING_PARENTHESIS, akq);
-				pushFollow(akr);
+				match(input, OCTET_STRING_LITERAL, _followSet137);
+				match(input, OPENING_PARENTHESIS, _followSet138);
+				pushFollow(_followSet139);
 				rangeOfNumbers();
 				state._fsp += -1;
-				pushFollow(aks);
+				pushFollow(_followSet140);
 				optionalHexa();
 				state._fsp += -1;
-				pushFollow(akt);
+				pushFollow(_followSet141);
 				optionalStringRestrictions();
 				state._fsp += -1;
-				match(input, CLOSING_PARENTHESIS, aku);
+				match(input, CLOSING_PARENTHESIS, _followSet142);
 				octetStringType = new OctetStringType();
 			}
 			catch (RecognitionException ex)
@@ -332,20 +332,20 @@ namespace ralridor.mib
 				// As in enumerated, the instance exists before matching so byteStringLabels can
 				// fill it, and an error returns it partly filled.
 				byteStringType = new ByteStringType();
-				match(input, 9, akw);
-				match(input, OPENING_PARENTHESIS, akx);
-				match(input, OPENING_BRACE, aky);
-				pushFollow(akz);
+				match(input, 9, _followSet144);
+				match(input, OPENING_PARENTHESIS, _followSet145);
+				match(input, OPENING_BRACE, _followSet146);
+				pushFollow(_followSet147);
 				stringRestrictions();
 				state._fsp += -1;
-				match(input, CLOSING_BRACE, ala);
-				match(input, COMMA, alb);
-				match(input, OPENING_BRACE, alc);
-				pushFollow(ald);
+				match(input, CLOSING_BRACE, _followSet148);
+				match(input, COMMA, _followSet149);
+				match(input, OPENING_BRACE, _followSet150);
+				pushFollow(_followSet151);
 				byteStringLabels(byteStringType);
 				state._fsp += -1;
-				match(input, CLOSING_BRACE, alf);
-				match(input, CLOSING_PARENTHESIS, alg);
+				match(input, CLOSING_BRACE, _followSet152);
+				match(input, CLOSING_PARENTHESIS, _followSet153);
 			}
 			catch (RecognitionException ex)
 			{
@@ -360,12 +360,12 @@ namespace ralridor.mib
 			SequenceType result = null;
 			try
 			{
-				match(input, SEQUENCE_LITERAL, ame);
-				match(input, OPENING_BRACE, amf);
-				pushFollow(amg);
+				match(input, SEQUENCE_LITERAL, _followSet174);
+				match(input, OPENING_BRACE, _followSet175);
+				pushFollow(_followSet176);
 				SequenceType result2 = members();
 				state._fsp += -1;
-				match(input, CLOSING_BRACE, amh);
+				match(input, CLOSING_BRACE, _followSet177);
 				// The members result is kept only if the closing brace also matches. Otherwise
 				// null is returned.
 				result = result2;
@@ -383,11 +383,11 @@ namespace ralridor.mib
 			SetType setType = null;
 			try
 			{
-				match(input, SET_OF_LITERAL, amt);
-				pushFollow(amu);
+				match(input, SET_OF_LITERAL, _followSet188);
+				pushFollow(_followSet189);
 				optionalSetSize();
 				state._fsp += -1;
-				pushFollow(amv);
+				pushFollow(_followSet190);
 				AttributeType elementType = type();
 				state._fsp += -1;
 				setType = new SetType().setType(elementType);
@@ -411,7 +411,7 @@ namespace ralridor.mib
 			{
 				// At least one label is required, and further labels are read while the next token
 				// is COMMA.
-				pushFollow(ajt);
+				pushFollow(_followSet115);
 				enumLabel(et);
 				state._fsp += -1;
 				while (true)
@@ -426,7 +426,7 @@ namespace ralridor.mib
 					{
 						break;
 					}
-					pushFollow(aju);
+					pushFollow(_followSet116);
 					commaEnumLabel(et);
 					state._fsp += -1;
 				}
@@ -442,11 +442,11 @@ namespace ralridor.mib
 		{
 			try
 			{
-				Token token = (Token)match(input, WORD, ajv);
-				pushFollow(ajw);
+				Token token = (Token)match(input, WORD, _followSet117);
+				pushFollow(_followSet118);
 				Integer val = optionalEnumeratedValue();
 				state._fsp += -1;
-				pushFollow(ajx);
+				pushFollow(_followSet119);
 				optionalEnumeratedFlag();
 				state._fsp += -1;
 				Integer val2 = val;
@@ -469,12 +469,12 @@ namespace ralridor.mib
 		{
 			try
 			{
-				match(input, COMMA, ajy);
-				Token token = (Token)match(input, WORD, ajz);
-				pushFollow(aka);
+				match(input, COMMA, _followSet120);
+				Token token = (Token)match(input, WORD, _followSet121);
+				pushFollow(_followSet122);
 				Integer val = optionalEnumeratedValue();
 				state._fsp += -1;
-				pushFollow(akb);
+				pushFollow(_followSet123);
 				optionalEnumeratedFlag();
 				state._fsp += -1;
 				Integer val2 = val;

@@ -21,9 +21,9 @@ namespace ralridor.mib
 				}
 				if (alt == 1)
 				{
-					match(input, OPENING_PARENTHESIS, akc);
-					global::org.antlr.runtime.Token token = (global::org.antlr.runtime.Token) match(input, NUMBER, akd);
-					match(input, CLOSING_PARENTHESIS, ake);
+					match(input, OPENING_PARENTHESIS, _followSet124);
+					global::org.antlr.runtime.Token token = (global::org.antlr.runtime.Token) match(input, NUMBER, _followSet125);
+					match(input, CLOSING_PARENTHESIS, _followSet126);
 					// For (3) this yields 3.
 					value = global::java.lang.Integer.valueOf(global::java.lang.Integer.parseInt(token == null ? null : token.getText()));
 				}
@@ -52,7 +52,7 @@ namespace ralridor.mib
 				{
 					// Each pushFollow is paired with the pop below so that error recovery in the
 					// called rule resyncs on the caller's follow set; keep the two together.
-					pushFollow(akf);
+					pushFollow(_followSet127);
 					enumeratedFlag();
 					state._fsp--;
 				}
@@ -68,7 +68,7 @@ namespace ralridor.mib
 		{
 			try
 			{
-				match(input, MASKED_LITERAL, akg);
+				match(input, MASKED_LITERAL, _followSet128);
 			}
 			catch (global::org.antlr.runtime.RecognitionException re)
 			{
@@ -89,11 +89,11 @@ namespace ralridor.mib
 				}
 				if (alt == 1)
 				{
-					match(input, OPENING_PARENTHESIS, akj);
-					pushFollow(akk);
+					match(input, OPENING_PARENTHESIS, _followSet131);
+					pushFollow(_followSet132);
 					integerRanges();
 					state._fsp--;
-					match(input, CLOSING_PARENTHESIS, akl);
+					match(input, CLOSING_PARENTHESIS, _followSet133);
 				}
 			}
 			catch (global::org.antlr.runtime.RecognitionException re)
@@ -107,7 +107,7 @@ namespace ralridor.mib
 		{
 			try
 			{
-				pushFollow(akm);
+				pushFollow(_followSet134);
 				rangeOfNumbers();
 				state._fsp--;
 				// At least one range is required; further ones are taken while a comma follows,
@@ -122,8 +122,8 @@ namespace ralridor.mib
 					}
 					if (alt != 1)
 						break;
-					match(input, COMMA, akn);
-					pushFollow(ako);
+					match(input, COMMA, _followSet135);
+					pushFollow(_followSet136);
 					rangeOfNumbers();
 					state._fsp--;
 				}
@@ -173,11 +173,11 @@ namespace ralridor.mib
 						}
 					}
 					if (alt == 1)
-						match(input, NUMBER, amz);
+						match(input, NUMBER, _followSet194);
 					else if (alt == 2) {
-						match(input, NUMBER, ana);
-						match(input, RANGE, anc);
-						match(input, NUMBER, ane);
+						match(input, NUMBER, _followSet195);
+						match(input, RANGE, _followSet196);
+						match(input, NUMBER, _followSet197);
 					}
 				} else {
 					global::org.antlr.runtime.NoViableAltException noViableAlt =
@@ -204,7 +204,7 @@ namespace ralridor.mib
 				}
 				if (alt == 1)
 				{
-					match(input, HEXADECIMAL_LITERAL, akv);
+					match(input, HEXADECIMAL_LITERAL, _followSet143);
 				}
 			}
 			catch (global::org.antlr.runtime.RecognitionException re)
@@ -228,12 +228,12 @@ namespace ralridor.mib
 				}
 				if (alt == 1)
 				{
-					match(input, COMMA, als);
-					match(input, OPENING_BRACE, alv);
-					pushFollow(alw);
+					match(input, COMMA, _followSet165);
+					match(input, OPENING_BRACE, _followSet166);
+					pushFollow(_followSet167);
 					stringRestrictions();
 					state._fsp--;
-					match(input, CLOSING_BRACE, alx);
+					match(input, CLOSING_BRACE, _followSet168);
 				}
 			}
 			catch (global::org.antlr.runtime.RecognitionException re)
@@ -247,7 +247,7 @@ namespace ralridor.mib
 		{
 			try
 			{
-				pushFollow(aly);
+				pushFollow(_followSet169);
 				stringRestriction();
 				state._fsp--;
 				for (;;)
@@ -260,8 +260,8 @@ namespace ralridor.mib
 					}
 					if (alt != 1)
 						break;
-					match(input, COMMA, alz);
-					pushFollow(ama);
+					match(input, COMMA, _followSet170);
+					pushFollow(_followSet171);
 					stringRestriction();
 					state._fsp--;
 				}
@@ -277,7 +277,7 @@ namespace ralridor.mib
 		{
 			try
 			{
-				pushFollow(alh);
+				pushFollow(_followSet154);
 				byteStringLabel(et);
 				state._fsp--;
 				// The first label has no comma; each further label is parsed together with its
@@ -292,7 +292,7 @@ namespace ralridor.mib
 					}
 					if (alt != 1)
 						break;
-					pushFollow(ali);
+					pushFollow(_followSet155);
 					commaByteStringLabel(et);
 					state._fsp--;
 				}
@@ -309,11 +309,11 @@ namespace ralridor.mib
 			try
 			{
 				global::org.antlr.runtime.Token labelToken =
-					(global::org.antlr.runtime.Token) match(input, WORD, alj);
-				match(input, OPENING_PARENTHESIS, alk);
+					(global::org.antlr.runtime.Token) match(input, WORD, _followSet156);
+				match(input, OPENING_PARENTHESIS, _followSet157);
 				global::org.antlr.runtime.Token numberToken =
-					(global::org.antlr.runtime.Token) match(input, NUMBER, all);
-				match(input, CLOSING_PARENTHESIS, alm);
+					(global::org.antlr.runtime.Token) match(input, NUMBER, _followSet158);
+				match(input, CLOSING_PARENTHESIS, _followSet159);
 				{
 					string label
 						= labelToken == null ? null : labelToken.getText();
@@ -340,13 +340,13 @@ namespace ralridor.mib
 		{
 			try
 			{
-				match(input, COMMA, aln);
+				match(input, COMMA, _followSet160);
 				global::org.antlr.runtime.Token labelToken =
-					(global::org.antlr.runtime.Token) match(input, WORD, alo);
-				match(input, OPENING_PARENTHESIS, alp);
+					(global::org.antlr.runtime.Token) match(input, WORD, _followSet161);
+				match(input, OPENING_PARENTHESIS, _followSet162);
 				global::org.antlr.runtime.Token numberToken =
-					(global::org.antlr.runtime.Token) match(input, NUMBER, alq);
-				match(input, CLOSING_PARENTHESIS, alr);
+					(global::org.antlr.runtime.Token) match(input, NUMBER, _followSet163);
+				match(input, CLOSING_PARENTHESIS, _followSet164);
 				{
 					string label
 						= labelToken == null ? null : labelToken.getText();
@@ -387,11 +387,11 @@ namespace ralridor.mib
 					alt = 2;
 				}
 				if (alt == 1) {
-					pushFollow(amb);
+					pushFollow(_followSet172);
 					rangeOfNumbers();
 					state._fsp--;
 				} else if (alt == 2) {
-					pushFollow(amc);
+					pushFollow(_followSet173);
 					rangeOfChars();
 					state._fsp--;
 				}

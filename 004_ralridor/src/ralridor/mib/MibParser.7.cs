@@ -50,14 +50,14 @@ namespace ralridor.mib
 				{
 				case 1:
 				{
-					this.match(this.input, MibParser.CHAR, MibParser.FOLLOW_CHAR_in_rangeOfChars1696);
+					this.match(this.input, MibParser.CHAR, MibParser._followSet198);
 					break;
 				}
 				case 2:
 				{
-					this.match(this.input, MibParser.CHAR, MibParser.FOLLOW_CHAR_in_rangeOfChars1708);
-					this.match(this.input, MibParser.RANGE, MibParser.FOLLOW_RANGE_in_rangeOfChars1710);
-					this.match(this.input, MibParser.CHAR, MibParser.FOLLOW_CHAR_in_rangeOfChars1712);
+					this.match(this.input, MibParser.CHAR, MibParser._followSet199);
+					this.match(this.input, MibParser.RANGE, MibParser._followSet200);
+					this.match(this.input, MibParser.CHAR, MibParser._followSet201);
 					break;
 				}
 				}
@@ -76,7 +76,7 @@ namespace ralridor.mib
 				// The sequence is created before the first member, so after a recovered error the
 				// members read so far are still returned.
 				result = new ralridor.mib.attribute.SequenceType();
-				this.pushFollow(MibParser.FOLLOW_member_in_members1917);
+				this.pushFollow(MibParser._followSet178);
 				MibAttribute m = this.member();
 				// Each pushFollow must be matched by this pop. An unbalanced follow stack corrupts
 				// error recovery for every later rule.
@@ -94,7 +94,7 @@ namespace ralridor.mib
 					{
 						break;
 					}
-					this.pushFollow(MibParser.FOLLOW_commaMember_in_members1920);
+					this.pushFollow(MibParser._followSet179);
 					MibAttribute cm = this.commaMember();
 					this.state._fsp--;
 					result.addAttribute(cm);
@@ -113,11 +113,11 @@ namespace ralridor.mib
 			MibAttribute attribute = null;
 			try
 			{
-				org.antlr.runtime.Token WORD = (org.antlr.runtime.Token)this.match(this.input, MibParser.WORD, MibParser.FOLLOW_WORD_in_member2210);
-				this.pushFollow(MibParser.FOLLOW_type_in_member2212);
+				org.antlr.runtime.Token WORD = (org.antlr.runtime.Token)this.match(this.input, MibParser.WORD, MibParser._followSet182);
+				this.pushFollow(MibParser._followSet183);
 				ralridor.mib.attribute.AttributeType ty = this.type();
 				this.state._fsp--;
-				this.pushFollow(MibParser.FOLLOW_optionalDefaultValue_in_member2214);
+				this.pushFollow(MibParser._followSet184);
 				string dv = this.optionalDefaultValue();
 				this.state._fsp--;
 				attribute = new MibAttribute().setLabel((WORD != null) ? WORD.getText() : null).setAttributeType(ty).setDefaultValue(dv);
@@ -143,8 +143,8 @@ namespace ralridor.mib
 			MibAttribute attribute = null;
 			try
 			{
-				this.match(this.input, MibParser.COMMA, MibParser.FOLLOW_COMMA_in_commaMember2281);
-				this.pushFollow(MibParser.FOLLOW_member_in_commaMember2283);
+				this.match(this.input, MibParser.COMMA, MibParser._followSet180);
+				this.pushFollow(MibParser._followSet181);
 				MibAttribute m = this.member();
 				this.state._fsp--;
 				attribute = m;
@@ -172,9 +172,9 @@ namespace ralridor.mib
 				}
 				if (alt == 1)
 				{
-					this.match(this.input, MibParser.OPENING_PARENTHESIS, MibParser.FOLLOW_OPENING_PARENTHESIS_in_optionalSetSize2370);
-					org.antlr.runtime.Token n = (org.antlr.runtime.Token)this.match(this.input, MibParser.NUMBER, MibParser.FOLLOW_NUMBER_in_optionalSetSize2372);
-					this.match(this.input, MibParser.CLOSING_PARENTHESIS, MibParser.FOLLOW_CLOSING_PARENTHESIS_in_optionalSetSize2374);
+					this.match(this.input, MibParser.OPENING_PARENTHESIS, MibParser._followSet191);
+					org.antlr.runtime.Token n = (org.antlr.runtime.Token)this.match(this.input, MibParser.NUMBER, MibParser._followSet192);
+					this.match(this.input, MibParser.CLOSING_PARENTHESIS, MibParser._followSet193);
 				}
 			}
 			catch (org.antlr.runtime.RecognitionException re)
@@ -203,7 +203,7 @@ namespace ralridor.mib
 					}
 					if (alt == 1)
 					{
-						this.pushFollow(MibParser.FOLLOW_attributeOperationFlag_in_attributeOperationFlags2599);
+						this.pushFollow(MibParser._followSet203);
 						this.attributeOperationFlag();
 						this.state._fsp--;
 					}
@@ -262,8 +262,8 @@ namespace ralridor.mib
 				}
 				if (alt == 1)
 				{
-					this.match(this.input, MibParser.THROUGH_LITERAL, MibParser.FOLLOW_THROUGH_LITERAL_in_optionalNamingPath2749);
-					this.pushFollow(MibParser.FOLLOW_namingPath_in_optionalNamingPath2751);
+					this.match(this.input, MibParser.THROUGH_LITERAL, MibParser._followSet209);
+					this.pushFollow(MibParser._followSet210);
 					this.namingPath();
 					this.state._fsp--;
 				}
@@ -281,7 +281,7 @@ namespace ralridor.mib
 		{
 			try
 			{
-				this.pushFollow(MibParser.FOLLOW_namingPathItem_in_namingPath2774);
+				this.pushFollow(MibParser._followSet211);
 				this.namingPathItem();
 				this.state._fsp--;
 				while (true)
@@ -296,8 +296,8 @@ namespace ralridor.mib
 					{
 						break;
 					}
-					this.match(this.input, MibParser.COLON, MibParser.FOLLOW_COLON_in_namingPath2777);
-					this.pushFollow(MibParser.FOLLOW_namingPathItem_in_namingPath2779);
+					this.match(this.input, MibParser.COLON, MibParser._followSet212);
+					this.pushFollow(MibParser._followSet213);
 					this.namingPathItem();
 					this.state._fsp--;
 				}
@@ -334,7 +334,7 @@ namespace ralridor.mib
 		{
 			try
 			{
-				this.match(this.input, MibParser.STRING, MibParser.FOLLOW_STRING_in_templates4188);
+				this.match(this.input, MibParser.STRING, MibParser.FOLLOW_STRING_in_templates1946);
 			}
 			catch (org.antlr.runtime.RecognitionException re)
 			{
@@ -349,7 +349,7 @@ namespace ralridor.mib
 		{
 			try
 			{
-				this.pushFollow(MibParser.FOLLOW_andConditions_in_orConditions4317);
+				this.pushFollow(MibParser.FOLLOW_andConditions_in_orConditions1977);
 				this.andConditions();
 				this.state._fsp--;
 				while (true)
@@ -364,8 +364,8 @@ namespace ralridor.mib
 					{
 						break;
 					}
-					this.match(this.input, MibParser.OR_LITERAL, MibParser.FOLLOW_OR_LITERAL_in_orConditions4320);
-					this.pushFollow(MibParser.FOLLOW_andConditions_in_orConditions4322);
+					this.match(this.input, MibParser.OR_LITERAL, MibParser.FOLLOW_OR_LITERAL_in_orConditions1980);
+					this.pushFollow(MibParser.FOLLOW_andConditions_in_orConditions1982);
 					this.andConditions();
 					this.state._fsp--;
 				}
@@ -380,7 +380,7 @@ namespace ralridor.mib
 		{
 			try
 			{
-				this.pushFollow(MibParser.FOLLOW_condition_in_andConditions4386);
+				this.pushFollow(MibParser.FOLLOW_condition_in_andConditions1992);
 				this.condition();
 				this.state._fsp--;
 				while (true)
@@ -395,8 +395,8 @@ namespace ralridor.mib
 					{
 						break;
 					}
-					this.match(this.input, 6, MibParser.FOLLOW_6_in_andConditions4389);
-					this.pushFollow(MibParser.FOLLOW_condition_in_andConditions4391);
+					this.match(this.input, 6, MibParser.FOLLOW_AND_LITERAL_in_andConditions1995);
+					this.pushFollow(MibParser.FOLLOW_condition_in_andConditions1997);
 					this.condition();
 					this.state._fsp--;
 				}
@@ -432,17 +432,17 @@ namespace ralridor.mib
 				}
 				if (alt == 1)
 				{
-					this.match(this.input, MibParser.WORD, MibParser.FOLLOW_WORD_in_condition4501);
-					this.match(this.input, MibParser.OPERATOR, MibParser.FOLLOW_OPERATOR_in_condition4503);
-					this.match(this.input, MibParser.STRING, MibParser.FOLLOW_STRING_in_condition4505);
+					this.match(this.input, MibParser.WORD, MibParser.FOLLOW_WORD_in_condition2007);
+					this.match(this.input, MibParser.OPERATOR, MibParser.FOLLOW_OPERATOR_in_condition2009);
+					this.match(this.input, MibParser.STRING, MibParser.FOLLOW_STRING_in_condition2011);
 				}
 				else if (alt == 2)
 				{
-					this.match(this.input, MibParser.OPENING_PARENTHESIS, MibParser.FOLLOW_OPENING_PARENTHESIS_in_condition4516);
-					this.pushFollow(MibParser.FOLLOW_orConditions_in_condition4518);
+					this.match(this.input, MibParser.OPENING_PARENTHESIS, MibParser.FOLLOW_OPENING_PARENTHESIS_in_condition2015);
+					this.pushFollow(MibParser.FOLLOW_orConditions_in_condition2017);
 					this.orConditions();
 					this.state._fsp--;
-					this.match(this.input, MibParser.CLOSING_PARENTHESIS, MibParser.FOLLOW_CLOSING_PARENTHESIS_in_condition4520);
+					this.match(this.input, MibParser.CLOSING_PARENTHESIS, MibParser.FOLLOW_CLOSING_PARENTHESIS_in_condition2019);
 				}
 			}
 			catch (org.antlr.runtime.RecognitionException re)
@@ -478,7 +478,7 @@ namespace ralridor.mib
 		/// </summary>
 		public override void emitErrorMessage(string msg)
 		{
-			MibParser.log.warn(msg);
+			log.warn(msg);
 			this.mibBase.setParsingFailed(true);
 		}
 	}

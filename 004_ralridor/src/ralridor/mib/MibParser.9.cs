@@ -22,7 +22,7 @@ namespace ralridor.mib
 			// attributes must stay together on every property, or Java callers and C# callers see
 			// different shapes.
 			[HideFromJava]
-			get { return _FOLLOW_classLabel_in_objectClassRegistering169; }
+			get { return _followSet12; }
 		}
 
 		/// <summary>
@@ -35,35 +35,35 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_REGISTERED_AS_LITERAL_in_objectClassRegistering175
 		{
 			[HideFromJava]
-			get { return _FOLLOW_REGISTERED_AS_LITERAL_in_objectClassRegistering175; }
+			get { return _followSet13; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_INTEGER_LITERAL_in_objectClassRegistering181
 		{
 			[HideFromJava]
-			get { return _FOLLOW_INTEGER_LITERAL_in_objectClassRegistering181; }
+			get { return _followSet14; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_OPENING_PARENTHESIS_in_objectClassRegistering187
 		{
 			[HideFromJava]
-			get { return _FOLLOW_OPENING_PARENTHESIS_in_objectClassRegistering187; }
+			get { return _followSet15; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_NUMBER_in_objectClassRegistering193
 		{
 			[HideFromJava]
-			get { return _FOLLOW_NUMBER_in_objectClassRegistering193; }
+			get { return _followSet16; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_CLOSING_PARENTHESIS_in_objectClassRegistering199
 		{
 			[HideFromJava]
-			get { return _FOLLOW_CLOSING_PARENTHESIS_in_objectClassRegistering199; }
+			get { return _followSet17; }
 		}
 
 		/// <summary>
@@ -75,49 +75,49 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_classLabel_in_objectClassDefinition219
 		{
 			[HideFromJava]
-			get { return _FOLLOW_classLabel_in_objectClassDefinition219; }
+			get { return _followSet18; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_MANAGED_OBJECT_CLASS_LITERAL_in_objectClassDefinition231
 		{
 			[HideFromJava]
-			get { return _FOLLOW_MANAGED_OBJECT_CLASS_LITERAL_in_objectClassDefinition231; }
+			get { return _followSet19; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_NAMED_BY_SUPERIOR_OBJECT_CLASS_LITERAL_in_objectClassDefinition237
 		{
 			[HideFromJava]
-			get { return _FOLLOW_NAMED_BY_SUPERIOR_OBJECT_CLASS_LITERAL_in_objectClassDefinition237; }
+			get { return _followSet20; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_superiorClassLabel_in_objectClassDefinition243
 		{
 			[HideFromJava]
-			get { return _FOLLOW_superiorClassLabel_in_objectClassDefinition243; }
+			get { return _followSet21; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalHiddenFlag_in_objectClassDefinition249
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalHiddenFlag_in_objectClassDefinition249; }
+			get { return _followSet22; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalObjectOperationFlags_in_objectClassDefinition255
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalObjectOperationFlags_in_objectClassDefinition255; }
+			get { return _followSet23; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalActions_in_objectClassDefinition261
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalActions_in_objectClassDefinition261; }
+			get { return _followSet24; }
 		}
 
 		/// <summary>
@@ -128,28 +128,28 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_optionalUsedWhen_in_objectClassDefinition268
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalUsedWhen_in_objectClassDefinition268; }
+			get { return _followSet25; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalAccessLevel_in_objectClassDefinition274
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalAccessLevel_in_objectClassDefinition274; }
+			get { return _followSet26; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_WITH_ATTRIBUTE_SYNTAX_LITERAL_in_objectClassDefinition280
 		{
 			[HideFromJava]
-			get { return _FOLLOW_WITH_ATTRIBUTE_SYNTAX_LITERAL_in_objectClassDefinition280; }
+			get { return _followSet27; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_OPENING_BRACE_in_objectClassDefinition286
 		{
 			[HideFromJava]
-			get { return _FOLLOW_OPENING_BRACE_in_objectClassDefinition286; }
+			get { return _followSet28; }
 		}
 
 		/// <summary>
@@ -161,119 +161,119 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_attribute_in_objectClassDefinition292
 		{
 			[HideFromJava]
-			get { return _FOLLOW_attribute_in_objectClassDefinition292; }
+			get { return _followSet29; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_CHARACTERIZED_BY_ATTRIBUTES_WITH_SYNTAX_LITERAL_in_objectClassDefinition298
 		{
 			[HideFromJava]
-			get { return _FOLLOW_CHARACTERIZED_BY_ATTRIBUTES_WITH_SYNTAX_LITERAL_in_objectClassDefinition298; }
+			get { return _followSet30; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalAttributes_in_objectClassDefinition304
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalAttributes_in_objectClassDefinition304; }
+			get { return _followSet31; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_CLOSING_BRACE_in_objectClassDefinition311
 		{
 			[HideFromJava]
-			get { return _FOLLOW_CLOSING_BRACE_in_objectClassDefinition311; }
+			get { return _followSet32; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_WORD_in_classLabel330
 		{
 			[HideFromJava]
-			get { return _FOLLOW_WORD_in_classLabel330; }
+			get { return _followSet33; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_WORD_in_superiorClassLabel344
 		{
 			[HideFromJava]
-			get { return _FOLLOW_WORD_in_superiorClassLabel344; }
+			get { return _followSet34; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_HIDDEN_LITERAL_in_optionalHiddenFlag360
 		{
 			[HideFromJava]
-			get { return _FOLLOW_HIDDEN_LITERAL_in_optionalHiddenFlag360; }
+			get { return _followSet35; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_objectOperationFlag_in_optionalObjectOperationFlags389
 		{
 			[HideFromJava]
-			get { return _FOLLOW_objectOperationFlag_in_optionalObjectOperationFlags389; }
+			get { return _followSet36; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_CREATE_LITERAL_in_objectOperationFlag411
 		{
 			[HideFromJava]
-			get { return _FOLLOW_CREATE_LITERAL_in_objectOperationFlag411; }
+			get { return _followSet37; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_DELETE_LITERAL_in_objectOperationFlag421
 		{
 			[HideFromJava]
-			get { return _FOLLOW_DELETE_LITERAL_in_objectOperationFlag421; }
+			get { return _followSet38; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_SET_LITERAL_in_objectOperationFlag432
 		{
 			[HideFromJava]
-			get { return _FOLLOW_SET_LITERAL_in_objectOperationFlag432; }
+			get { return _followSet39; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_GET_LITERAL_in_objectOperationFlag443
 		{
 			[HideFromJava]
-			get { return _FOLLOW_GET_LITERAL_in_objectOperationFlag443; }
+			get { return _followSet40; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_TEST_LITERAL_in_objectOperationFlag454
 		{
 			[HideFromJava]
-			get { return _FOLLOW_TEST_LITERAL_in_objectOperationFlag454; }
+			get { return _followSet41; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_ENABLE_LITERAL_in_objectOperationFlag465
 		{
 			[HideFromJava]
-			get { return _FOLLOW_ENABLE_LITERAL_in_objectOperationFlag465; }
+			get { return _followSet42; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_DISABLE_LITERAL_in_objectOperationFlag476
 		{
 			[HideFromJava]
-			get { return _FOLLOW_DISABLE_LITERAL_in_objectOperationFlag476; }
+			get { return _followSet43; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_ACCESS_LEVEL_LITERAL_in_optionalAccessLevel489
 		{
 			[HideFromJava]
-			get { return _FOLLOW_ACCESS_LEVEL_LITERAL_in_optionalAccessLevel489; }
+			get { return _followSet44; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_accessLevels_in_optionalAccessLevel491
 		{
 			[HideFromJava]
-			get { return _FOLLOW_accessLevels_in_optionalAccessLevel491; }
+			get { return _followSet45; }
 		}
 
 		/// <summary>
@@ -285,21 +285,21 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_accessLevel_in_accessLevels502
 		{
 			[HideFromJava]
-			get { return _FOLLOW_accessLevel_in_accessLevels502; }
+			get { return _followSet46; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_COMMA_in_accessLevels505
 		{
 			[HideFromJava]
-			get { return _FOLLOW_COMMA_in_accessLevels505; }
+			get { return _followSet47; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_accessLevel_in_accessLevels507
 		{
 			[HideFromJava]
-			get { return _FOLLOW_accessLevel_in_accessLevels507; }
+			get { return _followSet48; }
 		}
 
 		/// <summary>
@@ -310,14 +310,14 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_objectOperationIndex_in_accessLevel517
 		{
 			[HideFromJava]
-			get { return _FOLLOW_objectOperationIndex_in_accessLevel517; }
+			get { return _followSet49; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_NUMBER_in_accessLevel519
 		{
 			[HideFromJava]
-			get { return _FOLLOW_NUMBER_in_accessLevel519; }
+			get { return _followSet50; }
 		}
 
 		/// <summary>
@@ -329,14 +329,14 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_objectOperationFlag_in_objectOperationIndex527
 		{
 			[HideFromJava]
-			get { return _FOLLOW_objectOperationFlag_in_objectOperationIndex527; }
+			get { return _followSet51; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_ACTION_LITERAL_in_objectOperationIndex531
 		{
 			[HideFromJava]
-			get { return _FOLLOW_ACTION_LITERAL_in_objectOperationIndex531; }
+			get { return _followSet52; }
 		}
 
 		/// <summary>
@@ -348,35 +348,35 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_attributes_in_optionalAttributes542
 		{
 			[HideFromJava]
-			get { return _FOLLOW_attributes_in_optionalAttributes542; }
+			get { return _followSet53; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_attribute_in_attributes559
 		{
 			[HideFromJava]
-			get { return _FOLLOW_attribute_in_attributes559; }
+			get { return _followSet54; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_commaAttribute_in_attributes569
 		{
 			[HideFromJava]
-			get { return _FOLLOW_commaAttribute_in_attributes569; }
+			get { return _followSet55; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_COMMA_in_commaAttribute587
 		{
 			[HideFromJava]
-			get { return _FOLLOW_COMMA_in_commaAttribute587; }
+			get { return _followSet56; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_attribute_in_commaAttribute589
 		{
 			[HideFromJava]
-			get { return _FOLLOW_attribute_in_commaAttribute589; }
+			get { return _followSet57; }
 		}
 
 		/// <summary>
@@ -389,77 +389,77 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_attributeName_in_attribute607
 		{
 			[HideFromJava]
-			get { return _FOLLOW_attributeName_in_attribute607; }
+			get { return _followSet58; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalAttributeOperationFlags_in_attribute613
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalAttributeOperationFlags_in_attribute613; }
+			get { return _followSet59; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalUsedWhen_in_attribute619
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalUsedWhen_in_attribute619; }
+			get { return _followSet60; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalRelatedReference_in_attribute625
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalRelatedReference_in_attribute625; }
+			get { return _followSet61; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalUserInput_in_attribute631
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalUserInput_in_attribute631; }
+			get { return _followSet62; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalOptional_in_attribute637
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalOptional_in_attribute637; }
+			get { return _followSet63; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalUnits_in_attribute643
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalUnits_in_attribute643; }
+			get { return _followSet64; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalFiltering_in_attribute649
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalFiltering_in_attribute649; }
+			get { return _followSet65; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalEcho_in_attribute655
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalEcho_in_attribute655; }
+			get { return _followSet66; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalVisible_in_attribute661
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalVisible_in_attribute661; }
+			get { return _followSet67; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalTemplate_in_attribute667
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalTemplate_in_attribute667; }
+			get { return _followSet68; }
 		}
 
 		/// <summary>
@@ -471,35 +471,35 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_REGISTERED_AS_LITERAL_in_attribute673
 		{
 			[HideFromJava]
-			get { return _FOLLOW_REGISTERED_AS_LITERAL_in_attribute673; }
+			get { return _followSet69; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_INTEGER_LITERAL_in_attribute679
 		{
 			[HideFromJava]
-			get { return _FOLLOW_INTEGER_LITERAL_in_attribute679; }
+			get { return _followSet70; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_OPENING_PARENTHESIS_in_attribute685
 		{
 			[HideFromJava]
-			get { return _FOLLOW_OPENING_PARENTHESIS_in_attribute685; }
+			get { return _followSet71; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_NUMBER_in_attribute691
 		{
 			[HideFromJava]
-			get { return _FOLLOW_NUMBER_in_attribute691; }
+			get { return _followSet72; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_CLOSING_PARENTHESIS_in_attribute697
 		{
 			[HideFromJava]
-			get { return _FOLLOW_CLOSING_PARENTHESIS_in_attribute697; }
+			get { return _followSet73; }
 		}
 
 		/// <summary>
@@ -510,42 +510,42 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_WORD_in_groupDefinition712
 		{
 			[HideFromJava]
-			get { return _FOLLOW_WORD_in_groupDefinition712; }
+			get { return _followSet74; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_ATTRIBUTE_GROUP_LITERAL_in_groupDefinition714
 		{
 			[HideFromJava]
-			get { return _FOLLOW_ATTRIBUTE_GROUP_LITERAL_in_groupDefinition714; }
+			get { return _followSet75; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_GROUP_ELEMENTS_LITERAL_in_groupDefinition716
 		{
 			[HideFromJava]
-			get { return _FOLLOW_GROUP_ELEMENTS_LITERAL_in_groupDefinition716; }
+			get { return _followSet76; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_attributeNames_in_groupDefinition718
 		{
 			[HideFromJava]
-			get { return _FOLLOW_attributeNames_in_groupDefinition718; }
+			get { return _followSet77; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalDescription_in_groupDefinition720
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalDescription_in_groupDefinition720; }
+			get { return _followSet78; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_actions_in_optionalActions731
 		{
 			[HideFromJava]
-			get { return _FOLLOW_actions_in_optionalActions731; }
+			get { return _followSet79; }
 		}
 
 		/// <summary>
@@ -556,21 +556,21 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_action_in_actions745
 		{
 			[HideFromJava]
-			get { return _FOLLOW_action_in_actions745; }
+			get { return _followSet80; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_COMMA_in_actions750
 		{
 			[HideFromJava]
-			get { return _FOLLOW_COMMA_in_actions750; }
+			get { return _followSet81; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_action_in_actions754
 		{
 			[HideFromJava]
-			get { return _FOLLOW_action_in_actions754; }
+			get { return _followSet82; }
 		}
 
 		/// <summary>
@@ -581,70 +581,70 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_WORD_in_action771
 		{
 			[HideFromJava]
-			get { return _FOLLOW_WORD_in_action771; }
+			get { return _followSet83; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_ACTION_LITERAL_in_action773
 		{
 			[HideFromJava]
-			get { return _FOLLOW_ACTION_LITERAL_in_action773; }
+			get { return _followSet84; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalInformationSyntax_in_action775
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalInformationSyntax_in_action775; }
+			get { return _followSet85; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_REGISTERED_AS_LITERAL_in_action777
 		{
 			[HideFromJava]
-			get { return _FOLLOW_REGISTERED_AS_LITERAL_in_action777; }
+			get { return _followSet86; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_INTEGER_LITERAL_in_action779
 		{
 			[HideFromJava]
-			get { return _FOLLOW_INTEGER_LITERAL_in_action779; }
+			get { return _followSet87; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_OPENING_PARENTHESIS_in_action781
 		{
 			[HideFromJava]
-			get { return _FOLLOW_OPENING_PARENTHESIS_in_action781; }
+			get { return _followSet88; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_NUMBER_in_action783
 		{
 			[HideFromJava]
-			get { return _FOLLOW_NUMBER_in_action783; }
+			get { return _followSet89; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_CLOSING_PARENTHESIS_in_action785
 		{
 			[HideFromJava]
-			get { return _FOLLOW_CLOSING_PARENTHESIS_in_action785; }
+			get { return _followSet90; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_WITH_INFORMATION_SYNTAX_LITERAL_in_optionalInformationSyntax802
 		{
 			[HideFromJava]
-			get { return _FOLLOW_WITH_INFORMATION_SYNTAX_LITERAL_in_optionalInformationSyntax802; }
+			get { return _followSet91; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_actionInformation_in_optionalInformationSyntax804
 		{
 			[HideFromJava]
-			get { return _FOLLOW_actionInformation_in_optionalInformationSyntax804; }
+			get { return _followSet92; }
 		}
 
 		/// <summary>
@@ -656,35 +656,35 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_type_in_actionInformation815
 		{
 			[HideFromJava]
-			get { return _FOLLOW_type_in_actionInformation815; }
+			get { return _followSet93; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_optionalDefaultValue_in_actionInformation817
 		{
 			[HideFromJava]
-			get { return _FOLLOW_optionalDefaultValue_in_actionInformation817; }
+			get { return _followSet94; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_WORD_in_attributeNames825
 		{
 			[HideFromJava]
-			get { return _FOLLOW_WORD_in_attributeNames825; }
+			get { return _followSet95; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_COMMA_in_attributeNames828
 		{
 			[HideFromJava]
-			get { return _FOLLOW_COMMA_in_attributeNames828; }
+			get { return _followSet96; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_WORD_in_attributeNames830
 		{
 			[HideFromJava]
-			get { return _FOLLOW_WORD_in_attributeNames830; }
+			get { return _followSet97; }
 		}
 
 		/// <summary>
@@ -694,14 +694,14 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_DESCRIPTION_LITERAL_in_optionalDescription842
 		{
 			[HideFromJava]
-			get { return _FOLLOW_DESCRIPTION_LITERAL_in_optionalDescription842; }
+			get { return _followSet98; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_STRING_in_optionalDescription844
 		{
 			[HideFromJava]
-			get { return _FOLLOW_STRING_in_optionalDescription844; }
+			get { return _followSet99; }
 		}
 
 		/// <summary>
@@ -712,21 +712,21 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_unknownType_in_type863
 		{
 			[HideFromJava]
-			get { return _FOLLOW_unknownType_in_type863; }
+			get { return _followSet100; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_builtinType_in_type873
 		{
 			[HideFromJava]
-			get { return _FOLLOW_builtinType_in_type873; }
+			get { return _followSet101; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_WORD_in_unknownType891
 		{
 			[HideFromJava]
-			get { return _FOLLOW_WORD_in_unknownType891; }
+			get { return _followSet102; }
 		}
 
 		/// <summary>
@@ -737,56 +737,56 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_booleanType_in_builtinType917
 		{
 			[HideFromJava]
-			get { return _FOLLOW_booleanType_in_builtinType917; }
+			get { return _followSet103; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_enumerated_in_builtinType927
 		{
 			[HideFromJava]
-			get { return _FOLLOW_enumerated_in_builtinType927; }
+			get { return _followSet104; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_integer_in_builtinType937
 		{
 			[HideFromJava]
-			get { return _FOLLOW_integer_in_builtinType937; }
+			get { return _followSet105; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_octetString_in_builtinType947
 		{
 			[HideFromJava]
-			get { return _FOLLOW_octetString_in_builtinType947; }
+			get { return _followSet106; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_byteString_in_builtinType957
 		{
 			[HideFromJava]
-			get { return _FOLLOW_byteString_in_builtinType957; }
+			get { return _followSet107; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_sequence_in_builtinType967
 		{
 			[HideFromJava]
-			get { return _FOLLOW_sequence_in_builtinType967; }
+			get { return _followSet108; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_set_in_builtinType977
 		{
 			[HideFromJava]
-			get { return _FOLLOW_set_in_builtinType977; }
+			get { return _followSet109; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_BOOLEAN_LITERAL_in_booleanType995
 		{
 			[HideFromJava]
-			get { return _FOLLOW_BOOLEAN_LITERAL_in_booleanType995; }
+			get { return _followSet110; }
 		}
 
 		/// <summary>
@@ -797,28 +797,28 @@ namespace ralridor.mib
 		public static BitSet FOLLOW_ENUMERATED_LITERAL_in_enumerated1024
 		{
 			[HideFromJava]
-			get { return _FOLLOW_ENUMERATED_LITERAL_in_enumerated1024; }
+			get { return _followSet111; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_OPENING_BRACE_in_enumerated1026
 		{
 			[HideFromJava]
-			get { return _FOLLOW_OPENING_BRACE_in_enumerated1026; }
+			get { return _followSet112; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_enumLabels_in_enumerated1028
 		{
 			[HideFromJava]
-			get { return _FOLLOW_enumLabels_in_enumerated1028; }
+			get { return _followSet113; }
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Static | Modifiers.Final)]
 		public static BitSet FOLLOW_CLOSING_BRACE_in_enumerated1031
 		{
 			[HideFromJava]
-			get { return _FOLLOW_CLOSING_BRACE_in_enumerated1031; }
+			get { return _followSet114; }
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using ralridor.mib;
 using ralridor.mib.attribute;
-using fr.cynero.tools.commons;
 using java.lang;
 using java.util;
 using org.antlr.runtime;
@@ -16,7 +15,7 @@ namespace ralridor.mib
 {
 	public partial class MibParser:Parser
 	{
-		internal static string[] tokenNames;
+		internal static string[] _tokenNames;
 
 		/// <summary>
 		/// Token type numbers must stay the same as those of the lexer producing the stream,
@@ -111,46 +110,46 @@ namespace ralridor.mib
 		/// These follow sets are passed to match and pushFollow. Recovery uses them to decide which
 		/// tokens it may resync on.
 		/// </summary>
-		internal static BitSet followSet1;
-		internal static BitSet followSet2;
-		internal static BitSet FOLLOW_definition_in_definitions51;
-		internal static BitSet FOLLOW_typeDefinition_in_definition70;
-		internal static BitSet FOLLOW_objectClassRegistering_in_definition85;
-		internal static BitSet FOLLOW_objectClassDefinition_in_definition98;
-		internal static BitSet FOLLOW_groupDefinition_in_definition106;
-		internal static BitSet FOLLOW_WORD_in_typeDefinition131;
-		internal static BitSet FOLLOW_TYPEDEF_in_typeDefinition133;
-		internal static BitSet FOLLOW_type_in_typeDefinition136;
-		internal static BitSet FOLLOW_optionalDefaultValue_in_typeDefinition138;
-		internal static BitSet FOLLOW_classLabel_in_objectClassRegistering176;
-		internal static BitSet FOLLOW_REGISTERED_AS_LITERAL_in_objectClassRegistering180;
-		internal static BitSet FOLLOW_INTEGER_LITERAL_in_objectClassRegistering183;
-		internal static BitSet FOLLOW_OPENING_PARENTHESIS_in_objectClassRegistering185;
-		internal static BitSet FOLLOW_NUMBER_in_objectClassRegistering189;
-		internal static BitSet FOLLOW_CLOSING_PARENTHESIS_in_objectClassRegistering191;
-		internal static BitSet followSet18, followSet19, followSet20, followSet21, followSet22, followSet23, followSet24, followSet25, followSet26, followSet27;
-		internal static BitSet followSet28, followSet29, followSet30, followSet31, followSet32, followSet33, followSet34, followSet35, followSet36, followSet37;
-		internal static BitSet followSet38, followSet39, followSet40, followSet41, followSet42, followSet43, followSet44, followSet45, followSet46, followSet47;
-		internal static BitSet followSet48, followSet49, followSet50, followSet51, followSet52, followSet53, followSet54, followSet55, followSet56, followSet57;
-		internal static BitSet followSet58, followSet59, followSet60, followSet61, followSet62, followSet63, followSet64, followSet65, followSet66, followSet67;
-		internal static BitSet followSet68, followSet69, followSet70, followSet71, followSet72, followSet73, followSet74, followSet75, followSet76, followSet77;
-		internal static BitSet followSet78, followSet79, followSet80, followSet81, followSet82, followSet83, followSet84, followSet85, followSet86, followSet87;
-		internal static BitSet followSet88, followSet89, followSet90, followSet91, followSet92, followSet93, followSet94, followSet95, followSet96, followSet97;
-		internal static BitSet followSet98, followSet99, followSet100, followSet101, followSet102, followSet103, followSet104, followSet105, followSet106, followSet107;
-		internal static BitSet followSet108, followSet109, followSet110, followSet111, followSet112, followSet113, followSet114, followSet115, followSet116, followSet117;
-		internal static BitSet followSet118, followSet119, followSet120, followSet121, followSet122, followSet123, followSet124, followSet125, followSet126, followSet127;
-		internal static BitSet followSet128, followSet129, followSet130, followSet131, followSet132, followSet133, followSet134, followSet135, followSet136, followSet137;
-		internal static BitSet followSet138, followSet139, followSet140, followSet141, followSet142, followSet143, followSet144, followSet145, followSet146, followSet147;
-		internal static BitSet followSet148, followSet149, followSet150, followSet151, followSet152, followSet153, followSet154, followSet155, followSet156, followSet157;
-		internal static BitSet followSet158, followSet159, followSet160, followSet161, followSet162, followSet163, followSet164, followSet165, followSet166, followSet167;
-		internal static BitSet followSet168, followSet169, followSet170, followSet171, followSet172, followSet173, followSet174, followSet175, followSet176, followSet177;
-		internal static BitSet followSet178, followSet179, followSet180, followSet181, followSet182, followSet183, followSet184, followSet185, followSet186, followSet187;
-		internal static BitSet followSet188, followSet189, followSet190, followSet191, followSet192, followSet193, followSet194, followSet195, followSet196, followSet197;
-		internal static BitSet followSet198, followSet199, followSet200, followSet201, followSet202, followSet203, followSet204, followSet205, followSet206, followSet207;
-		internal static BitSet followSet208, followSet209, followSet210, followSet211, followSet212, followSet213, followSet214, followSet215, followSet216, followSet217;
-		internal static BitSet followSet218, followSet219, followSet220, followSet221, followSet222, followSet223, followSet224, followSet225, followSet226, followSet227;
-		internal static BitSet followSet228, followSet229, followSet230, followSet231, followSet232, followSet233, followSet234, followSet235, followSet236, followSet237;
-		internal static BitSet followSet238, followSet239, followSet240, followSet241, followSet242;
+		internal static BitSet _FOLLOW_definitions_in_parseStream53;
+		internal static BitSet _FOLLOW_EOF_in_parseStream58;
+		internal static BitSet _FOLLOW_definition_in_definitions74;
+		internal static BitSet _FOLLOW_typeDefinition_in_definition87;
+		internal static BitSet _FOLLOW_objectClassRegistering_in_definition97;
+		internal static BitSet _FOLLOW_objectClassDefinition_in_definition107;
+		internal static BitSet _FOLLOW_groupDefinition_in_definition117;
+		internal static BitSet _FOLLOW_WORD_in_typeDefinition131;
+		internal static BitSet _FOLLOW_TYPEDEF_in_typeDefinition137;
+		internal static BitSet _FOLLOW_type_in_typeDefinition143;
+		internal static BitSet _FOLLOW_optionalDefaultValue_in_typeDefinition149;
+		internal static BitSet _followSet12;
+		internal static BitSet _followSet13;
+		internal static BitSet _followSet14;
+		internal static BitSet _followSet15;
+		internal static BitSet _followSet16;
+		internal static BitSet _followSet17;
+		internal static BitSet _followSet18, _followSet19, _followSet20, _followSet21, _followSet22, _followSet23, _followSet24, _followSet25, _followSet26, _followSet27;
+		internal static BitSet _followSet28, _followSet29, _followSet30, _followSet31, _followSet32, _followSet33, _followSet34, _followSet35, _followSet36, _followSet37;
+		internal static BitSet _followSet38, _followSet39, _followSet40, _followSet41, _followSet42, _followSet43, _followSet44, _followSet45, _followSet46, _followSet47;
+		internal static BitSet _followSet48, _followSet49, _followSet50, _followSet51, _followSet52, _followSet53, _followSet54, _followSet55, _followSet56, _followSet57;
+		internal static BitSet _followSet58, _followSet59, _followSet60, _followSet61, _followSet62, _followSet63, _followSet64, _followSet65, _followSet66, _followSet67;
+		internal static BitSet _followSet68, _followSet69, _followSet70, _followSet71, _followSet72, _followSet73, _followSet74, _followSet75, _followSet76, _followSet77;
+		internal static BitSet _followSet78, _followSet79, _followSet80, _followSet81, _followSet82, _followSet83, _followSet84, _followSet85, _followSet86, _followSet87;
+		internal static BitSet _followSet88, _followSet89, _followSet90, _followSet91, _followSet92, _followSet93, _followSet94, _followSet95, _followSet96, _followSet97;
+		internal static BitSet _followSet98, _followSet99, _followSet100, _followSet101, _followSet102, _followSet103, _followSet104, _followSet105, _followSet106, _followSet107;
+		internal static BitSet _followSet108, _followSet109, _followSet110, _followSet111, _followSet112, _followSet113, _followSet114, _followSet115, _followSet116, _followSet117;
+		internal static BitSet _followSet118, _followSet119, _followSet120, _followSet121, _followSet122, _followSet123, _followSet124, _followSet125, _followSet126, _followSet127;
+		internal static BitSet _followSet128, _followSet129, _followSet130, _followSet131, _followSet132, _followSet133, _followSet134, _followSet135, _followSet136, _followSet137;
+		internal static BitSet _followSet138, _followSet139, _followSet140, _followSet141, _followSet142, _followSet143, _followSet144, _followSet145, _followSet146, _followSet147;
+		internal static BitSet _followSet148, _followSet149, _followSet150, _followSet151, _followSet152, _followSet153, _followSet154, _followSet155, _followSet156, _followSet157;
+		internal static BitSet _followSet158, _followSet159, _followSet160, _followSet161, _followSet162, _followSet163, _followSet164, _followSet165, _followSet166, _followSet167;
+		internal static BitSet _followSet168, _followSet169, _followSet170, _followSet171, _followSet172, _followSet173, _followSet174, _followSet175, _followSet176, _followSet177;
+		internal static BitSet _followSet178, _followSet179, _followSet180, _followSet181, _followSet182, _followSet183, _followSet184, _followSet185, _followSet186, _followSet187;
+		internal static BitSet _followSet188, _followSet189, _followSet190, _followSet191, _followSet192, _followSet193, _followSet194, _followSet195, _followSet196, _followSet197;
+		internal static BitSet _followSet198, _followSet199, _followSet200, _followSet201, _followSet202, _followSet203, _followSet204, _followSet205, _followSet206, _followSet207;
+		internal static BitSet _followSet208, _followSet209, _followSet210, _followSet211, _followSet212, _followSet213, _followSet214, _followSet215, _followSet216, _followSet217;
+		internal static BitSet _followSet218, _followSet219, _followSet220, _followSet221, _followSet222, _followSet223, _followSet224, _followSet225, _followSet226, _followSet227;
+		internal static BitSet _followSet228, _followSet229, _followSet230, _followSet231, _followSet232, _followSet233, _followSet234, _followSet235, _followSet236, _followSet237;
+		internal static BitSet _followSet238, _followSet239, _followSet240, _followSet241, _followSet242;
 
 		public MibParser(TokenStream input, RecognizerSharedState state):base(input, state)
 		{
@@ -192,7 +191,7 @@ namespace ralridor.mib
 								// Every pushFollow must be paired with the _fsp-- after the call
 								// returns. Otherwise the follow stack drifts, and error recovery
 								// syncs against the wrong follow set.
-								pushFollow(FOLLOW_definition_in_definitions51);
+								pushFollow(FOLLOW_definition_in_definitions74);
 								definition();
 								state._fsp--;
 							}
@@ -305,7 +304,7 @@ namespace ralridor.mib
 				case 1: 
 					// MibParser.g:58:4: typeDefinition
 					{
-						pushFollow(FOLLOW_typeDefinition_in_definition70);
+						pushFollow(FOLLOW_typeDefinition_in_definition87);
 						typeDefinition();
 						state._fsp--;
 
@@ -322,7 +321,7 @@ namespace ralridor.mib
 				case 2: 
 					// MibParser.g:60:4: objectClassRegistering
 					{
-						pushFollow(FOLLOW_objectClassRegistering_in_definition85);
+						pushFollow(FOLLOW_objectClassRegistering_in_definition97);
 						objectClassRegistering();
 						state._fsp--;
 
@@ -338,7 +337,7 @@ namespace ralridor.mib
 				case 3: 
 					// MibParser.g:62:4: objectClassDefinition
 					{
-						pushFollow(FOLLOW_objectClassDefinition_in_definition98);
+						pushFollow(FOLLOW_objectClassDefinition_in_definition107);
 						objectClassDefinition();
 						state._fsp--;
 
@@ -352,7 +351,7 @@ namespace ralridor.mib
 				case 4: 
 					// MibParser.g:63:4: groupDefinition
 					{
-						pushFollow(FOLLOW_groupDefinition_in_definition106);
+						pushFollow(FOLLOW_groupDefinition_in_definition117);
 						groupDefinition();
 						state._fsp--;
 
@@ -402,12 +401,12 @@ namespace ralridor.mib
 						typeLabel1 = (Token) match(input, WORD, FOLLOW_WORD_in_typeDefinition131);
 					}
 
-					match(input, TYPEDEF, FOLLOW_TYPEDEF_in_typeDefinition133);
-					pushFollow(FOLLOW_type_in_typeDefinition136);
+					match(input, TYPEDEF, FOLLOW_TYPEDEF_in_typeDefinition137);
+					pushFollow(FOLLOW_type_in_typeDefinition143);
 					type2 = type();
 					state._fsp--;
 
-					pushFollow(FOLLOW_optionalDefaultValue_in_typeDefinition138);
+					pushFollow(FOLLOW_optionalDefaultValue_in_typeDefinition149);
 					optionalDefaultValue3 = optionalDefaultValue();
 					state._fsp--;
 
@@ -449,15 +448,15 @@ namespace ralridor.mib
 				{
 					Token nodeNumber = null;
 
-					pushFollow(FOLLOW_classLabel_in_objectClassRegistering176);
+					pushFollow(FOLLOW_classLabel_in_objectClassRegistering169);
 					string classLabel4 = classLabel();
 					state._fsp--;
 
-					match(input, REGISTERED_AS_LITERAL, FOLLOW_REGISTERED_AS_LITERAL_in_objectClassRegistering180);
-					match(input, INTEGER_LITERAL, FOLLOW_INTEGER_LITERAL_in_objectClassRegistering183);
-					match(input, OPENING_PARENTHESIS, FOLLOW_OPENING_PARENTHESIS_in_objectClassRegistering185);
-					nodeNumber = (Token) match(input, NUMBER, FOLLOW_NUMBER_in_objectClassRegistering189);
-					match(input, CLOSING_PARENTHESIS, FOLLOW_CLOSING_PARENTHESIS_in_objectClassRegistering191);
+					match(input, REGISTERED_AS_LITERAL, FOLLOW_REGISTERED_AS_LITERAL_in_objectClassRegistering175);
+					match(input, INTEGER_LITERAL, FOLLOW_INTEGER_LITERAL_in_objectClassRegistering181);
+					match(input, OPENING_PARENTHESIS, FOLLOW_OPENING_PARENTHESIS_in_objectClassRegistering187);
+					nodeNumber = (Token) match(input, NUMBER, FOLLOW_NUMBER_in_objectClassRegistering193);
+					match(input, CLOSING_PARENTHESIS, FOLLOW_CLOSING_PARENTHESIS_in_objectClassRegistering199);
 					// Add Object Class
 					MibObject mibObject = mibBase.getObject(classLabel4);
 					// Only a class that is not yet in the model gets the node number. An existing

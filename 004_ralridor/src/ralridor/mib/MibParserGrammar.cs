@@ -21,7 +21,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aoa;
+    			return _followSet217;
     		}
     	}
 
@@ -34,7 +34,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aob;
+    			return _followSet218;
     		}
     	}
 
@@ -43,7 +43,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aoc;
+    			return _followSet219;
     		}
     	}
 
@@ -52,7 +52,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aod;
+    			return _followSet220;
     		}
     	}
 
@@ -61,7 +61,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aoe;
+    			return _followSet221;
     		}
     	}
 
@@ -70,7 +70,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aof;
+    			return _followSet222;
     		}
     	}
 
@@ -79,7 +79,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aog;
+    			return _followSet223;
     		}
     	}
 
@@ -88,7 +88,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aoh;
+    			return _followSet224;
     		}
     	}
 
@@ -97,7 +97,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aoi;
+    			return _followSet225;
     		}
     	}
 
@@ -110,7 +110,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aoj;
+    			return _followSet226;
     		}
     	}
 
@@ -119,7 +119,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aok;
+    			return _followSet227;
     		}
     	}
 
@@ -128,7 +128,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aol;
+    			return _followSet228;
     		}
     	}
 
@@ -140,7 +140,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aom;
+    			return _followSet229;
     		}
     	}
 
@@ -149,7 +149,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aon;
+    			return _followSet230;
     		}
     	}
 
@@ -162,7 +162,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aoo;
+    			return _followSet231;
     		}
     	}
 
@@ -171,7 +171,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aop;
+    			return _followSet232;
     		}
     	}
 
@@ -180,7 +180,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aoq;
+    			return _followSet233;
     		}
     	}
 
@@ -192,7 +192,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aor;
+    			return _followSet234;
     		}
     	}
 
@@ -201,7 +201,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aos;
+    			return _followSet235;
     		}
     	}
 
@@ -210,7 +210,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aot;
+    			return _followSet236;
     		}
     	}
 
@@ -223,7 +223,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aou;
+    			return _followSet237;
     		}
     	}
 
@@ -232,7 +232,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aov;
+    			return _followSet238;
     		}
     	}
 
@@ -241,7 +241,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aow;
+    			return _followSet239;
     		}
     	}
 
@@ -250,7 +250,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aox;
+    			return _followSet240;
     		}
     	}
 
@@ -259,7 +259,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aoy;
+    			return _followSet241;
     		}
     	}
 
@@ -268,7 +268,7 @@ namespace ralridor.mib
             [global::IKVM.Attributes.HideFromJavaAttribute]
     		get
     		{
-    			return aoz;
+    			return _followSet242;
     		}
     	}
     }

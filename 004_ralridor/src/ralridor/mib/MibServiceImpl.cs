@@ -80,7 +80,7 @@ namespace ralridor.mib
 			// Any failure means the listener gets only mibError, never the partly filled base.
 			// mibListener must be set first, otherwise this throws NullReferenceException.
 			if (error == null)
-				this.mibListener.mibResult(name, context, (object) mibBase);
+				this.mibListener.mibResult(name, context, mibBase);
 			else
 			{
 				this.log.error((object) new global::java.lang.StringBuilder().append("readMib failed (").append(error).append(") : name=").append(name).toString());
@@ -180,7 +180,7 @@ namespace ralridor.mib
 		        ftpSession.closeSession();
 		        // This is reached only when both files parse. A failure on the object file
 		        // discards the attributes already parsed.
-		        this.mibListener.mibResult(name, context, (object)mibBase);
+		        this.mibListener.mibResult(name, context, mibBase);
 		    }
 		    catch (Exception ex)
 		    {
