@@ -376,12 +376,12 @@ namespace NOE__Widgets
                     {
                         if (callerNumber.Length == 0 && notificationMsg.Length > 0)
                         {
-                            string extAppMsg = EXTAPP_ON_CALL_RINGING;
+                            int extAppMsg = EXTAPP_ON_CALL_RINGING;
                             sendExternalApplicationMessage("", callerName, extAppMsg);
                         }
                         else
                         {
-                            string extAppMsg = EXTAPP_ON_CALL_RINGING;
+                            int extAppMsg = EXTAPP_ON_CALL_RINGING;
                             sendExternalApplicationMessage(callerName, callerNumber, extAppMsg);
                         }
                     }
@@ -916,7 +916,7 @@ namespace NOE__Widgets
         /// </summary>
         public void setOpcodeKey(int mode)
         {
-            this.opcodeKey = (byte)mode;
+            opcodeKey = (byte)mode;
         }
 
         public void OnKeyPressed(char key)
@@ -924,7 +924,7 @@ namespace NOE__Widgets
             byte keyownershipValue = 0;
             int numkeyindex = getKeyIndex(key);
             NOEKeyboardContext keyCtx;
-            if (this.context.ownership == 1)
+            if (context.ownership == 1)
             {
                 keyCtx = cs_keyb_ctx;
             }
@@ -948,9 +948,9 @@ namespace NOE__Widgets
             {
                 if (isShortLongPressedOwnedKeyCode(key))
                 {
-                    byte alloc_opcode = this.opcodeKey;
+                    byte alloc_opcode = opcodeKey;
                     byte priority = (byte)(keyownershipValue + 21);
-                    if (this.isConnected)
+                    if (isConnected)
                     {
                         log.Info("OnKeyPressed(LongPressed) send key: " + key.ToString());
                         bool result = UaLink.sendNotifAndSetTickCount(alloc_opcode, 0, 0, (byte[])(Encoding.UTF8.GetBytes(key.ToString())), 0, priority);
@@ -964,7 +964,7 @@ namespace NOE__Widgets
                 {
                     byte opcodeEvtKeyPress = OPCODE_EVT_KEY_PRESS;
                     byte priority = (byte)(keyownershipValue + 21);
-                    if (this.isConnected)
+                    if (isConnected)
                     {
                         // Escape-key side effects happen only while connected. callReleased and
                         // the external release message need the EXTAPP module, and the display

@@ -1,6 +1,5 @@
 using IP_Services.NOE;
 using log4net;
-using NOE__Widgets.NOETelephonicBox;
 using System;
 using System.Diagnostics;
 using System.Timers;

@@ -262,9 +262,9 @@ namespace NOE__Widgets
 
         public delegate void NoeProcessDelegate(int code, byte wparam, string data);
 
-        //callback_code
+        //callback_code: the window messages processAllMessages handles (UAs)
         
-        public enum callback_code
+        public enum UAs
         {
             /// <summary>
             /// Values are positional from 1024. Adding or removing a member shifts every later
@@ -437,6 +437,39 @@ namespace NOE__Widgets
             WM_MINMAXBUTTON,
             WM_MINBUTTON,
             MSG_APPLY_AUDIOSETTING_GUI,
+
+            // The names processAllMessages reads for the pcmm status codes and the NOE messages
+            // above, then the states the VVX client (WSVVXManager) reports.
+            NOE_MSG_SOCKET = SOCKET_FAILURE,
+            NOE_MSG_MEMORY = MEMORY_FAILURE,
+            NOE_MSG_TFTP = TFTP_FAILURE,
+            NOE_MSG_TFTP_UPDATE_OK = TFTP_OK,
+            NOE_MSG_RTP_JITTER = RTP_JITTER_ALARM,
+            NOE_MSG_RTP = RTP_FAILURE,
+            NOE_MSG_RTP_RESET = RTP_RESET,
+            NOE_MSG_RTP_NACK = RTP_NACK,
+            UA_NOE_MSG_LINK_DOWN = LINK_DOWN,
+            NOE_MSG_START_RTP = START_RTP,
+            NOE_MSG_STOP_RTP = STOP_RTP,
+            NOE_MSG_RING = RINGING_ON,
+            NOE_MSG_RING_STOP = RINGING_OFF,
+            NOE_MSG_REFRESH = REFRESH,
+            NOE_MSG_SET_LEDS = NOE_MSG_SET_LED,
+            NOE_MSG_SET_KEYBOARDCONTEXT = NOE_MSG_SET_KEYBOARD_CONTEXT,
+            NOE_MSG_AUDIO_NO = MSG_NO_AUDIO_CONF,
+            NOE_MSG_AUDIO_DEVICES = MSG_AUDIO_DEVICE_RESTABLISHED,
+            NET_NOTCONNECTED = MSG_NETWORK_NOT_CONNECTED,
+            NOE_MSG_STATE_RESETTING = 1300,
+            NOE_MSG_STATE_DISCONNECTED,
+            NOE_MSG_STATE_CONNECTING,
+            NOE_MSG_STATE_CONNECTED,
+            NOE_MSG_STATE_EXITING,
+            NOE_MSG_SWITCH_CONTEXT,
+            NOE_MSG_SEND_NOTIFY_ACK,
+            NOE_MSG_UNMUTE_FASTCALL,
+            NOE_MSG_CREATE_ASLIDERBOX,
+            NOE_MSG_SET_ASLIDERBOX,
+            NOE_MSG_DELETE_ASLIDERBOX,
         }
         
         public enum loglevel

@@ -59,16 +59,16 @@ namespace NOE__Widgets
         /// PostMessage queues the message and returns without waiting, so any memory referenced by
         /// lParam must outlive the call.
         /// </summary>
-        [DllImport("user32.dll")]
-        public static extern IntPtr PostMessage(IntPtr hWnd, int Msg,
+        [DllImport("user32.dll", EntryPoint = "PostMessage")]
+        private static extern IntPtr user32PostMessage(IntPtr hWnd, int Msg,
                       IntPtr wParam, IntPtr lParam);
 
         /// <summary>
         /// SendMessage blocks until the target window procedure returns, so pointers passed in
         /// lParam only need to stay valid for the duration of the call.
         /// </summary>
-        [DllImport("user32.dll")]
-        public static extern IntPtr SendMessage(IntPtr hWnd, int Msg,
+        [DllImport("user32.dll", EntryPoint = "SendMessage")]
+        private static extern IntPtr user32SendMessage(IntPtr hWnd, int Msg,
               IntPtr wParam, IntPtr lParam);
 
         /// <summary>
@@ -86,11 +86,6 @@ namespace NOE__Widgets
 
 
 
-        /// <summary>
-        /// Static and shared with the static callback path. It must be assigned before the first
-        /// message arrives, because noeCallback and processNoeMessage use it without a null check.
-        /// </summary>
-        public static log4net.ILog log;
 
         public static int noeCallback(int code, byte wparam, string data, object cbObj)
         {
@@ -307,7 +302,7 @@ namespace NOE__Widgets
                     {
                         var jsonsrc = new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<C_tabbox_t_serial>(data);
                         var objmem = CopySerialToUnsafe_tabbox(ref jsonsrc);
-                        Type ttarget = typeof(C_listbox_t);
+                        Type ttarget = typeof(C_tabbox_t);
                         SendMessage_to_WndProc(ttarget, objmem, code, wparam);
 
                         // The tab box owns 32 unmanaged strings, label and value in each of 16

@@ -38,7 +38,7 @@ public enum callback_code
 
 /// <summary>
 /// Codes of the pcmm status callback, sent to the client as binary frames [code][payload].
-/// 0 to 30 are the link and call events, in the order NOEManager.callback_code numbers them from 1024.
+/// 0 to 30 are the link and call events, in the order NOEManager.UAs numbers them from 1024.
 /// </summary>
 public enum pcmmCbMessagesCodes
 {
