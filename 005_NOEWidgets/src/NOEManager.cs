@@ -439,6 +439,13 @@ namespace NOE__Widgets
                         SendMessage_to_WndProc(null, null, code, 0);
                     }
                     break;
+                case (int)callback_code.E_LEDS_SET:
+                    {
+                        // The LEDs come as the native structure too.
+                        var jsonsrc = new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<C_leds_t>(data);
+                        SendMessage_to_WndProc(typeof(C_leds_t), jsonsrc, code, wparam);
+                    }
+                    break;
                 case (int)callback_code.E_VVX_CONTEXT:
                     {
                         // The screen context is deserialized directly into its native type and

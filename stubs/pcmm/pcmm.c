@@ -3,8 +3,11 @@
  * system (PBX link) and receives the phone's NOE screen. There is no phone system here: the link
  * comes up as soon as pcmm_connect is called (in protected mode, once the server certificate
  * prompt, code 79, is accepted), and the screen is a few NOE objects kept in this library: the
- * screen, a text box that shows the keys pressed, a list box and two action boxes. Status goes
- * to the pcmm callback, objects to the NOE parser callback, in the layouts of NOEStructures.cs.
+ * screen, a text box that shows the keys pressed, a list box, two action boxes and the
+ * information list box of the counters (messages, missed calls) and the phone's number. When
+ * PCMM_INCOMING_CALL is "<name>/<number>", a call from that caller comes in as soon as the link
+ * is up: its call tab and the flashing call LED. Status goes to the pcmm callback, objects to the
+ * NOE parser callback, in the layouts of NOEStructures.cs.
  * When PCMM_TRACE names a file, each call is also written there as one line. Calls on a NULL
  * instance (before pcmm_new) do nothing and return 0.
  * Built by gcc from 006's project into squalelibs/libpcmm.so (see VVXServer.exe.config).
@@ -20,10 +23,13 @@ typedef void (*noe_callback)(int code, void *param, uint8_t wparam);
 
 /* Status codes (pcmmCbMessagesCodes) and NOE codes (callback_code). */
 enum { UA_LINK_UP = 8, UA_LINK_DOWN = 9, UA_DTLS_NEW_SERVER_CERT = 79 };
-enum { NOE_CREATE_ACTIONBOX = 31, NOE_CREATE_LISTBOX = 34, NOE_CREATE_TEXTBOX = 36,
-       NOE_SET_TEXTBOX = 43, NOE_END_EVENTS = 82, NOE_SET_SCREEN = 104 };
+enum { NOE_CREATE_ACTIONBOX = 31, NOE_CREATE_FRAMEBOX = 32, NOE_CREATE_LISTBOX = 34, NOE_CREATE_TEXTBOX = 36,
+       NOE_SET_TEXTBOX = 43, NOE_CREATE_TELEPHONICBOX = 50, NOE_CREATE_TELEPHONICBOX_ITEM = 52, NOE_END_EVENTS = 82,
+       NOE_SET_LEDS = 89, NOE_SET_SCREEN = 104 };
 enum { OPCODE_EVT_KEY_PRESS = 2 };
-enum { SCREEN_ID = 6, CS_FRAME_ID = 130, TEXTBOX_ID = 0x1010, LISTBOX_ID = 0x1020, ACTIONBOX_ID = 0x1030 };
+enum { LEDS_ID = 5, SCREEN_ID = 6, CS_FRAME_ID = 130, TEXTBOX_ID = 0x1010, LISTBOX_ID = 0x1020, ACTIONBOX_ID = 0x1030,
+       TELBOX_ID = 0x1040, CALLER_ITEM_ID = 8225, INFO_FRAME_ID = 4867, INFO_LISTBOX_ID = 4672 };
+enum { ICON_ALERTING = 0x81FC, LED_FLASHING = 2 };
 
 #define NOE_BOX uint16_t objectid, anchorid; uint8_t grid, x, y, w, h, visible; uint16_t cycling_time;
 
@@ -37,6 +43,10 @@ typedef struct { NOE_BOX uint8_t fontid, halign, valign, mode, active, showevent
                  s_listbox_item item[32]; } C_listbox_t;
 typedef struct { NOE_BOX uint8_t fontid, padding_1; uint16_t icon; char *label, *value;
                  uint8_t ownership; } C_actionbox_t;
+typedef struct { NOE_BOX uint8_t border, vsplit, autospread, cycling; } C_framebox_t;
+typedef struct { NOE_BOX uint8_t enable, vsplit; uint16_t timeout; } C_telephonicbox_t;
+typedef struct { uint16_t objectid, anchorid, icon; uint8_t accesskey, focus; char *label; } C_telephonicboxitem_t;
+typedef struct { uint16_t objectid; uint8_t onoff, count; struct { uint8_t mode, color; } item[6]; } C_leds_t;
 
 typedef struct {
     noe_callback noe;
@@ -67,6 +77,33 @@ static void send_dial_text(pcmm_t *p, int code)
     p->noe(code, &text, 0);
 }
 
+static void send_list(pcmm_t *p, uint16_t id, uint16_t anchor, uint8_t y, uint8_t h, const char **lines, int count)
+{
+    C_listbox_t list = { .objectid = id, .anchorid = anchor, .grid = 1, .y = y, .w = 20, .h = h, .visible = 1,
+                         .active = 255, .realcount = count, .count = count };
+    for (int i = 0; i < count; i++) {
+        list.item[i].label = (char *)lines[i];
+        list.item[i].value = "";
+    }
+    p->noe(NOE_CREATE_LISTBOX, &list, 0);
+}
+
+/* A call comes in from caller, "<name>/<number>": the call tab with its label on two lines, then the call LED flashes. */
+static void incoming_call(pcmm_t *p, const char *caller)
+{
+    char label[128];
+    snprintf(label, sizeof label, "%s", caller);
+    char *slash = strchr(label, '/');
+    if (slash)
+        *slash = '\n';
+    C_telephonicbox_t box = { .objectid = TELBOX_ID, .anchorid = CS_FRAME_ID, .grid = 1, .w = 20, .visible = 1, .enable = 1 };
+    p->noe(NOE_CREATE_TELEPHONICBOX, &box, 0);
+    C_telephonicboxitem_t item = { .objectid = CALLER_ITEM_ID, .anchorid = TELBOX_ID, .icon = ICON_ALERTING, .focus = 1, .label = label };
+    p->noe(NOE_CREATE_TELEPHONICBOX_ITEM, &item, 0);
+    C_leds_t leds = { .objectid = LEDS_ID, .onoff = 1, .count = 1, .item = { { LED_FLASHING, 0 } } };
+    p->noe(NOE_SET_LEDS, &leds, 0);
+}
+
 /* The link is up: report it, then draw the idle screen. */
 static void link_up(pcmm_t *p)
 {
@@ -78,20 +115,22 @@ static void link_up(pcmm_t *p)
     C_screen_t screen = { SCREEN_ID, 1 };
     p->noe(NOE_SET_SCREEN, &screen, 0);
     send_dial_text(p, NOE_CREATE_TEXTBOX);
-    C_listbox_t list = { .objectid = LISTBOX_ID, .anchorid = CS_FRAME_ID, .grid = 1, .y = 1, .w = 20, .h = 3,
-                         .visible = 1, .active = 255, .realcount = 3, .count = 3 };
     const char *lines[] = { "Call log", "Voice mail", "Directory" };
-    for (int i = 0; i < 3; i++) {
-        list.item[i].label = (char *)lines[i];
-        list.item[i].value = "";
-    }
-    p->noe(NOE_CREATE_LISTBOX, &list, 0);
+    send_list(p, LISTBOX_ID, CS_FRAME_ID, 1, 3, lines, 3);
     const char *actions[] = { "Call", "Clear" };
     for (int i = 0; i < 2; i++) {
         C_actionbox_t action = { .objectid = ACTIONBOX_ID + i, .anchorid = CS_FRAME_ID, .grid = 1, .x = 10 * i, .y = 4,
                                  .w = 10, .h = 1, .visible = 1, .label = (char *)actions[i], .value = "" };
         p->noe(NOE_CREATE_ACTIONBOX, &action, 0);
     }
+    /* The information list box, in its frame at the ids a phone system of type A4400 uses. */
+    C_framebox_t frame = { .objectid = INFO_FRAME_ID, .anchorid = CS_FRAME_ID, .grid = 1, .y = 5, .w = 20, .h = 1, .visible = 1 };
+    p->noe(NOE_CREATE_FRAMEBOX, &frame, 0);
+    const char *infos[] = { "3 new messages", "2 missed calls", "Phone : 5550100", "Name : Desk 1" };
+    send_list(p, INFO_LISTBOX_ID, INFO_FRAME_ID, 0, 1, infos, 4);
+    const char *caller = getenv("PCMM_INCOMING_CALL");
+    if (caller)
+        incoming_call(p, caller);
     p->noe(NOE_END_EVENTS, NULL, 0);
 }
 

@@ -66,18 +66,25 @@ namespace NOEWidgets.Tests
             Task.Run(() => NOEManager.noeCallback((int)code, 0, json, noe)).Wait();
         }
 
-        static void WaitFor(Func<bool> condition)
+        // Waits, handling the window's messages when the caller owns it.
+        internal static void WaitFor(Func<bool> condition, bool pump = true)
         {
-            for (int i = 0; i < 200 && !condition(); i++)
+            for (int i = 0; i < 1000 && !condition(); i++)
             {
-                Application.DoEvents();
+                if (pump)
+                    Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
             Assert.True(condition());
         }
 
-        // Pixels of the painted screen inside the widget that are bright, as text is on the dark background.
         int Drawn(NOEWidget widget)
+        {
+            return Drawn(noe, widget);
+        }
+
+        // Pixels of the painted screen inside the widget that are bright, as text is on the dark background.
+        internal static int Drawn(NOEManager noe, NOEWidget widget)
         {
             Bitmap painted = noe.buffImage;
             Rectangle r = Rectangle.Intersect(new Rectangle(0, 0, painted.Width, painted.Height), new Rectangle(

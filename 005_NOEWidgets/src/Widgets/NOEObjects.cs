@@ -37,9 +37,15 @@ namespace NOE__Widgets
         }
     }
 
-    /// <summary>The LEDs of the phone: on or off, and each one's mode and colour.</summary>
+    /// <summary>
+    /// The LEDs of the phone: on or off, and each one's mode and colour. The first is the call
+    /// LED: flashing while a call comes in (the OK LED and the call notification), steady once
+    /// it is answered, off when it ends.
+    /// </summary>
     public class NOELeds : NOEObject
     {
+        public const byte CALL_LED = 0;
+        public const byte LED_OFF = 0, LED_ON = 1, LED_FLASHING = 2;
         public byte onoff, count;
         public ArrayList items = new ArrayList();
 
@@ -55,6 +61,16 @@ namespace NOE__Widgets
         public void insertItem(byte index, byte mode, byte color)
         {
             items.Insert(Math.Min(index, items.Count), new byte[] { mode, color });
+            if (index != CALL_LED)
+                return;
+            if (mode == LED_FLASHING)
+                NOEManager.incoming_call = true;
+            else if (mode == LED_ON && NOEManager.incoming_call)
+                NOEManager.call_answered = true;
+            NOEManager.activate_led_ok = mode == LED_FLASHING;
+            NOEManager.activate_toaster = mode == LED_FLASHING;
+            if (mode == LED_OFF)
+                NOEManager.incoming_call = NOEManager.call_answered = false;
         }
     }
 
