@@ -10,15 +10,17 @@ using ralridor.ber;
 using ralridor.cmise;
 using ralridor.connection;
 using ralridor.dhs3;
+using ralridor.mib;
 using ralridor.queue;
 using ralridor.rose;
+using ralridor.smase;
 using ralridor.socket;
 using ralridor.timer;
 using Xunit;
 
 namespace Ralridor.Tests
 {
-    // ACSE, ROSE and CMISE wired over DHS3 as ZaldatoStack wires them, against a scripted peer on
+    // ACSE, ROSE, CMISE and SMASE wired over DHS3 as ZaldatoStack wires them, against a scripted peer on
     // 127.0.0.1; each test listens at the layer it drives, as MainApp's tabs do.
     public class AssociationTests : IDisposable
     {
@@ -158,6 +160,39 @@ namespace Ralridor.Tests
             Assert.Equal("error pbx 3 Timeout", events.Next());
         }
 
+        [Fact]
+        public void SmaseGetWithAFilterOnANamedClassGoesOutEncodedAndItsResultComesBackNamed()
+        {
+            var mib = (MibComponent)model.create(new MibServiceImpl(), typeof(MibComponent));
+            var smase = (SmaseComponent)model.create(new SmaseServiceImpl(), typeof(SmaseComponent));
+            mib.setMibListener(smase);
+            smase.setMibService(mib);
+            smase.setCmiseService(cmise);
+            cmise.setCmiseListener(smase);
+            smase.setSmaseListener(events);
+            smase.setSmaseConfigurationListener(events);
+            smase.readMib("__defaultMib__", null);
+            Assert.Equal("mibRead __defaultMib__", events.Next());
+            smase.attachMib("pbx", null, "__defaultMib__");
+            Assert.Equal("mibAttached pbx __defaultMib__", events.Next());
+            smase.connect("pbx", "127.0.0.1", Port, 5000);
+            Associate();
+
+            var subscriber = new SmaseObject().setObjectClass("Subscriber").addObjectInstance(new SmaseAttribute().setId("Network_Node_Number").setValue(Integer.valueOf(7)))
+                .addAttribute(new SmaseAttribute().setId("Directory_Number"));
+            smase.mGet("pbx", Integer.valueOf(1), subscriber, new SmaseFilter().setExpr("Station_Type = NOE_B_IP_8028 and not (Annu_Name startsWith \"Sm\")"));
+            // m-Get of class [1] 5, instance {[1] 1 = 7}, then the filter: and [9] { item [8] equality [0]
+            // {[1] 10, ENUMERATED 48}, not [11] item [8] substrings [1] { initial [0] {[1] 7, "Sm"} } }.
+            var roiv = Dhs3LinkTests.ReadFrame(s);
+            Assert.Equal(new byte[] { 0x81, 1, 5, 0xA2, 0x0A, 0x31, 8, 0x30, 6, 0x81, 1, 1, 2, 1, 7, 0xA9, 0x19, 0xA8, 8, 0xA0, 6, 0x81, 1, 10, 10, 1, 48,
+                0xAB, 0x0D, 0xA8, 0x0B, 0xA1, 9, 0xA0, 7, 0x81, 1, 7, 4, 2, (byte)'S', (byte)'m', 0xAC, 3, 0x81, 1, 3 }, roiv.Skip(11));
+            Send(Rors(1, 3, "1000"));
+            Assert.Equal("result pbx 1 [Subscriber [Network_Node_Number=7] [Directory_Number=1000]]", events.Next());
+
+            smase.mGet("pbx", Integer.valueOf(2), subscriber, new SmaseFilter().setExpr("Station_Type = "));
+            Assert.Equal("error pbx 2 InvalidFilter", events.Next());
+        }
+
         // RORS for invokeId: the operation and one object, class 5, instance {[1] 1 = 7}, attribute [1] 3 = value.
         static Asn1Object Rors(int invokeId, int operation, string value)
         {
@@ -181,7 +216,7 @@ namespace Ralridor.Tests
         }
 
         // Records what the layer under test reports, in order.
-        public class Events : AcseListener, RoseListener, CmiseListener
+        public class Events : AcseListener, RoseListener, CmiseListener, SmaseListener, SmaseConfigurationListener
         {
             readonly BlockingCollection<string> seen = new BlockingCollection<string>();
 
@@ -223,6 +258,42 @@ namespace Ralridor.Tests
             public void error(string name, Integer invokeId, CmiseError error) => seen.Add($"error {name} {invokeId} {error.getProblem()}");
 
             public void alarm(string name, Integer invokeId, CmiseObject o, int eventType, string time) => seen.Add("alarm " + name);
+
+            public void disconnected(string name, SmaseProblem problem) => seen.Add("disconnected " + name + " " + problem);
+
+            void SmaseListener.result(string name, Integer invokeId, java.util.List objects)
+            {
+                var items = new System.Collections.Generic.List<string>();
+                for (var i = objects.iterator(); i.hasNext();)
+                {
+                    var o = (SmaseObject)i.next();
+                    items.Add(o.getObjectClass() + " " + Named(o.getObjectInstance()) + " " + Named(o.getAttributes()));
+                }
+                seen.Add($"result {name} {invokeId} [{string.Join(", ", items)}]");
+            }
+
+            static string Named(java.util.List list)
+            {
+                var items = new System.Collections.Generic.List<string>();
+                for (var i = list.iterator(); i.hasNext();)
+                {
+                    var a = (SmaseAttribute)i.next();
+                    items.Add(a.getId() + "=" + a.getValue());
+                }
+                return "[" + string.Join(", ", items) + "]";
+            }
+
+            public void alarm(string name, Integer invokeId, SmaseObject o, SmaseEvent e, string time) => seen.Add($"alarm {name} {e}");
+
+            public void error(string name, Integer invokeId, SmaseError error) => seen.Add($"error {name} {invokeId} {error.getProblem()}");
+
+            public void mibAttached(string name, object context, string mibName) => seen.Add($"mibAttached {name} {mibName}");
+
+            public void mibError(string name, object context, string mibName, string error) => seen.Add($"mibError {name} {mibName}");
+
+            public void mibRead(string mibName, object context) => seen.Add("mibRead " + mibName);
+
+            public void mibError(string mibName, object context) => seen.Add("mibError " + mibName);
         }
     }
 }

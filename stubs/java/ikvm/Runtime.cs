@@ -1,4 +1,4 @@
-// Stand-in for IKVM's ikvm.internal (ClassLiteral, CallerID) and ikvm.runtime.Util: class objects of .NET types.
+// Stand-in for IKVM's ikvm.internal (ClassLiteral, CallerID), ikvm.runtime.Util and ikvm.extensions: class objects of .NET types.
 using System;
 
 namespace ikvm.@internal
@@ -25,6 +25,18 @@ namespace ikvm.runtime
 		}
 
 		public static java.lang.Class getClassFromObject(object o)
+		{
+			return java.lang.Class.forType(o.GetType());
+		}
+	}
+}
+
+namespace ikvm.extensions
+{
+	/// <summary>The Java members IKVM lends every .NET object.</summary>
+	public static class ExtensionMethods
+	{
+		public static java.lang.Class getClass(this object o)
 		{
 			return java.lang.Class.forType(o.GetType());
 		}

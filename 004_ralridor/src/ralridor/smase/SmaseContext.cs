@@ -38,6 +38,9 @@ namespace ralridor.smase
 			[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final | Modifiers.Synthetic)]
 			private static MibState[] enumValues;
 
+			// The name SmaseServiceImpl reads for a MIB being read.
+			public static MibState SyncInProgress { get { return reading; } }
+
 			/// <summary>
 			/// Ordinals follow the order in the static constructor: None 0, Reading 1, Read 2,
 			/// Error 3.

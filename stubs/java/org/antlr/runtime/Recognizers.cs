@@ -1,5 +1,6 @@
 // Stand-in for the ANTLR 3 runtime's recognizers (org.antlr.runtime): the follow-set stack, token
-// matching, error reports and resynchronisation that generated parsers and lexers call.
+// matching, error reports and resynchronisation that generated parsers and lexers call, and the
+// prediction tables (DFA) a generated lexer picks its token rule with.
 using System.Collections.Generic;
 
 namespace org.antlr.runtime
@@ -33,6 +34,8 @@ namespace org.antlr.runtime
 		public bool failed;
 		public int syntaxErrors;
 		public int backtracking;
+		/// <summary>Per rule, where a backtracking attempt that started at a token index stopped (-1: failed).</summary>
+		public java.util.Map[] ruleMemo;
 		public Token token;
 		public int tokenStartCharIndex = -1, tokenStartLine, tokenStartCharPositionInLine;
 		public int channel, type;
@@ -48,15 +51,38 @@ namespace org.antlr.runtime
 
 		protected BaseRecognizer(RecognizerSharedState state) { this.state = state ?? new RecognizerSharedState(); }
 
-		/// <summary>Consumes the expected token and returns it; a mismatch throws, for the rule to report and recover.</summary>
+		/// <summary>Consumes the expected token and returns it; a mismatch throws, for the rule to report and recover, or while backtracking marks the attempt failed.</summary>
 		public virtual object match(IntStream input, int ttype, BitSet follow)
 		{
+			if (input.LA(1) != ttype && state.backtracking > 0)
+			{
+				state.failed = true;
+				return null;
+			}
 			if (input.LA(1) != ttype) throw new MismatchedTokenException(ttype, input);
 			object matched = ((TokenStream)input).LT(1);
 			input.consume();
 			state.errorRecovery = false;
 			state.failed = false;
 			return matched;
+		}
+
+		/// <summary>While backtracking: whether the rule already ran from this token; if so the input moves to where it stopped, or the attempt fails as it did.</summary>
+		public virtual bool alreadyParsedRule(IntStream input, int ruleIndex)
+		{
+			java.util.Map memo = state.ruleMemo[ruleIndex];
+			java.lang.Integer stop = memo == null ? null : (java.lang.Integer)memo.get(java.lang.Integer.valueOf(input.index()));
+			if (stop == null) return false;
+			// A token stream's markers are its indexes.
+			if (stop.intValue() < 0) state.failed = true;
+			else input.rewind(stop.intValue());
+			return true;
+		}
+
+		public virtual void memoize(IntStream input, int ruleIndex, int ruleStartIndex)
+		{
+			if (state.ruleMemo[ruleIndex] == null) state.ruleMemo[ruleIndex] = new java.util.HashMap();
+			state.ruleMemo[ruleIndex].put(java.lang.Integer.valueOf(ruleStartIndex), java.lang.Integer.valueOf(state.failed ? -1 : input.index()));
 		}
 
 		public virtual void pushFollow(BitSet fset)
@@ -108,9 +134,69 @@ namespace org.antlr.runtime
 			for (int ttype = input.LA(1); ttype != Token.EOF && !followSet.member(ttype); ttype = input.LA(1)) input.consume();
 		}
 
+		public virtual int getNumberOfSyntaxErrors() { return state.syntaxErrors; }
+
 		public virtual string[] getTokenNames() { return null; }
 
 		public virtual string getGrammarFileName() { return null; }
+	}
+
+	/// <summary>A prediction table: from state 0 the input's characters lead to an accept state, whose number is the alternative.</summary>
+	public class DFA : java.lang.Object
+	{
+		protected short[] eot, eof, accept, special;
+		protected char[] min, max;
+		protected short[][] transition;
+		protected int decisionNumber;
+		protected BaseRecognizer recognizer;
+
+		/// <summary>The alternative; the input is rewound to where it was. A character no edge takes throws NoViableAltException.</summary>
+		public virtual int predict(IntStream input)
+		{
+			int mark = input.mark();
+			try
+			{
+				for (int s = 0; ;)
+				{
+					if (accept[s] >= 1) return accept[s];
+					int la = input.LA(1);
+					char c = (char)la;
+					int next = c >= min[s] && c <= max[s] ? transition[s][c - min[s]] : -1;
+					// No edge for c: the end-of-token edge, else the end-of-file one.
+					if (next < 0) next = eot[s];
+					if (next < 0)
+					{
+						if (la == Token.EOF && eof[s] >= 0) return accept[eof[s]];
+						throw new NoViableAltException(getDescription(), decisionNumber, s, input);
+					}
+					s = next;
+					input.consume();
+				}
+			}
+			finally
+			{
+				input.rewind(mark);
+			}
+		}
+
+		public virtual string getDescription() { return "n/a"; }
+
+		/// <summary>Expands (count, value) pairs of characters into shorts; \uFFFF stands for -1.</summary>
+		public static short[] unpackEncodedString(string encoded)
+		{
+			List<short> data = new List<short>();
+			for (int i = 0; i + 1 < encoded.Length; i += 2)
+				for (int n = 0; n < encoded[i]; n++) data.Add((short)encoded[i + 1]);
+			return data.ToArray();
+		}
+
+		public static char[] unpackEncodedStringToUnsignedChars(string encoded)
+		{
+			List<char> data = new List<char>();
+			for (int i = 0; i + 1 < encoded.Length; i += 2)
+				for (int n = 0; n < encoded[i]; n++) data.Add(encoded[i + 1]);
+			return data.ToArray();
+		}
 	}
 
 	public abstract class Parser : BaseRecognizer
@@ -124,6 +210,8 @@ namespace org.antlr.runtime
 	public abstract class Lexer : BaseRecognizer, TokenSource
 	{
 		public CharStream input;
+
+		public Lexer() : base(null) { }
 
 		public Lexer(CharStream input, RecognizerSharedState state) : base(state) { this.input = input; }
 

@@ -72,20 +72,14 @@ namespace org.antlr.runtime
 		}
 	}
 
-	/// <summary>All characters of a Java input stream, read at once as UTF-8, with line and column kept.</summary>
-	public class ANTLRInputStream : java.lang.Object, CharStream
+	/// <summary>The characters of a string, with line and column kept.</summary>
+	public class ANTLRStringStream : java.lang.Object, CharStream
 	{
 		private readonly string data;
 		private int p, line = 1, position;
 		private readonly List<int[]> marks = new List<int[]>();
 
-		public ANTLRInputStream(java.io.InputStream input)
-		{
-			System.IO.MemoryStream bytes = new System.IO.MemoryStream();
-			byte[] buffer = new byte[4096];
-			for (int n; (n = input.read(buffer)) > 0;) bytes.Write(buffer, 0, n);
-			data = System.Text.Encoding.UTF8.GetString(bytes.ToArray());
-		}
+		public ANTLRStringStream(string data) { this.data = data; }
 
 		public int LA(int i)
 		{
@@ -127,6 +121,20 @@ namespace org.antlr.runtime
 		public int getLine() { return line; }
 
 		public int getCharPositionInLine() { return position; }
+	}
+
+	/// <summary>All characters of a Java input stream, read at once as UTF-8.</summary>
+	public class ANTLRInputStream : ANTLRStringStream
+	{
+		public ANTLRInputStream(java.io.InputStream input) : base(readAll(input)) { }
+
+		private static string readAll(java.io.InputStream input)
+		{
+			System.IO.MemoryStream bytes = new System.IO.MemoryStream();
+			byte[] buffer = new byte[4096];
+			for (int n; (n = input.read(buffer)) > 0;) bytes.Write(buffer, 0, n);
+			return System.Text.Encoding.UTF8.GetString(bytes.ToArray());
+		}
 	}
 
 	/// <summary>The tokens of a source, read to the end on first use; LT, LA and consume see only the default channel.</summary>
