@@ -1,6 +1,6 @@
 using System;
 using java = global::java;
-namespace alvetec{namespace dalvaro{namespace zaldato
+namespace ralridor
 {
 	/// <summary>
 	/// Java-style enum of the role types a user can hold. Each member is one shared instance
@@ -235,4 +235,4 @@ namespace alvetec{namespace dalvaro{namespace zaldato
 		}
 		
 	}
-}}}
+}

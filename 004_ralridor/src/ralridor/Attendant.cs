@@ -1,5 +1,4 @@
 using System;
-using ralridor.om;
 
 namespace ralridor
 {

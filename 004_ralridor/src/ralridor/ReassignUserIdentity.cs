@@ -597,6 +597,11 @@ namespace ralridor
         Connection makeConnection(string str1, string str2, string str3, string str4, ConnectionStatusListener mcsl);
 
         /// <summary>
+        /// The service the connections send their requests through.
+        /// </summary>
+        global::ralridor.api.ApiService getApi();
+
+        /// <summary>
         /// Passed to the listener overloads of makeConnection. Its single callback takes one bool.
         /// </summary>
         public interface ConnectionStatusListener

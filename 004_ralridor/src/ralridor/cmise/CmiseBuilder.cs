@@ -1,10 +1,10 @@
 using ralridor.asn1;
-using ralridor.cmise.protocol;
 
 using org.apache.commons.logging;
 
 namespace ralridor.cmise
 {
+    using ralridor.cmise.protocol;
     /// <summary>
     /// Builds tagged ASN.1 objects for management requests. Every build overload logs a warning and
     /// returns null when its input is null, so callers must check the result before adding it to a

@@ -1,10 +1,10 @@
 using org.apache.commons.logging;
 using ralridor.asn1;
-using ralridor.cmise.protocol;
 using java.lang;
 using java.util;
 namespace ralridor.cmise
 {
+	using ralridor.cmise.protocol;
 	public class CmiseParser : java.lang.Object
 	{
 		private Log log;

@@ -37,6 +37,15 @@ namespace ralridor.core
 			get { return disconnecting; }
 		}
 
+		// The names ZaldatoAvailabilityConnection reads.
+		public static ZaldatoState STATE_IDLE { get { return idle; } }
+
+		public static ZaldatoState STATE_CONNECTING { get { return connecting; } }
+
+		public static ZaldatoState STATE_CONNECTED { get { return connected; } }
+
+		public static ZaldatoState STATE_DISCONNECTING { get { return disconnecting; } }
+
 		/// <summary>
 		/// Returns a copy so callers cannot change the shared array.
 		/// </summary>

@@ -8,7 +8,7 @@ namespace ralridor.dhs3
     /// receives ConnectionListener callbacks itself.
     /// </summary>
     [global::IKVM.Attributes.Implements(new string[] { "ralridor.dhs3.Dhs3Service", "ralridor.connection.ConnectionListener" })]
-    public interface Dhs3Component : Dhs3Service, ConnectionListener
+    public interface Dhs3Component : Dhs3Service, ralridor.connection.ConnectionListener
     {
         void setBerService(BerService bs);
         

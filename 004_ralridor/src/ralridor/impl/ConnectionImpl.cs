@@ -1,10 +1,8 @@
 using System;
 using ralridor;
-using ralridor.converter;
 using ralridor.core;
 using ralridor.impl;
 using IKVM.Attributes;
-using java = global::java;
 namespace ralridor.impl
 {
 	/// <summary>
@@ -209,7 +207,7 @@ namespace ralridor.impl
 		public virtual ralridor.User makeUser(string directoryNumber)
 		{
 			ralridor.impl.UserImpl userImpl = new ralridor.impl.UserImpl();
-			((ralridor.impl.EntityImpl)userImpl).setConnection(this);
+			((ralridor.impl.SimpleObjectImpl)userImpl).setConnection(this);
 			userImpl.setDirectoryNumber(directoryNumber);
 			return (ralridor.User)userImpl;
 		}
@@ -218,7 +216,7 @@ namespace ralridor.impl
 		public virtual ralridor.Attendant makeAttendant(string directoryNumber)
 		{
 			ralridor.impl.AttendantImpl attendantImpl = new ralridor.impl.AttendantImpl();
-			((ralridor.impl.EntityImpl)attendantImpl).setConnection(this);
+			((ralridor.impl.SimpleObjectImpl)attendantImpl).setConnection(this);
 			attendantImpl.setDirectoryNumber(directoryNumber);
 			return (ralridor.Attendant)attendantImpl;
 		}
@@ -227,7 +225,7 @@ namespace ralridor.impl
 		public virtual ralridor.StationGroup makeStationGroup(string directoryNumber)
 		{
 			ralridor.impl.StationGroupImpl stationGroupImpl = new ralridor.impl.StationGroupImpl();
-			((ralridor.impl.EntityImpl)stationGroupImpl).setConnection(this);
+			((ralridor.impl.SimpleObjectImpl)stationGroupImpl).setConnection(this);
 			stationGroupImpl.setDirectoryNumber(directoryNumber);
 			return (ralridor.StationGroup)stationGroupImpl;
 		}
@@ -236,7 +234,7 @@ namespace ralridor.impl
 		public virtual ralridor.RemoteExtension makeRemoteExtension(string directoryNumber)
 		{
 			ralridor.impl.RemoteExtensionImpl remoteExtensionImpl = new ralridor.impl.RemoteExtensionImpl();
-			((ralridor.impl.EntityImpl)remoteExtensionImpl).setConnection(this);
+			((ralridor.impl.SimpleObjectImpl)remoteExtensionImpl).setConnection(this);
 			remoteExtensionImpl.setDirectoryNumber(directoryNumber);
 			return (ralridor.RemoteExtension)remoteExtensionImpl;
 		}
@@ -412,21 +410,21 @@ namespace ralridor.impl
 		public virtual ralridor.CcdAgent makeCcdAgent(string agentDirectoryNumber)
 		{
 			ralridor.impl.CcdAgentImpl ccdAgentImpl = new ralridor.impl.CcdAgentImpl();
-			((ralridor.impl.EntityImpl)ccdAgentImpl).setConnection(this);
+			((ralridor.impl.SimpleObjectImpl)ccdAgentImpl).setConnection(this);
 			ccdAgentImpl.setDirectoryNumber(agentDirectoryNumber);
 			return (ralridor.CcdAgent)ccdAgentImpl;
 		}
 
 		/// <summary>
-		/// The routing table id goes into the generic ZaldatoObjectImpl id, rather than a dedicated
-		/// setter as for the other objects.
+		/// The routing table id goes in through setId, rather than a setter named for it as for the
+		/// other objects.
 		/// </summary>
 		[LineNumberTable(new byte[] { 160, 183, 102, 103, 103 })]
 		public virtual ralridor.RoutingTable makeRoutingTable(int routingTableId)
 		{
 			ralridor.impl.RoutingTableImpl routingTableImpl = new ralridor.impl.RoutingTableImpl();
 			((ralridor.impl.SimpleObjectImpl)routingTableImpl).setConnection(this);
-			((ralridor.impl.ZaldatoObjectImpl)routingTableImpl).setId(routingTableId);
+			routingTableImpl.setId(routingTableId);
 			return (ralridor.RoutingTable)routingTableImpl;
 		}
 
@@ -510,7 +508,7 @@ namespace ralridor.impl
 		public virtual ralridor.HotelSuite makeHotelSuite(string directoryNumber)
 		{
 			ralridor.impl.HotelSuiteImpl hotelSuiteImpl = new ralridor.impl.HotelSuiteImpl();
-			((ralridor.impl.EntityImpl)hotelSuiteImpl).setConnection(this);
+			((ralridor.impl.SimpleObjectImpl)hotelSuiteImpl).setConnection(this);
 			hotelSuiteImpl.setDirectoryNumber(directoryNumber);
 			return (ralridor.HotelSuite)hotelSuiteImpl;
 		}
@@ -519,7 +517,7 @@ namespace ralridor.impl
 		public virtual ralridor.AttendantGroup makeAttendantGroup(string directoryNumber)
 		{
 			ralridor.impl.AttendantGroupImpl attendantGroupImpl = new ralridor.impl.AttendantGroupImpl();
-			((ralridor.impl.EntityImpl)attendantGroupImpl).setConnection(this);
+			((ralridor.impl.SimpleObjectImpl)attendantGroupImpl).setConnection(this);
 			attendantGroupImpl.setDirectoryNumber(directoryNumber);
 			return (ralridor.AttendantGroup)attendantGroupImpl;
 		}
@@ -569,8 +567,8 @@ namespace ralridor.impl
 		public virtual ralridor.EntityWeekState makeEntityWeekStateHours(int entityNumber)
 		{
 			ralridor.impl.EntityWeekStateImpl entityWeekStateImpl = new ralridor.impl.EntityWeekStateImpl();
-			((ralridor.impl.EntityStateHoursImpl)entityWeekStateImpl).setConnection(this);
-			((ralridor.impl.EntityStateHoursImpl)entityWeekStateImpl).setEntityNumber(entityNumber);
+			((ralridor.impl.SimpleObjectImpl)entityWeekStateImpl).setConnection(this);
+			entityWeekStateImpl.setEntityNumber(entityNumber);
 			return (ralridor.EntityWeekState)entityWeekStateImpl;
 		}
 
@@ -578,7 +576,7 @@ namespace ralridor.impl
 		public virtual ralridor.CcdProcessingGroup makeCcdProcessingGroup(string processingGroupDirectoryNumber)
 		{
 			ralridor.impl.CcdProcessingGroupImpl ccdProcessingGroupImpl = new ralridor.impl.CcdProcessingGroupImpl();
-			((ralridor.impl.EntityImpl)ccdProcessingGroupImpl).setConnection(this);
+			((ralridor.impl.SimpleObjectImpl)ccdProcessingGroupImpl).setConnection(this);
 			ccdProcessingGroupImpl.setDirectoryNumber(processingGroupDirectoryNumber);
 			return (ralridor.CcdProcessingGroup)ccdProcessingGroupImpl;
 		}

@@ -1,7 +1,5 @@
-using ralridor.converter;
 using ralridor.impl;
 using IKVM.Attributes;
-using java = global::java;
 namespace ralridor.impl
 {
 	public class ConverterFactory : java.lang.Object
@@ -15,7 +13,7 @@ namespace ralridor.impl
 		/// Returns a new converter on each call. Instances are neither shared nor cached.
 		/// </summary>
 		[LineNumberTable(7)]
-		internal virtual ralridor.converter.ForwardTypeConverter createForwardTypeConverter()
+		internal virtual ralridor.impl.ForwardTypeConverter createForwardTypeConverter()
 		{
 			return new ralridor.impl.ForwardTypeConverter();
 		}

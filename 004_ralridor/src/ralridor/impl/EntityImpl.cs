@@ -1,8 +1,6 @@
-using ralridor.converter;
 using ralridor.core;
 using ralridor.impl;
 using IKVM.Attributes;
-using java = global::java;
 namespace ralridor.impl
 {
 	/// <summary>

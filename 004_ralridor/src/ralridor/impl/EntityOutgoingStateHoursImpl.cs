@@ -1,4 +1,3 @@
-using ralridor.converter;
 using ralridor.impl;
 using IKVM.Attributes;
 using java = global::java;

@@ -87,7 +87,7 @@ namespace ralridor.impl
 				string state = null;
 				for (int i = 0; i < listAttributeValue.size(); i++)
 				{
-					global::ralridor.core.Attribute attribute = (global::ralridor.core.Attribute)listAttributeValue.get(i);
+					global::ralridor.Attribute attribute = (global::ralridor.Attribute)listAttributeValue.get(i);
 					if ("Hour".Equals(attribute.getId()))
 					{
 						hour = ((global::java.lang.Integer)attribute.getValue()).intValue();

@@ -58,7 +58,7 @@ namespace ralridor.impl
 					string state = null;
 					for (int k = 0; k < listAttributeValue.size(); k++)
 					{
-						global::ralridor.core.Attribute attribute = (global::ralridor.core.Attribute)listAttributeValue.get(k);
+						global::ralridor.Attribute attribute = (global::ralridor.Attribute)listAttributeValue.get(k);
 						if ("Hour".Equals(attribute.getId()))
 						{
 							hour = ((global::java.lang.Integer)attribute.getValue()).intValue();
@@ -123,7 +123,7 @@ namespace ralridor.impl
 					string state = null;
 					for (int k = 0; k < listAttributeValue.size(); k++)
 					{
-						global::ralridor.core.Attribute attribute = (global::ralridor.core.Attribute)listAttributeValue.get(k);
+						global::ralridor.Attribute attribute = (global::ralridor.Attribute)listAttributeValue.get(k);
 						if ("Hour".Equals(attribute.getId()))
 						{
 							hour = ((global::java.lang.Integer)attribute.getValue()).intValue();

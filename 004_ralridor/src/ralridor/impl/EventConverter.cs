@@ -18,77 +18,77 @@ namespace ralridor.impl
 		}
 
 		/// <summary>
-		/// A null event gives Event.NONE, while a non-null value with no branch gives
-		/// Event.UNKNOWN, so callers can tell an absent event from an unrecognised one. A new
-		/// SmaseEvent constant needs its own branch here, or it is reported as UNKNOWN.
+		/// A null event gives Event.None, while a non-null value with no branch gives
+		/// Event.UnknownEvent, so callers can tell an absent event from an unrecognised one. A new
+		/// SmaseEvent constant needs its own branch here, or it is reported as UnknownEvent.
 		/// </summary>
 		public virtual global::ralridor.Event convertEvent(global::ralridor.smase.SmaseEvent @event)
 		{
 			if (@event == null)
 			{
-				return global::ralridor.Event.NONE;
+				return global::ralridor.Event.None;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.OBJECT_CREATED)
+			if (@event == global::ralridor.smase.SmaseEvent.ObjectCreation)
 			{
-				return global::ralridor.Event.OBJECT_CREATED;
+				return global::ralridor.Event.ObjectCreation;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.OBJECT_DELETED)
+			if (@event == global::ralridor.smase.SmaseEvent.ObjectDeletion)
 			{
-				return global::ralridor.Event.OBJECT_DELETED;
+				return global::ralridor.Event.ObjectDeletion;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.OBJECT_MODIFIED)
+			if (@event == global::ralridor.smase.SmaseEvent.TransmissionAlarm)
 			{
-				return global::ralridor.Event.OBJECT_MODIFIED;
+				return global::ralridor.Event.TransmissionAlarm;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.ATTRIBUTE_CHANGED)
+			if (@event == global::ralridor.smase.SmaseEvent.AttributeValueChange)
 			{
-				return global::ralridor.Event.ATTRIBUTE_CHANGED;
+				return global::ralridor.Event.AttributeValueChange;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.STATE_CHANGED)
+			if (@event == global::ralridor.smase.SmaseEvent.StateChange)
 			{
-				return global::ralridor.Event.STATE_CHANGED;
+				return global::ralridor.Event.StateChange;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.ALARM_RAISED)
+			if (@event == global::ralridor.smase.SmaseEvent.EnvironmentalAlarm)
 			{
-				return global::ralridor.Event.ALARM_RAISED;
+				return global::ralridor.Event.EnvironmentalAlarm;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.ALARM_CLEARED)
+			if (@event == global::ralridor.smase.SmaseEvent.EquipmentAlarm)
 			{
-				return global::ralridor.Event.ALARM_CLEARED;
+				return global::ralridor.Event.EquipmentAlarm;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.CONNECTION_LOST)
+			if (@event == global::ralridor.smase.SmaseEvent.IntegrityViolation)
 			{
-				return global::ralridor.Event.CONNECTION_LOST;
+				return global::ralridor.Event.IntegrityViolation;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.CONNECTION_RESTORED)
+			if (@event == global::ralridor.smase.SmaseEvent.OperationalViolation)
 			{
-				return global::ralridor.Event.CONNECTION_RESTORED;
+				return global::ralridor.Event.OperationalViolation;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.SYNCHRONIZATION_STARTED)
+			if (@event == global::ralridor.smase.SmaseEvent.PhysicalViolation)
 			{
-				return global::ralridor.Event.SYNCHRONIZATION_STARTED;
+				return global::ralridor.Event.PhysicalViolation;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.SYNCHRONIZATION_ENDED)
+			if (@event == global::ralridor.smase.SmaseEvent.ProcessingAlarm)
 			{
-				return global::ralridor.Event.SYNCHRONIZATION_ENDED;
+				return global::ralridor.Event.ProcessingAlarm;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.BACKUP_STARTED)
+			if (@event == global::ralridor.smase.SmaseEvent.ServiceAlarm)
 			{
-				return global::ralridor.Event.BACKUP_STARTED;
+				return global::ralridor.Event.ServiceAlarm;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.BACKUP_ENDED)
+			if (@event == global::ralridor.smase.SmaseEvent.RelationshipChange)
 			{
-				return global::ralridor.Event.BACKUP_ENDED;
+				return global::ralridor.Event.RelationshipChange;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.RESTORE_STARTED)
+			if (@event == global::ralridor.smase.SmaseEvent.SecurityViolation)
 			{
-				return global::ralridor.Event.RESTORE_STARTED;
+				return global::ralridor.Event.SecurityViolation;
 			}
-			if (@event == global::ralridor.smase.SmaseEvent.RESTORE_ENDED)
+			if (@event == global::ralridor.smase.SmaseEvent.TimeViolation)
 			{
-				return global::ralridor.Event.RESTORE_ENDED;
+				return global::ralridor.Event.TimeViolation;
 			}
-			return global::ralridor.Event.UNKNOWN;
+			return global::ralridor.Event.UnknownEvent;
 		}
 	}
 }

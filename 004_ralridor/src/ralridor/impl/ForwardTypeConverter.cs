@@ -19,7 +19,7 @@ namespace ralridor.impl
 		}
 
 		/// <summary>
-		/// Null or an unmatched type gives null, not "NO_RV". Only ForwardType.NONE maps to
+		/// Null or an unmatched type gives null, not "NO_RV". Only ForwardType.NO_FORWARD maps to
 		/// "NO_RV".
 		/// </summary>
 		public virtual string forwardTypeToMibValue(global::ralridor.ForwardType type)
@@ -28,23 +28,23 @@ namespace ralridor.impl
 			{
 				return null;
 			}
-			if (type == global::ralridor.ForwardType.BUSY_OR_NO_ANSWER)
+			if (type == global::ralridor.ForwardType.FORWARD_ON_BUSY_AND_NO_REPLY)
 			{
 				return "RV_OC_OR_NON_REP";
 			}
-			if (type == global::ralridor.ForwardType.NO_ANSWER)
+			if (type == global::ralridor.ForwardType.FORWARD_ON_NO_REPLY)
 			{
 				return "RV_SU_NON_REP";
 			}
-			if (type == global::ralridor.ForwardType.IMMEDIATE)
+			if (type == global::ralridor.ForwardType.IMMEDIATE_FORWARD)
 			{
 				return "RV_IMD";
 			}
-			if (type == global::ralridor.ForwardType.BUSY)
+			if (type == global::ralridor.ForwardType.IMMEDIATE_FORWARD_ON_BUSY)
 			{
 				return "RV_SU_OCC";
 			}
-			if (type == global::ralridor.ForwardType.NONE)
+			if (type == global::ralridor.ForwardType.NO_FORWARD)
 			{
 				return "NO_RV";
 			}
@@ -53,7 +53,7 @@ namespace ralridor.impl
 
 		/// <summary>
 		/// Matching is case-sensitive. Null or an unknown string gives null rather than
-		/// ForwardType.NONE.
+		/// ForwardType.NO_FORWARD.
 		/// </summary>
 		public virtual global::ralridor.ForwardType mibValueToForwardType(string mibValue)
 		{
@@ -63,23 +63,23 @@ namespace ralridor.impl
 			}
 			if ("RV_OC_OR_NON_REP".Equals(mibValue))
 			{
-				return global::ralridor.ForwardType.BUSY_OR_NO_ANSWER;
+				return global::ralridor.ForwardType.FORWARD_ON_BUSY_AND_NO_REPLY;
 			}
 			if ("RV_SU_NON_REP".Equals(mibValue))
 			{
-				return global::ralridor.ForwardType.NO_ANSWER;
+				return global::ralridor.ForwardType.FORWARD_ON_NO_REPLY;
 			}
 			if ("RV_IMD".Equals(mibValue))
 			{
-				return global::ralridor.ForwardType.IMMEDIATE;
+				return global::ralridor.ForwardType.IMMEDIATE_FORWARD;
 			}
 			if ("RV_SU_OCC".Equals(mibValue))
 			{
-				return global::ralridor.ForwardType.BUSY;
+				return global::ralridor.ForwardType.IMMEDIATE_FORWARD_ON_BUSY;
 			}
 			if ("NO_RV".Equals(mibValue))
 			{
-				return global::ralridor.ForwardType.NONE;
+				return global::ralridor.ForwardType.NO_FORWARD;
 			}
 			return null;
 		}

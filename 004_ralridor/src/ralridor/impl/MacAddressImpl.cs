@@ -125,7 +125,7 @@ namespace ralridor.impl
 			{
 				// The id is compared case-insensitively. A null attribute, a null value or another
 				// id leaves the address unchanged.
-				if (attr != null && attr.getValue() != null && "Ethernet_Address".Equals(attr.getId(), System.StringComparison.OrdinalIgnoreCase))
+				if (attr != null && attr.getValue() != null && "Ethernet_Address".Equals(attr.getId(), global::System.StringComparison.OrdinalIgnoreCase))
 				{
 					// A malformed value is swallowed by the catch below. parse has already set the
 					// address to null.

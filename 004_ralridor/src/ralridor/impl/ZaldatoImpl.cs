@@ -7,7 +7,6 @@ using ralridor.api;
 using ralridor.cmise;
 using ralridor.core;
 using ralridor.timer;
-using ralridor.utils;
 namespace ralridor.impl
 {
 	/// <summary>

@@ -15,7 +15,7 @@ namespace ralridor.impl
 	/// list order. A missing value or one of the wrong type gives the caller's default, or null or
 	/// false, and never an exception.
 	/// </summary>
-	public class ZaldatoObjectToolImpl : java.lang.Object
+	public class ZaldatoObjectToolImpl : java.lang.Object, ZaldatoObjectTool
 	{
 
 		/// <summary>
@@ -241,7 +241,7 @@ namespace ralridor.impl
 					ZaldatoAttribute attribute = (ZaldatoAttribute) iterator.next();
 					// Ids match case-insensitively, so "UserId" finds "userid". A null id never
 					// matches.
-					if (attribute != null && attribute.getId() != null && attribute.getId().Equals(id, System.StringComparison.OrdinalIgnoreCase))
+					if (attribute != null && attribute.getId() != null && attribute.getId().Equals(id, global::System.StringComparison.OrdinalIgnoreCase))
 					{
 						return transformObject(attribute.getValue());
 					}

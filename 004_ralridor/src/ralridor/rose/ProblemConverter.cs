@@ -1,6 +1,5 @@
-using ralridor.rose.protocol;
-
 namespace ralridor.rose {
+    using ralridor.rose.protocol;
     /// <summary>
     /// Maps a protocol problem report to the application's own RoseProblem code.
     /// </summary>

@@ -1,9 +1,9 @@
 using ralridor.asn1;
-using ralridor.rose.protocol;
 using org.apache.commons.logging;
 
 namespace ralridor.rose
 {
+	using ralridor.rose.protocol;
 	/// <summary>
 	/// Turns remote operation APDUs into ASN.1: ROIV [1], RORS [2], ROER [3] and RORJ [4], each a
 	/// constructed context tag over its fields in order. Fields left null are omitted.

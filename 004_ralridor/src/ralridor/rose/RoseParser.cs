@@ -1,9 +1,9 @@
 using ralridor.asn1;
-using ralridor.rose.protocol;
 using org.apache.commons.logging;
 
 namespace ralridor.rose
 {
+	using ralridor.rose.protocol;
 	/// <summary>
 	/// Reads the ASN.1 that RoseBuilder writes back into RoseApdus. Anything that is not one of the
 	/// four APDU tags, or lacks the invoke id it needs, gives null.

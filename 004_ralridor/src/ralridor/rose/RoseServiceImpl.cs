@@ -1,6 +1,5 @@
 using ralridor.acse;
 using ralridor.asn1;
-using ralridor.rose.protocol;
 using IKVM.Attributes;
 using IKVM.Runtime;
 using java.lang;
@@ -8,6 +7,7 @@ using org.apache.commons.logging;
 
 namespace ralridor.rose
 {
+	using ralridor.rose.protocol;
 	/// <summary>
 	/// Connects the ACSE layer to a RoseListener. It builds outgoing APDUs, parses incoming data,
 	/// forwards each APDU kind and maps AcseProblem to RoseProblem. acseService and roseListener

@@ -28,6 +28,9 @@ namespace java.lang
 			return Class.forType(GetType());
 		}
 
+		/// <summary>Java's hook before an object is collected; this stand-in's collector never calls it.</summary>
+		public virtual void finalize() { }
+
 		public override string ToString() { return toString(); }
 
 		public override bool Equals(object o) { return equals(o); }

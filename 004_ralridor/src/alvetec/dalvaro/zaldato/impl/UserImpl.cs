@@ -4,16 +4,14 @@ using System.Collections;
 using System.Collections.Generic;
 
 
-using alvetec.dalvaro.zaldato;
-using alvetec.dalvaro.zaldato.@base;
-using alvetec.dalvaro.zaldato.core;
-using alvetec.dalvaro.zaldato.impl;
+using ralridor;
+using ralridor.core;
 using java.util;
 using java.lang;
 using IKVM.Attributes;
 
 
-namespace alvetec.dalvaro.zaldato.impl
+namespace ralridor.impl
 {
 	/// <summary>
 	/// Each member sends its own request over the management connection, and nothing read from the
@@ -72,7 +70,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			55, 141})]
 		public virtual int getNodeNumber()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			// No attribute is asked for. The node number is read back from the instance part of
 			// the reply, where the request itself put Network_Node_Number 1.
@@ -90,7 +88,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			92, 70, 110})]
 		public virtual void  setDestinationNodeNumber(int nodeNumber)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Destination_Node").setValue(java.lang.Integer.valueOf(nodeNumber)));
 			getConnection().set(seriesOfAttributes);
@@ -104,7 +102,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			81, 69, 109})]
 		public virtual java.lang.Integer getDestinationNodeNumber()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Destination_Node"));
 			java.util.List rep;
@@ -122,7 +120,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			145, 141})]
 		public virtual UserForward getForward()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			// Dynamic_State_Subscriber needs a third instance attribute, One_Instance 1, next to
 			// the node and directory number. Every request on that class here sends it.
@@ -158,7 +156,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			}
 			ForwardTypeConverter forwardTypeConverter;
 			forwardTypeConverter = converterFactory.createForwardTypeConverter();
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			// The forward type goes through the converter to its MIB value, while the number is
 			// sent as given. Both go in one set request.
@@ -175,7 +173,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			114, 119, 152})]
 		public virtual UserAssociate getAssociateSet()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			crit.setObjectClass("Dynamic_State_Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Associated_Station_Directory_Number")).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Overflow_On_Associated")).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Busy_Overflow_On_Associated"));
 			java.util.List rep;
@@ -219,7 +217,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			{
 				throw exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, "Parameter 'userAssociate' is null");
 			}
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			crit.setObjectClass("Dynamic_State_Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1)));
 			if (userAssociate.getAssociatedSetNo() != null)
@@ -247,7 +245,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			141})]
 		public virtual MacAddress getMacAddress()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			// Every Tsc_IP_subscriber request in this class gives Directory_Number twice as an
 			// instance attribute. New requests on that class follow the same shape.
@@ -268,7 +266,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			118, 70, 109})]
 		public virtual string getIPAddress()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			crit.setObjectClass("Tsc_IP_subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("IP_Address"));
 			java.util.List rep;
@@ -313,7 +311,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			{
 				throw exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, "Parameter 'macAddress' is null");
 			}
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			// The Ethernet address goes out as macAddress.ToString(). The bean's string form
 			// therefore decides what the exchange receives. The setter does not check the text.
@@ -348,7 +346,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			{
 				throw exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, "Parameter 'secretCode' is null");
 			}
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Secret_Code"));
 			java.util.List rep;
@@ -373,7 +371,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			// The bool is turned into 0 or 1 and back into a Boolean, so the value sent equals the
 			// argument: true gives 1 and then true.
 			doNotDisturbInteger = doNotDisturb?1:0;
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			seriesOfAttributes.setObjectClass("Dynamic_State_Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Do_Not_Disturb").setValue(java.lang.Boolean.valueOf((doNotDisturbInteger != 0))));
 			getConnection().set(seriesOfAttributes);
@@ -387,7 +385,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			118, 70, 109})]
 		public virtual bool isDoNotDisturb()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			crit.setObjectClass("Dynamic_State_Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Do_Not_Disturb"));
 			java.util.List rep;
@@ -407,7 +405,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			int padLockInteger;
 			// As in setDoNotDisturb, the value sent equals the argument.
 			padLockInteger = padLock?1:0;
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			seriesOfAttributes.setObjectClass("Dynamic_State_Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Padlock").setValue(java.lang.Boolean.valueOf((padLockInteger != 0))));
 			getConnection().set(seriesOfAttributes);
@@ -421,7 +419,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			118, 70, 109})]
 		public virtual bool isPadLock()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			crit.setObjectClass("Dynamic_State_Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Padlock"));
 			java.util.List rep;
@@ -438,7 +436,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			92, 69, 110})]
 		public virtual void  create(StationType stationType)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			// The station type goes out as stationType.ToString(), and getStationType parses it
 			// back with StationType.valueOf. The two string forms must match for a read after a
@@ -454,7 +452,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 65, 70, 110})]
 		public virtual void  createWithACDType(StationType stationType, ACDType acdType)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			// Station_Type is sent with ToString() but ACD_Type with name(). getACDType reads it
 			// back with ACDType.valueOf.
@@ -470,7 +468,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			55, 110})]
 		public virtual void  delete()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber));
 			getConnection().delete(criterionObject);
@@ -484,7 +482,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			55, 115})]
 		public virtual void  forcedDelete()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber));
 			// This uses the same subscriber key as delete() but sends Action.FORCED_DELETE instead
@@ -500,7 +498,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			81, 109, 114})]
 		public virtual StationType getStationType()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Station_Type"));
 			java.util.List rep;
@@ -521,7 +519,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			92, 69, 110})]
 		public virtual void  setStationType(StationType stationType)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Station_Type").setValue(stationType.ToString()));
 			getConnection().set(seriesOfAttributes);
@@ -535,7 +533,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			81, 109})]
 		public virtual string getStationGroup()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Station_Group_Directory_Number"));
 			java.util.List rep;
@@ -553,7 +551,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			87, 69, 110})]
 		public virtual void  setStationGroup(string groupNumber)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// groupNumber is written as given to Station_Group_Directory_Number.
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Station_Group_Directory_Number").setValue(groupNumber));
@@ -593,7 +591,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			83, 142})]
 		private void setIntegerAttribute(string attributeName, java.lang.Integer value)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId(attributeName).setValue(value));
 			getConnection().set(seriesOfAttributes);
@@ -624,7 +622,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			141})]
 		public virtual ProgrammableKey getProgrammableKey(java.lang.Integer subscriberKey)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			// The Subscriber_Key instance limits the read to that one key.
 			criterionObject.setObjectClass("Subscriber_Keyboard").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Subscriber_Key").setValue(subscriberKey));
@@ -648,7 +646,7 @@ namespace alvetec.dalvaro.zaldato.impl
 		{
 			java.util.HashMap programmableKeys;
 			programmableKeys = null;
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			// With no Subscriber_Key instance, the request reads every key of the subscriber, and
 			// each item of the reply is one key.
@@ -664,8 +662,8 @@ namespace alvetec.dalvaro.zaldato.impl
 				it = rep.iterator();
 				while (it.hasNext())
 				{
-					alvetec.dalvaro.zaldato.core.ZaldatoObject item;
-					item = (alvetec.dalvaro.zaldato.core.ZaldatoObject) it.next();
+					ralridor.core.ZaldatoObject item;
+					item = (ralridor.core.ZaldatoObject) it.next();
 					ProgrammableKeyImpl programmableKey;
 					programmableKey = (ProgrammableKeyImpl) beansFactory.createProgrammableKey();
 					getZaldatoObjectTool().setResultAttributes(item, programmableKey);
@@ -685,7 +683,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 96, 71, 110})]
 		public virtual void  removeProgrammableKey(java.lang.Integer key)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// The key is not deleted. Its Type is set to UNASSIGNED, and its number is written
 			// back unchanged, the same value as the instance key.
@@ -701,7 +699,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			119, 70, 110})]
 		public virtual void  moveProgrammableKey(java.lang.Integer sourceKey, java.lang.Integer destKey)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// The instance Subscriber_Key picks the key to change, and the attribute
 			// Subscriber_Key gives its new number, so the key moves from sourceKey to destKey. The
@@ -718,7 +716,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 245, 75, 110})]
 		public virtual void  setProgrammableKeyProgrammed(java.lang.Integer key, string mnemonic, string content, java.lang.Boolean locked)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			// The mnemonic is written to both Key_NOE_Mnemonic1 and UTF8_Mnemonic1. The other key
 			// setters write only Key_NOE_Mnemonic1. Locked goes out as the text "Yes" or "No", and
@@ -735,7 +733,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 160, 73, 110})]
 		public virtual void  setProgrammableKeyMultiDirectoryNumber(java.lang.Integer key, string mnemonic, string directoryNumber)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// The parameter directoryNumber hides the field of the same name. Inside this method
 			// it is the number the key points to, written as the Directory_Number attribute. The
@@ -753,7 +751,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 198, 74, 110})]
 		public virtual void  setProgrammableKeyStationSupervision(java.lang.Integer key, string mnemonic, string directoryNumber, RingingMode ringingMode)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// The ringing mode goes out as its enum name.
 			seriesOfAttributes.setObjectClass("Subscriber_Keyboard").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Subscriber_Key").setValue(key)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Subscriber_Key").setValue(key)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Type").setValue(ProgrammableKeyType.STATION_SUPERVISION.name())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Key_NOE_Mnemonic1").setValue(mnemonic)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Ringing_Mode").setValue(ringingMode.name()));
@@ -767,7 +765,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 193, 74, 110})]
 		public virtual void  setProgrammableKeySecretaryCall(java.lang.Integer key, string mnemonic, string directoryNumber, java.lang.Integer keyNumber)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// keyNumber is written as Key_Id, next to the target directory number.
 			seriesOfAttributes.setObjectClass("Subscriber_Keyboard").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Subscriber_Key").setValue(key)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Subscriber_Key").setValue(key)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Type").setValue(ProgrammableKeyType.SECRETARY_CALL.name())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Key_NOE_Mnemonic1").setValue(mnemonic)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Key_Id").setValue(keyNumber));
@@ -781,7 +779,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 226, 75, 110})]
 		public virtual void  setProgrammableKeyExecutiveCall(java.lang.Integer key, string mnemonic, string directoryNumber, java.lang.Integer keyNumber, string secretarySecondDirectoryNumber)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// Executive call keys write the same fields as secretary call keys, plus
 			// Secretary_Second_Directory_Nb.
@@ -797,7 +795,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			81, 109, 114})]
 		public virtual ACDType getACDType()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("ACD_Type"));
 			java.util.List rep;
@@ -816,7 +814,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			92, 69, 110})]
 		public virtual void  setACDType(ACDType acdType)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("ACD_Type").setValue(acdType.name()));
 			getConnection().set(seriesOfAttributes);
@@ -829,7 +827,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			81, 109, 114})]
 		public virtual SetRoleType getSubscriberRole()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Set_Role"));
 			java.util.List rep;
@@ -848,7 +846,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			92, 69, 110})]
 		public virtual void  setSubscriberRole(SetRoleType value)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Set_Role").setValue(value.name()));
 			getConnection().set(seriesOfAttributes);
@@ -868,7 +866,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			// null, the bean keeps its defaults.
 			TandemImpl tandem;
 			tandem = new TandemImpl();
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Tandem"));
 			java.util.List rep;
@@ -929,7 +927,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			tmpList.add(getZaldatoObjectFactory().createZaldatoAttribute().setId("Partial_Occ").setValue(java.lang.Boolean.valueOf(tandem.isPartialOcc())));
 			tmpList.add(getZaldatoObjectFactory().createZaldatoAttribute().setId("Ringing_In_Partial_Occ").setValue(java.lang.Integer.valueOf(0)));
 			tmpList.add(getZaldatoObjectFactory().createZaldatoAttribute().setId("Specific_Supervision").setValue(java.lang.Boolean.valueOf(false)));
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Tandem").setValue((java.util.List) tmpList));
 			getConnection().set(seriesOfAttributes);
@@ -964,7 +962,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 87, 71, 110})]
 		public virtual void  changeKeyContent(java.lang.Integer key, string content)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// Only Content and the unchanged key number are written, so the key keeps its Type and
 			// mnemonic.
@@ -980,7 +978,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			87, 69, 110})]
 		public virtual void  setSecretCode(string secretCode)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// The code is written as given, with no check for null or length.
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Secret_Code").setValue(secretCode));
@@ -995,7 +993,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			81, 109})]
 		public virtual string getSecretCode()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Secret_Code"));
 			java.util.List rep;
@@ -1011,7 +1009,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 87, 71, 110})]
 		public virtual void  changeSupervisionKeyDirectoryNumber(java.lang.Integer key, string directoryNumber)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// Here too the parameter directoryNumber hides the field. The instance
 			// Directory_Number comes from getDirectoryNumber() and names this subscriber. The
@@ -1028,7 +1026,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			114})]
 		public virtual HotelFeatures getHotelFeatures()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			crit.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Function")).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Occupation_Type"));
 			java.util.List rep;
@@ -1050,7 +1048,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 75, 70, 110})]
 		public virtual void  setHotelFeatures(HotelFeatures hotelFeatures)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// A null hotelFeatures fails while the request is built, before anything is sent.
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Function").setValue(hotelFeatures.getFunction().ToString())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Occupation_Type").setValue(hotelFeatures.getOccupationType().ToString()));
@@ -1064,7 +1062,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			118, 70, 109})]
 		public virtual int getIPDomainNumber()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			crit.setObjectClass("Tsc_IP_subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("IP_Domain_Number"));
 			java.util.List rep;
@@ -1083,7 +1081,7 @@ namespace alvetec.dalvaro.zaldato.impl
 		{
 			int interphonyInteger;
 			interphonyInteger = interphony?1:0;
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// Interphony is "Yes" only when interphonyInteger is 1, meaning interphony is true;
 			// false sends "No".
@@ -1104,7 +1102,7 @@ namespace alvetec.dalvaro.zaldato.impl
 		{
 			java.util.ArrayList vect;
 			vect = new java.util.ArrayList();
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			// For Supervised_Subscriber the One_Instance instance comes before Directory_Number.
 			// This differs from the order used for Dynamic_State_Subscriber elsewhere in this
@@ -1147,7 +1145,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			87, 69, 142})]
 		public virtual void  setEntityNumber(java.lang.Integer entityNumber)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// entityNumber is sent as given, and nothing here checks it for null.
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Entity_Number").setValue(entityNumber));
@@ -1162,7 +1160,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			81, 69, 109})]
 		public virtual java.lang.Integer getEntityNumber()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Entity_Number"));
 			java.util.List rep;
@@ -1178,7 +1176,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 114, 70, 110})]
 		public virtual void  resetEquipmentAddresses()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// One set writes 255 into rack, board and terminal together.
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Equipment_Address_Rack").setValue(java.lang.Integer.valueOf(255))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Equipment_Address_Board").setValue(java.lang.Integer.valueOf(255))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Equipment_Address_Terminal").setValue(java.lang.Integer.valueOf(255)));
@@ -1192,7 +1190,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 92, 71, 142})]
 		public virtual void  setRepertoryKey(int keyNumber, string number, string mnemonic)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// The key number is an instance attribute. Only the number and mnemonic of that
 			// repertory key are written.
@@ -1261,7 +1259,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			141})]
 		public virtual RepertoryKey getRepertoryKey(int number)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber_Repertory").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Repertory_Key_Number").setValue(java.lang.Integer.valueOf(number)));
 			java.util.List rep;
@@ -1284,7 +1282,7 @@ namespace alvetec.dalvaro.zaldato.impl
 		{
 			java.util.HashMap repertoryKeys;
 			repertoryKeys = new java.util.HashMap();
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber_Repertory").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber()));
 			// Any ZaldatoProblemException from the read or from filling a bean is swallowed. The
@@ -1299,8 +1297,8 @@ namespace alvetec.dalvaro.zaldato.impl
 					it = rep.iterator();
 					while (it.hasNext())
 					{
-						alvetec.dalvaro.zaldato.core.ZaldatoObject item;
-						item = (alvetec.dalvaro.zaldato.core.ZaldatoObject) it.next();
+						ralridor.core.ZaldatoObject item;
+						item = (ralridor.core.ZaldatoObject) it.next();
 						RepertoryKeyImpl repKey;
 						repKey = beansFactory.createRepertoryKey();
 						getZaldatoObjectTool().setResultAttributes(item, repKey);
@@ -1325,7 +1323,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			119, 70, 110})]
 		public virtual void  setUserName(string lastName, string firstName)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// This method takes lastName first. createAlias and setAlias take firstName first.
 			// Both paths write Annu_Name as the last name and Annu_First_Name as the first name.
@@ -1341,7 +1339,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			114})]
 		public virtual UserName getUserName()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			// Both names come from one read. They are passed to UserNameImpl last name first.
 			crit.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Annu_Name")).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Annu_First_Name"));
@@ -1373,7 +1371,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			// sends false with "", and "1234" sends true with "1234". Passing null or "" turns the
 			// feature off.
 			use = (privateCallingNumber.Length == 0)?0:1;
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// Both attributes go in one set, so the flag and the number change together.
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Use_Private_Calling_Number").setValue(java.lang.Boolean.valueOf((use != 0)))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Private_Calling_Number").setValue(privateCallingNumber));
@@ -1388,7 +1386,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			81, 69, 109, 114})]
 		public virtual string getPrivateCallingNumber()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Private_Calling_Number"));
 			java.util.List subscriber;
@@ -1409,7 +1407,7 @@ namespace alvetec.dalvaro.zaldato.impl
 		{
 			int ipSoftphoneEmulationInteger;
 			ipSoftphoneEmulationInteger = ipSoftphoneEmulation?1:0;
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// The value goes out as an Integer, 1 for true and 0 for false. The double conversion
 			// gives that same mapping: true becomes 1 and then 1.
@@ -1428,7 +1426,7 @@ namespace alvetec.dalvaro.zaldato.impl
 		{
 			int ipSoftphoneEmulation;
 			ipSoftphoneEmulation = 0;
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			crit.setObjectClass("Tsc_IP_subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("IP_Softphone_Emul"));
 			java.util.List rep;
@@ -1452,7 +1450,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			81, 69, 109, 114})]
 		public virtual string getSipPassword()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("SIP_Passwd"));
 			java.util.List subscriber;
@@ -1469,7 +1467,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			87, 69, 110})]
 		public virtual void  setSipPassword(string password)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// The password is sent as given, with no check.
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("SIP_Passwd").setValue(password));
@@ -1483,7 +1481,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			118, 70, 141, 114})]
 		public virtual DeviceStatus getDeviceStatus()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Dynamic_State_Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("State_Of_Set"));
 			java.util.List rep;
@@ -1502,7 +1500,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			118, 70, 109, 114})]
 		public virtual string getAssociatedRoomGuest()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			criterionObject.setObjectClass("Dynamic_State_Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Associated_room_guest"));
 			java.util.List rep;
@@ -1521,7 +1519,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			110, 98})]
 		public virtual java.util.List getAliases()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			crit.setObjectClass("Subscriber_Alias").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber()));
 			java.util.ArrayList list;
@@ -1532,8 +1530,8 @@ namespace alvetec.dalvaro.zaldato.impl
 			it = alias.iterator();
 			while (it.hasNext())
 			{
-				alvetec.dalvaro.zaldato.core.ZaldatoObject item;
-				item = (alvetec.dalvaro.zaldato.core.ZaldatoObject) it.next();
+				ralridor.core.ZaldatoObject item;
+				item = (ralridor.core.ZaldatoObject) it.next();
 				// Each reply item becomes one entry through UserAlias.fromZaldaToObject, in reply
 				// order.
 				list.add(UserAlias.fromZaldaToObject(item));
@@ -1548,7 +1546,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			92, 110})]
 		public virtual void  deleteAlias(int aliasNumber)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject criterionObject;
+			ralridor.core.ZaldatoObject criterionObject;
 			criterionObject = getZaldatoObjectFactory().createZaldatoObject();
 			// The alias is chosen by Alias_Number within this subscriber.
 			criterionObject.setObjectClass("Subscriber_Alias").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Alias_Number").setValue(java.lang.Integer.valueOf(aliasNumber)));
@@ -1563,7 +1561,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 96, 70, 110})]
 		public virtual void createAlias(string firstName, string lastName)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// The alias number is not a parameter, so every call creates the alias with
 			// Alias_Number 255. This uses create, while setAlias uses set on an existing alias
@@ -1580,7 +1578,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			160, 92, 70, 110})]
 		public virtual void  setAlias(int aliasNumber, string firstName, string lastName)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			seriesOfAttributes.setObjectClass("Subscriber_Alias").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Alias_Number").setValue(java.lang.Integer.valueOf(aliasNumber))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Annu_First_Name").setValue(firstName)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Annu_Name").setValue(lastName));
 			getConnection().set(seriesOfAttributes);
@@ -1594,7 +1592,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			81, 69, 109, 114})]
 		public virtual java.lang.Integer getLanguageId()
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject crit;
+			ralridor.core.ZaldatoObject crit;
 			crit = getZaldatoObjectFactory().createZaldatoObject();
 			crit.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Language_Id"));
 			java.util.List rep;
@@ -1613,7 +1611,7 @@ namespace alvetec.dalvaro.zaldato.impl
 			87, 69, 110})]
 		public virtual void  setLanguageId(java.lang.Integer id)
 		{
-			alvetec.dalvaro.zaldato.core.ZaldatoObject seriesOfAttributes;
+			ralridor.core.ZaldatoObject seriesOfAttributes;
 			seriesOfAttributes = getZaldatoObjectFactory().createZaldatoObject();
 			// id is sent as given, and nothing here checks it for null.
 			seriesOfAttributes.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(directoryNumber)).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Language_Id").setValue(id));

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using com.valdatec.zaldato.core;
+using ralridor.core;
 using System.Collections;
 using org.apache.commons.lang;
 
-namespace com.valdatec.zaldato.impl
+namespace ralridor.impl
 {
     /// <summary>
     /// Agent operations on the switch. Each request addresses the agent by node 1, three
