@@ -1,0 +1,23 @@
+using System;
+
+namespace ralridor
+{
+	// The program's start: runs the main named by the first argument, with the arguments after it.
+	public class Program
+	{
+		public static void Main(string[] args)
+		{
+			string[] rest = new string[Math.Max(args.Length - 1, 0)];
+			Array.Copy(args, args.Length - rest.Length, rest, 0, rest.Length);
+			switch (args.Length > 0 ? args[0] : "")
+			{
+			case "reassign":
+				com.ale.lorlalin.ZaldatoReassignUser.main(rest);
+				break;
+			default:
+				java.lang.System.@out.println("usage: ralridor.exe reassign [arguments]");
+				break;
+			}
+		}
+	}
+}
