@@ -15,7 +15,7 @@ namespace ralridor
 				com.ale.lorlalin.ZaldatoReassignUser.main(rest);
 				break;
 			default:
-				java.lang.System.@out.println("usage: ralridor.exe reassign [arguments]");
+				java.lang.System.@out.println("usage: ralridor.exe reassign <pbx address> names|mac <extension> <pin> | find <mac> | move <extension> <mac> <pin> | node [<extension>]");
 				break;
 			}
 		}

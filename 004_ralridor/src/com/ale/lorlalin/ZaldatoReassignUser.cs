@@ -406,9 +406,23 @@ namespace com.ale.lorlalin
 
             ZaldatoReassignUser mcdn = new ZaldatoReassignUser();
 
-            if (mcdn.init ("172.25.171.25") == 0) {
-                mcdn.getUserDirectoryName ("32999", "0000");
-                mcdn.getUserDirectoryFirstName ("32999", "0000");
+            // The PBX address, then the job and its values: names <extension> <pin>, mac <extension> <pin>,
+            // find <mac>, move <extension> <mac> <pin>, node [<extension>].
+            string job = args.Length > 1 ? args[1] : "";
+            if (args.Length > 0 && mcdn.init (args[0]) == 0) {
+                object result;
+                switch (job) {
+                case "mac": result = mcdn.getUserMacAddress (args[2], args[3]); break;
+                case "find": result = mcdn.getUserExtentionFromMacAddress (args[2]); break;
+                case "move": result = mcdn.setUserMacAddress (args[2], args[3], args[4]); break;
+                case "node": result = args.Length > 2 ? mcdn.getExtentionNodeNb (args[2]) : mcdn.getConnectionNodeNb (); break;
+                case "names":
+                    result = mcdn.getUserDirectoryName (args[2], args[3]);
+                    result = result + " " + mcdn.getUserDirectoryFirstName (args[2], args[3]);
+                    break;
+                default: result = "no such job"; break;
+                }
+                java.lang.System.@out.println ( new java.util.Date() + " " + job + ": " + result);
             } else {
                 java.lang.System.@out.println ("Failed to initialize");
             }

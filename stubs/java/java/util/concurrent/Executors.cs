@@ -134,7 +134,8 @@ namespace java.util.concurrent
 					{
 						task.run();
 					}
-					catch (System.Exception e)
+					// A thread the runtime aborts at the program's end is no task's failure.
+					catch (System.Exception e) when (!(e is ThreadAbortException))
 					{
 						java.lang.Throwable.instancehelper_printStackTrace(e);
 					}
