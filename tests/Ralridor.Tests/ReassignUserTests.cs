@@ -12,7 +12,11 @@ namespace Ralridor.Tests
     // collection "pbx", so only one runs at a time.
     public class PbxFixture : IDisposable
     {
-        readonly TcpListener pbx = global::pbx.Pbx.Start("2535");
+        readonly TcpListener pbx;
+
+        public PbxFixture() : this("2535") { }
+
+        protected PbxFixture(params string[] args) => pbx = global::pbx.Pbx.Start(args);
 
         public void Dispose() => pbx.Stop();
     }
@@ -78,8 +82,21 @@ namespace Ralridor.Tests
         [Fact]
         public void SilentPbxTimesOut()
         {
-            // A PBX on another loopback address that takes the link and the association, then answers
-            // nothing: the version asked at init times out after the 3 ticks of 10 s of the CMISE timer.
+            // The version asked at init times out after the 3 ticks of 10 s of the CMISE timer.
+            var silent = SilentPbx();
+            try
+            {
+                Assert.Equal(-1, reassign.init("127.0.0.2"));
+            }
+            finally
+            {
+                silent.Stop();
+            }
+        }
+
+        /// <summary>A PBX on 127.0.0.2:2535 that takes the link and the association, then answers nothing.</summary>
+        internal static TcpListener SilentPbx()
+        {
             var silent = new TcpListener(IPAddress.Parse("127.0.0.2"), 2535);
             silent.Start();
             new Thread(() =>
@@ -97,14 +114,7 @@ namespace Ralridor.Tests
                 {
                 }
             }) { IsBackground = true }.Start();
-            try
-            {
-                Assert.Equal(-1, reassign.init("127.0.0.2"));
-            }
-            finally
-            {
-                silent.Stop();
-            }
+            return silent;
         }
     }
 }
