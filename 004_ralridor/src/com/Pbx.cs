@@ -14,6 +14,8 @@ namespace com {
             protected internal ZaldatoConnection zaldatoConnection;
             protected internal string IP;
             protected internal bool controlsEnabled;
+            // PbxUser's name for controlsEnabled.
+            protected internal bool qu { get { return this.controlsEnabled; } set { this.controlsEnabled = value; } }
             /// <summary>
             /// Leaves no connection set; one must be supplied through init or setZaldatoConnection.
             /// </summary>

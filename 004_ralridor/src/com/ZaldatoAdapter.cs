@@ -10,13 +10,83 @@ namespace com {
           /// </summary>
           public class ZaldatoAdapter : java.lang.Object {
             private org.apache.commons.logging.Log log;
+            private ralridor.Zaldato zaldato;
+            // The connections added, by name.
+            private java.util.Map connections = new java.util.HashMap();
+            private ralridor.impl.ForwardTypeConverter converter = new ralridor.impl.ForwardTypeConverter();
+            /// <summary>
+            /// Opens a session with the PBX at ip1 (ip2 its failover) under the name; a name added
+            /// before keeps its connection. The stack starts with the first connection.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             public virtual void addConnection(string name, string ip1, string ip2) {
+              if (connections.containsKey(name)) {
+                return;
+              }
+              try {
+                if (zaldato == null) {
+                  zaldato = new ralridor.ZaldatoFactory().makeZaldato();
+                }
+                connections.put(name, zaldato.makeConnection(ip1, ip2));
+              } catch (ralridor.ZaldatoException e) {
+                log.error("addConnection " + name + ": " + e);
+              }
             }
+            /// <summary>
+            /// Reads the forward type and number of the user QMCDU on the connection named IP: the
+            /// answer's strings are the type (NO_RV, RV_IMD...) and the number.
+            /// </summary>
             public virtual com.lormevan.dalvaro.mcdopbx.common.ZaldatoAnswer getForward(string IP, string QMCDU, bool makeControls, int retry) {
-              return null;
+              return forward(IP, QMCDU, null, retry);
             }
+            /// <summary>
+            /// With controls, a forward type other than the five gives INVALID FORWARD MODE and
+            /// nothing is sent.
+            /// </summary>
             public virtual com.lormevan.dalvaro.mcdopbx.common.ZaldatoAnswer setForward(string IP, string QMCDU, string forward, string forwardNumber, bool makeControls, int retry) {
-              return null;
+              if (makeControls && !checkForward(forward)) {
+                return new com.lormevan.dalvaro.mcdopbx.common.ZaldatoAnswer(com.lormevan.dalvaro.mcdopbx.common.constants.PbxReturnCodeConstants.INVALID_FORWARD_MODE_INT, com.lormevan.dalvaro.mcdopbx.common.constants.PbxReturnCodeConstants.INVALID_FORWARD_MODE_STRING);
+              }
+              ralridor.UserForward userForward = new ralridor.ZaldatoBeansFactory().createUserForward();
+              userForward.setForwardType(converter.mibValueToForwardType(forward));
+              userForward.setForwardNumber(forwardNumber);
+              return this.forward(IP, QMCDU, userForward, retry);
+            }
+            /// <summary>
+            /// Gets the user's forward (userForward null) or sets it, again up to retry times while
+            /// the PBX is not reached; the problem of the last try gives the answer's code and text.
+            /// </summary>
+            private com.lormevan.dalvaro.mcdopbx.common.ZaldatoAnswer forward(string IP, string QMCDU, ralridor.UserForward userForward, int retry) {
+              ralridor.Problem problem = null;
+              for (int i = 0; i <= retry; i++) {
+                try {
+                  ralridor.Connection connection = getConnection(IP);
+                  if (connection == null) {
+                    throw new ralridor.ZaldatoProblemException(ralridor.Problem.NoSuchConnection);
+                  }
+                  ralridor.User user = connection.makeUser(QMCDU);
+                  string[] values = null;
+                  if (userForward == null) {
+                    ralridor.UserForward read = user.getForward();
+                    values = new string[] { converter.forwardTypeToMibValue(read.getForwardType()), read.getForwardNumber() };
+                  } else {
+                    user.setForward(userForward);
+                  }
+                  return new com.lormevan.dalvaro.mcdopbx.common.ZaldatoAnswer(convertProblemToInt(ralridor.Problem.None), convertProblemToString(ralridor.Problem.None), values, null, null, null, null, null);
+                } catch (ralridor.ZaldatoProblemException e) {
+                  log.info("forward " + IP + " " + QMCDU + ": " + e);
+                  problem = e.getProblem();
+                }
+                int code = convertProblemToInt(problem);
+                if (code != -1 && code != -6 && code != -31) {
+                  break;
+                }
+              }
+              return new com.lormevan.dalvaro.mcdopbx.common.ZaldatoAnswer(convertProblemToInt(problem), convertProblemToString(problem));
+            }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+            private ralridor.Connection getConnection(string name) {
+              return (ralridor.Connection)connections.get(name);
             }
 
             public ZaldatoAdapter() {
@@ -134,14 +204,40 @@ namespace com {
                     return forward.Equals("NO_RV") || forward.Equals("RV_IMD") || forward.Equals("RV_SU_OCC") || forward.Equals("RV_SU_NON_REP") || forward.Equals("RV_OC_OR_NON_REP");
                 }
             }
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             public virtual void removeConnection(string name)
             {
+                ralridor.Connection connection = (ralridor.Connection)connections.remove(name);
+                try {
+                    if (connection != null) {
+                        zaldato.releaseConnection(connection);
+                    }
+                } catch (ralridor.ZaldatoException e) {
+                    log.error("removeConnection " + name + ": " + e);
+                }
             }
             public virtual void setConnectionKeepAlive(string name, int timeout)
             {
+                ralridor.Connection connection = getConnection(name);
+                try {
+                    if (connection != null) {
+                        connection.setKeepConnected(timeout);
+                    }
+                } catch (ralridor.ZaldatoException e) {
+                    log.error("setConnectionKeepAlive " + name + ": " + e);
+                }
             }
+            /// <summary>
+            /// Stops the stack; the connections go with it.
+            /// </summary>
+            [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             public virtual void shutdown()
             {
+                if (zaldato != null) {
+                    zaldato.shutdown();
+                    zaldato = null;
+                }
+                connections.clear();
             }
 
             /// <summary>

@@ -14,8 +14,13 @@ namespace ralridor
 			case "reassign":
 				com.ale.lorlalin.ZaldatoReassignUser.main(rest);
 				break;
+			case "adapter":
+				// The window runs on the event queue's background thread; this one keeps the process up.
+				com.lormevan.dalvaro.mcdopbx.adapter.gui.MainApp.main(rest);
+				System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+				break;
 			default:
-				java.lang.System.@out.println("usage: ralridor.exe reassign [arguments]");
+				java.lang.System.@out.println("usage: ralridor.exe reassign|adapter [arguments]");
 				break;
 			}
 		}
