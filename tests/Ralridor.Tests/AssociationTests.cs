@@ -74,11 +74,14 @@ namespace Ralridor.Tests
 
         int Port => ((IPEndPoint)peer.LocalEndpoint).Port;
 
-        static Asn1Object Int(int tag, int value) => new Asn1Integer(tag, Integer.valueOf(value));
+        internal static Asn1Object Int(int tag, int value) => new Asn1Integer(tag, Integer.valueOf(value));
 
-        void Send(Asn1Object o)
+        void Send(Asn1Object o) => Send(s, o);
+
+        // Writes a DHS3 data frame (command 4) holding the BER of o.
+        internal static void Send(NetworkStream s, Asn1Object o)
         {
-            var bytes = ber.encode(o);
+            var bytes = new BerServiceImpl().encode(o);
             s.Write(new byte[] { (byte)((bytes.Length + 1) >> 8), (byte)(bytes.Length + 1), 4 }.Concat(bytes).ToArray(), 0, bytes.Length + 3);
         }
 
@@ -194,7 +197,7 @@ namespace Ralridor.Tests
         }
 
         // RORS for invokeId: the operation and one object, class 5, instance {[1] 1 = 7}, attribute [1] 3 = value.
-        static Asn1Object Rors(int invokeId, int operation, string value)
+        internal static Asn1Object Rors(int invokeId, int operation, string value)
         {
             var instance = new Asn1List(0xA2).add(new Asn1List(0x31).add(new Asn1List().add(Int(0x81, 1)).add(Int(2, 7))));
             var attributes = new Asn1List(0xA6).add(new Asn1List().add(Int(0x81, 3)).add(new Asn1OctetString(4, value)));

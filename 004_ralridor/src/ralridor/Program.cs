@@ -14,8 +14,17 @@ namespace ralridor
 			case "reassign":
 				com.ale.lorlalin.ZaldatoReassignUser.main(rest);
 				break;
+			case "gui":
+				ralridor.gui.MainApp.main(rest);
+				// The windows live on the event thread, a background thread: closing the frame ends the program.
+				System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+				break;
+			case "api":
+				ralridor.gui.ApiApp.main(rest);
+				System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+				break;
 			default:
-				java.lang.System.@out.println("usage: ralridor.exe reassign [arguments]");
+				java.lang.System.@out.println("usage: ralridor.exe reassign|gui|api [arguments]");
 				break;
 			}
 		}

@@ -72,7 +72,7 @@ namespace ralridor.gui
 			connectionViewImpl.setConnectionController((ConnectionController)queueService4.create(connectionControllerImpl, global::ikvm.@internal.ClassLiteral<ConnectionController>.Value));
 			connectionControllerImpl.setConnectionView((ConnectionView)queueService6.create(connectionViewImpl, global::ikvm.@internal.ClassLiteral<ConnectionView>.Value));
 			connectionControllerImpl.setConnectionService(connectionComponent);
-			connectionComponent.setConnectionListener((ConnectionListener)queueService4.create(connectionControllerImpl, global::ikvm.@internal.ClassLiteral<ConnectionListener>.Value));
+			connectionComponent.setConnectionListener((ralridor.connection.ConnectionListener)queueService4.create(connectionControllerImpl, global::ikvm.@internal.ClassLiteral<ralridor.connection.ConnectionListener>.Value));
 			// Only the DHS3 component is given this encoder, and it is used as a plain object.
 			BerServiceImpl berService = new BerServiceImpl();
 			Dhs3ViewImpl dhs3ViewImpl = new Dhs3ViewImpl();

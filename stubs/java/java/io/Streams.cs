@@ -1,5 +1,5 @@
-// Stand-in for java.io: byte streams (over .NET streams), FileInputStream, PrintStream and the I/O
-// exceptions.
+// Stand-in for java.io: byte streams (over .NET streams), FileInputStream, PrintStream, the I/O
+// exceptions and Serializable.
 using System.Runtime.Serialization;
 
 namespace java.io
@@ -130,6 +130,14 @@ namespace java.io
 			{
 				throw new IOException("Socket closed");
 			}
+		}
+	}
+
+	/// <summary>IKVM's ghost interface: Java classes that are Serializable implement its __Interface.</summary>
+	public struct Serializable
+	{
+		public interface __Interface
+		{
 		}
 	}
 }

@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 namespace ralridor.gui.controller
 {
 	using Exception = global::java.lang.Exception;
+	using ralridor.asn1;
 
 	/// <summary>
 	/// Wraps an AcseService: outgoing calls are logged to the view and then forwarded. It also acts

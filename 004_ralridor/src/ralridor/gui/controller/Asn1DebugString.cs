@@ -3,7 +3,7 @@ using IKVM.Attributes;
 
 #pragma warning disable 1690, 0169, 0219, 0626, 0628, 0108, 0162
 
-namespace ralridor.gui.controller
+namespace ralridor.asn1
 {
 	public class Asn1DebugString : global::java.lang.Object
 	{

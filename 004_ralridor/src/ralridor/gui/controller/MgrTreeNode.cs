@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using ralridor.mib;
-using ikvm.lang;
 using IKVM.Runtime;
 using java.lang;
 

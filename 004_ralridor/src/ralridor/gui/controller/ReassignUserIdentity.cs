@@ -232,6 +232,7 @@ namespace ralridor.gui.controller
 	using System;
 	using System.Text;
 	using java.lang;
+	using ralridor.asn1;
 
 	public class Dhs3ControllerImpl : global::java.lang.Object, Dhs3Controller, ralridor.dhs3.Dhs3Listener, ralridor.dhs3.Dhs3Service
 	{

@@ -53,7 +53,7 @@ namespace ralridor.gui.view.util
 		/// value.
 		/// </summary>
 		[LineNumberTable(new byte[] { 159, 183, 119, 98, 99, 169, 135 })]
-		public virtual string getValueAt(int rowIndex, int columnIndex)
+		public override object getValueAt(int rowIndex, int columnIndex)
 		{
 			RowInfo rowInfo = (RowInfo)data.get(global::java.lang.Integer.valueOf(rowIndex));
 			if (columnIndex == 0)

@@ -1,13 +1,13 @@
 using System.Runtime.CompilerServices;
-using alvetec.dalvaro.zaldato.core;
-using alvetec.dalvaro.zaldato.gui.view;
+using ralridor.core;
+using ralridor.gui.view;
 using ikvm.@internal;
 using IKVM.Attributes;
 using IKVM.Runtime;
 using java.lang;
 using java.util;
 
-namespace alvetec.dalvaro.zaldato.gui.controller
+namespace ralridor.gui.controller
 {
 	/// <summary>
 	/// Serves as both ends of the request path. Outgoing requests are logged to the view and
@@ -259,7 +259,7 @@ namespace alvetec.dalvaro.zaldato.gui.controller
 		}
 
 		// Invoke numbers start at 1.
-		[LineNumberTable(159, 154, 136)]
+		[LineNumberTable(new byte[] { 159, 154, 136 })]
 		public ZaldatoControllerImpl()
 		{
 			mInvokeId = 1;

@@ -1,5 +1,5 @@
 using System;
-namespace alvetec.dalvaro.zaldato.gui.panel
+namespace ralridor.gui.panel
 {
 	/// <summary>
 	/// Panel that shows the class tree on the left and, on the right, the selected class's details
@@ -12,12 +12,12 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 	})]
 	public class MibPanel : global::java.lang.Object, global::javax.swing.@event.TreeSelectionListener
 	{
-		private global::alvetec.dalvaro.zaldato.mib.MibBase mibObjects;
+		private global::ralridor.mib.MibBase mibObjects;
 
-		private global::alvetec.dalvaro.zaldato.mib.MibObject mibObject;
+		private global::ralridor.mib.MibObject mibObject;
 
 		// Internal so the attribute handler can notify the same listener.
-		internal global::alvetec.dalvaro.zaldato.gui.panel.MibPanelListener mibPanelListener;
+		internal global::ralridor.gui.panel.MibPanelListener mibPanelListener;
 
 		private global::javax.swing.JTree jTree;
 
@@ -50,21 +50,21 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 		// Static accessors that let the nested handler reach the panel's private state.
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		[global::IKVM.Attributes.LineNumberTable(31)]
-		internal static global::javax.swing.JList getAttributesList(global::alvetec.dalvaro.zaldato.gui.panel.MibPanel panel)
+		internal static global::javax.swing.JList getAttributesList(global::ralridor.gui.panel.MibPanel panel)
 		{
 			return panel.jListAttributes;
 		}
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		[global::IKVM.Attributes.LineNumberTable(31)]
-		internal static global::alvetec.dalvaro.zaldato.mib.MibObject getSelectedMibObject(global::alvetec.dalvaro.zaldato.gui.panel.MibPanel panel)
+		internal static global::ralridor.mib.MibObject getSelectedMibObject(global::ralridor.gui.panel.MibPanel panel)
 		{
 			return panel.mibObject;
 		}
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		[global::IKVM.Attributes.LineNumberTable(31)]
-		internal static void showAttributeDetails(global::alvetec.dalvaro.zaldato.gui.panel.MibPanel panel, global::alvetec.dalvaro.zaldato.mib.MibAttribute attribute)
+		internal static void showAttributeDetails(global::ralridor.gui.panel.MibPanel panel, global::ralridor.mib.MibAttribute attribute)
 		{
 			panel.refreshAttibuteDetails(attribute);
 		}
@@ -96,7 +96,7 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 			155,
 			142
 		})]
-		private void refreshAttibuteDetails(global::alvetec.dalvaro.zaldato.mib.MibAttribute attribute)
+		private void refreshAttibuteDetails(global::ralridor.mib.MibAttribute attribute)
 		{
 			if (attribute != null)
 			{
@@ -258,7 +258,7 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 			108,
 			130
 		})]
-		private void refreshAttributes(global::alvetec.dalvaro.zaldato.mib.MibObject managedObject)
+		private void refreshAttributes(global::ralridor.mib.MibObject managedObject)
 		{
 			// The list shows the object's own attribute label first, then a single-space spacer
 			// row, then the attribute keys in sorted order.
@@ -334,7 +334,7 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 			177,
 			110
 		})]
-		private void refreshManagedObjectClass(global::alvetec.dalvaro.zaldato.mib.MibObject managedObject)
+		private void refreshManagedObjectClass(global::ralridor.mib.MibObject managedObject)
 		{
 			// Placeholder shown for a null object. In that case the listener is not notified.
 			string details = "managedObjectClass = null";
@@ -380,7 +380,7 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 					// the path of this selection. The class label goes out before the chain, and
 					// the actions go out after it.
 					this.mibPanelListener.clearOjectInstanceHierarchy();
-					global::alvetec.dalvaro.zaldato.mib.MibObject mibObject = managedObject;
+					global::ralridor.mib.MibObject mibObject = managedObject;
 					this.mibPanelListener.addOjectInstanceHierarchy(mibObject);
 					// Walks up the superior classes, nearest first. It stops at a class labelled
 					// "Root", at a class with no superior, or when the next superior is "Root", so
@@ -416,7 +416,7 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 			104,
 			162
 		})]
-		private void refreshMibHierarchy(global::alvetec.dalvaro.zaldato.gui.panel.MibNode node)
+		private void refreshMibHierarchy(global::ralridor.gui.panel.MibNode node)
 		{
 			global::java.util.Set set = node.managedObjectClass.getInferiorObjectClasses();
 			if (set != null)
@@ -427,16 +427,16 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 				for (global::java.util.Iterator iterator = set.iterator(); iterator.hasNext(); )
 				{
 					object object1 = iterator.next();
-					global::alvetec.dalvaro.zaldato.mib.MibObject mibObject = (global::alvetec.dalvaro.zaldato.mib.MibObject)object1;
+					global::ralridor.mib.MibObject mibObject = (global::ralridor.mib.MibObject)object1;
 					treeMap.put(mibObject.getClassLabel(), mibObject);
 				}
 				for (global::java.util.Iterator iterator = treeMap.values().iterator(); iterator.hasNext(); )
 				{
 					object object1 = iterator.next();
-					global::alvetec.dalvaro.zaldato.mib.MibObject child = (global::alvetec.dalvaro.zaldato.mib.MibObject)object1;
+					global::ralridor.mib.MibObject child = (global::ralridor.mib.MibObject)object1;
 					global::javax.swing.tree.DefaultMutableTreeNode childTreeNode = new global::javax.swing.tree.DefaultMutableTreeNode(child.getClassLabel());
 					node.treeNode.add(childTreeNode);
-					global::alvetec.dalvaro.zaldato.gui.panel.MibNode childNode = new global::alvetec.dalvaro.zaldato.gui.panel.MibNode(childTreeNode, child);
+					global::ralridor.gui.panel.MibNode childNode = new global::ralridor.gui.panel.MibNode(childTreeNode, child);
 					// The map is keyed by label alone, so a label that occurs under two parents
 					// keeps only the node built last.
 					this.treeNodes.put(child.getClassLabel(), childNode);
@@ -496,20 +496,20 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 			159,
 			8
 		})]
-		private string asn1TypeToString(global::alvetec.dalvaro.zaldato.mib.attribute.AttributeType attributeType)
+		private string asn1TypeToString(global::ralridor.mib.attribute.AttributeType attributeType)
 		{
 			// Branches are tested in order and the first match wins. A null or unlisted type
 			// yields empty text.
 			string text = "";
-			if (attributeType is global::alvetec.dalvaro.zaldato.mib.attribute.BooleanType)
+			if (attributeType is global::ralridor.mib.attribute.BooleanType)
 			{
 				text = new global::java.lang.StringBuilder().append(text).append("  Asn1Type = Boolean \n").toString();
 			}
-			else if (attributeType is global::alvetec.dalvaro.zaldato.mib.attribute.ByteStringType)
+			else if (attributeType is global::ralridor.mib.attribute.ByteStringType)
 			{
 				text = new global::java.lang.StringBuilder().append(text).append("  Asn1Type = Byte String \n").toString();
 				text = new global::java.lang.StringBuilder().append(text).append("Byte String Details : \n").toString();
-				global::alvetec.dalvaro.zaldato.mib.attribute.ByteStringType byteStringType = (global::alvetec.dalvaro.zaldato.mib.attribute.ByteStringType)attributeType;
+				global::ralridor.mib.attribute.ByteStringType byteStringType = (global::ralridor.mib.attribute.ByteStringType)attributeType;
 				for (global::java.util.Iterator iterator = byteStringType.getEnums().entrySet().iterator(); iterator.hasNext(); )
 				{
 					object object1 = iterator.next();
@@ -518,11 +518,11 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 						.toString();
 				}
 			}
-			else if (attributeType is global::alvetec.dalvaro.zaldato.mib.attribute.EnumeratedType)
+			else if (attributeType is global::ralridor.mib.attribute.EnumeratedType)
 			{
 				text = new global::java.lang.StringBuilder().append(text).append("  Asn1Type = Enumerated \n").toString();
 				text = new global::java.lang.StringBuilder().append(text).append("EnumeratedType Details : \n").toString();
-				global::alvetec.dalvaro.zaldato.mib.attribute.EnumeratedType enumeratedType = (global::alvetec.dalvaro.zaldato.mib.attribute.EnumeratedType)attributeType;
+				global::ralridor.mib.attribute.EnumeratedType enumeratedType = (global::ralridor.mib.attribute.EnumeratedType)attributeType;
 				for (global::java.util.Iterator iterator = enumeratedType.getEnums().entrySet().iterator(); iterator.hasNext(); )
 				{
 					object object1 = iterator.next();
@@ -531,33 +531,33 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 						.toString();
 				}
 			}
-			else if (attributeType is global::alvetec.dalvaro.zaldato.mib.attribute.IntegerType)
+			else if (attributeType is global::ralridor.mib.attribute.IntegerType)
 			{
 				text = new global::java.lang.StringBuilder().append(text).append("  Asn1Type = Integer \n").toString();
 			}
-			else if (attributeType is global::alvetec.dalvaro.zaldato.mib.attribute.OctetStringType)
+			else if (attributeType is global::ralridor.mib.attribute.OctetStringType)
 			{
 				text = new global::java.lang.StringBuilder().append(text).append("  Asn1Type = Octet String \n").toString();
 			}
-			else if (attributeType is global::alvetec.dalvaro.zaldato.mib.attribute.SequenceType)
+			else if (attributeType is global::ralridor.mib.attribute.SequenceType)
 			{
 				text = new global::java.lang.StringBuilder().append(text).append("  Asn1Type = Sequence \n").toString();
 				text = new global::java.lang.StringBuilder().append(text).append("SequenceType Details : \n").toString();
-				global::alvetec.dalvaro.zaldato.mib.attribute.SequenceType sequenceType = (global::alvetec.dalvaro.zaldato.mib.attribute.SequenceType)attributeType;
+				global::ralridor.mib.attribute.SequenceType sequenceType = (global::ralridor.mib.attribute.SequenceType)attributeType;
 				for (global::java.util.Iterator iterator = sequenceType.getAttributes().iterator(); iterator.hasNext(); )
 				{
 					object object1 = iterator.next();
-					global::alvetec.dalvaro.zaldato.mib.MibAttribute mibAttribute = (global::alvetec.dalvaro.zaldato.mib.MibAttribute)object1;
+					global::ralridor.mib.MibAttribute mibAttribute = (global::ralridor.mib.MibAttribute)object1;
 					// Sequence members recurse, so each member gets its own type line, for example
 					// "    ifIndex -->   Asn1Type = Integer \n".
 					text = new global::java.lang.StringBuilder().append(text).append("    ").append(mibAttribute.getLabel()).append(" --> ").append(this.asn1TypeToString(mibAttribute.getAttributeType())).toString();
 				}
 			}
-			else if (attributeType is global::alvetec.dalvaro.zaldato.mib.attribute.SetType)
+			else if (attributeType is global::ralridor.mib.attribute.SetType)
 			{
 				text = new global::java.lang.StringBuilder().append(text).append("  Asn1Type = Set \n").toString();
 				text = new global::java.lang.StringBuilder().append(text).append("SetType Details : \n").toString();
-				global::alvetec.dalvaro.zaldato.mib.attribute.SetType setType = (global::alvetec.dalvaro.zaldato.mib.attribute.SetType)attributeType;
+				global::ralridor.mib.attribute.SetType setType = (global::ralridor.mib.attribute.SetType)attributeType;
 				// Unlike the other branches, this one ends without a trailing newline.
 				text = new global::java.lang.StringBuilder().append(text).append("    ").append(setType.getType()).toString();
 			}
@@ -581,7 +581,7 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 			this.treeNodes = new global::java.util.TreeMap();
 		}
 
-		public virtual void setMibPanelListener(global::alvetec.dalvaro.zaldato.gui.panel.MibPanelListener mibPanelListener)
+		public virtual void setMibPanelListener(global::ralridor.gui.panel.MibPanelListener mibPanelListener)
 		{
 			this.mibPanelListener = mibPanelListener;
 		}
@@ -659,7 +659,7 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 			// value.
 			this.jListAttributes.setSelectionMode(0);
 			this.jListAttributes.setModel(this.attributesModel);
-			this.jListAttributes.addListSelectionListener(new global::alvetec.dalvaro.zaldato.gui.panel.MibPanel.AttributeListSelectionHandler(this));
+			this.jListAttributes.addListSelectionListener(new global::ralridor.gui.panel.MibPanel.AttributeListSelectionHandler(this));
 			// 1 is HORIZONTAL_SPLIT, with the tree on the left.
 			global::javax.swing.JSplitPane splitPane = new global::javax.swing.JSplitPane(1);
 			splitPane.setLeftComponent(this.getManagedObjectClassesPanel());
@@ -711,13 +711,13 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 			114,
 			105
 		})]
-		public virtual void setMibObjects(global::alvetec.dalvaro.zaldato.mib.MibBase mibObjects)
+		public virtual void setMibObjects(global::ralridor.mib.MibBase mibObjects)
 		{
 			this.mibObjects = mibObjects;
 			// getPanel must run first, because treeRoot is created there. mibObjects must be
 			// non-null. The key "Root" matches the label given to the tree root.
-			global::alvetec.dalvaro.zaldato.mib.MibObject rootObject = mibObjects.getObject("Root");
-			global::alvetec.dalvaro.zaldato.gui.panel.MibNode rootNode = new global::alvetec.dalvaro.zaldato.gui.panel.MibNode(this.treeRoot, rootObject);
+			global::ralridor.mib.MibObject rootObject = mibObjects.getObject("Root");
+			global::ralridor.gui.panel.MibNode rootNode = new global::ralridor.gui.panel.MibNode(this.treeRoot, rootObject);
 			this.treeNodes.put("Root", rootNode);
 			this.refreshMibHierarchy(rootNode);
 		}
@@ -731,10 +731,10 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 		internal class AttributeListSelectionHandler : global::java.lang.Object, global::javax.swing.@event.ListSelectionListener
 		{
 			[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-			internal global::alvetec.dalvaro.zaldato.gui.panel.MibPanel mibPanel;
+			internal global::ralridor.gui.panel.MibPanel mibPanel;
 
 			[global::IKVM.Attributes.LineNumberTable(93)]
-			internal AttributeListSelectionHandler(global::alvetec.dalvaro.zaldato.gui.panel.MibPanel mibPanel)
+			internal AttributeListSelectionHandler(global::ralridor.gui.panel.MibPanel mibPanel)
 			{
 				this.mibPanel = mibPanel;
 			}
@@ -758,10 +758,10 @@ namespace alvetec.dalvaro.zaldato.gui.panel
 				{
 					// The index is -1 when the selection is cleared, as happens when
 					// refreshAttributes empties the model. Such events are ignored.
-					if (global::alvetec.dalvaro.zaldato.gui.panel.MibPanel.getAttributesList(this.mibPanel).getSelectedIndex() != -1)
+					if (global::ralridor.gui.panel.MibPanel.getAttributesList(this.mibPanel).getSelectedIndex() != -1)
 					{
-						global::alvetec.dalvaro.zaldato.mib.MibAttribute attribute = global::alvetec.dalvaro.zaldato.gui.panel.MibPanel.getSelectedMibObject(this.mibPanel).getMibAttribute((string)global::alvetec.dalvaro.zaldato.gui.panel.MibPanel.getAttributesList(this.mibPanel).getSelectedValue());
-						global::alvetec.dalvaro.zaldato.gui.panel.MibPanel.showAttributeDetails(this.mibPanel, attribute);
+						global::ralridor.mib.MibAttribute attribute = global::ralridor.gui.panel.MibPanel.getSelectedMibObject(this.mibPanel).getMibAttribute((string)global::ralridor.gui.panel.MibPanel.getAttributesList(this.mibPanel).getSelectedValue());
+						global::ralridor.gui.panel.MibPanel.showAttributeDetails(this.mibPanel, attribute);
 						if (this.mibPanel.mibPanelListener != null)
 						{
 							this.mibPanel.mibPanelListener.attributeValueChanged(attribute.getLabel());

@@ -2,26 +2,26 @@ using System;
 using System.Collections.Generic;
 using java.awt.@event;
 using javax.swing;
-using alvetec.dalvaro.zaldato.asn1;
-using alvetec.dalvaro.zaldato.cmise;
-using alvetec.dalvaro.zaldato.gui.controller;
-using alvetec.dalvaro.zaldato.gui.panel;
+using ralridor.asn1;
+using ralridor.cmise;
+using ralridor.gui.controller;
+using ralridor.gui.panel;
 
-namespace alvetec.dalvaro.zaldato.gui.view {
+namespace ralridor.gui.view {
 
     /// <summary>
     /// Swing view for building managed-object requests. It listens to its own request buttons and
     /// to the connect panel's buttons, and forwards each click to the controller.
     /// </summary>
     public class CmiseViewImpl : CmiseView, ActionListener {
-        private alvetec.dalvaro.zaldato.gui.controller.CmiseController controller;
+        private ralridor.gui.controller.CmiseController controller;
 
         // Declaration of the Swing Panel (window)
         private javax.swing.JPanel jPanel = null;
 
         // Declaration of the different panels (subGUIs)
-        private alvetec.dalvaro.zaldato.gui.panel.ConnectPanel connectPanel = null;
-        private alvetec.dalvaro.zaldato.gui.panel.EventsPanel eventsPanel = null;
+        private ralridor.gui.panel.ConnectPanel connectPanel = null;
+        private ralridor.gui.panel.EventsPanel eventsPanel = null;
 
         // Declaration of the different components which will be aggregated in the Jpanel
         private MapViewImpl mapAttributes = new MapViewImpl();
@@ -64,8 +64,8 @@ namespace alvetec.dalvaro.zaldato.gui.view {
         /// "abc", "" or "3000000000" (beyond int range) give null. Map values must be Asn1Object,
         /// or the cast throws.
         /// </summary>
-        private alvetec.dalvaro.zaldato.cmise.CmiseObject getCmiseObjectFromPanel() {
-            alvetec.dalvaro.zaldato.cmise.CmiseObject s = new alvetec.dalvaro.zaldato.cmise.CmiseObject();
+        private ralridor.cmise.CmiseObject getCmiseObjectFromPanel() {
+            ralridor.cmise.CmiseObject s = new ralridor.cmise.CmiseObject();
             java.lang.Integer n = null;
             try {
                 // Integer.parseInt throws NumberFormatException on empty text, non-digits or int
@@ -138,10 +138,10 @@ namespace alvetec.dalvaro.zaldato.gui.view {
             jPanel = new javax.swing.JPanel();
             javax.swing.GroupLayout panelLayout = new javax.swing.GroupLayout(jPanel);
             jPanel.setLayout(panelLayout);
-            connectPanel = new alvetec.dalvaro.zaldato.gui.panel.ConnectPanel();
+            connectPanel = new ralridor.gui.panel.ConnectPanel();
             connectPanel.setActionListener(this);
             JPanel connectPanelJpanel = connectPanel.getPanel();
-            eventsPanel = new alvetec.dalvaro.zaldato.gui.panel.EventsPanel();
+            eventsPanel = new ralridor.gui.panel.EventsPanel();
             JPanel eventsPanelJpanel = eventsPanel.getPanel();
             jLabelObjectClass = new JLabel("ObjectClass:");
             jTextObjectClass = new JTextField();
@@ -180,7 +180,7 @@ namespace alvetec.dalvaro.zaldato.gui.view {
             return jPanel;
         }
 
-        public void setCmipController(alvetec.dalvaro.zaldato.gui.controller.CmiseController controller) {
+        public void setCmipController(ralridor.gui.controller.CmiseController controller) {
             this.controller = controller;
         }
 
@@ -303,7 +303,7 @@ namespace alvetec.dalvaro.zaldato.gui.view {
         /// Receives change notifications from the attribute map view and stores the list on the
         /// owner.
         /// </summary>
-        internal class AttributesMapListener : alvetec.dalvaro.zaldato.gui.controller.MapController
+        internal class AttributesMapListener : ralridor.gui.controller.MapController
         {
             internal CmiseViewImpl owner;
 
@@ -322,7 +322,7 @@ namespace alvetec.dalvaro.zaldato.gui.view {
         /// Receives change notifications from the instance-key map view and stores the list on the
         /// owner.
         /// </summary>
-        internal class InstanceMapListener : alvetec.dalvaro.zaldato.gui.controller.MapController
+        internal class InstanceMapListener : ralridor.gui.controller.MapController
         {
             internal CmiseViewImpl owner;
 

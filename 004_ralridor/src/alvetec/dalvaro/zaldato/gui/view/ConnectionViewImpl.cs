@@ -1,9 +1,9 @@
 using java.awt.@event;
 using javax.swing;
-using alvetec.dalvaro.zaldato.gui.controller;
-using alvetec.dalvaro.zaldato.gui.panel;
+using ralridor.gui.controller;
+using ralridor.gui.panel;
 
-namespace alvetec.dalvaro.zaldato.gui.view {
+namespace ralridor.gui.view {
 
     /// <summary>
     /// View for sending raw text over a connection. The connect panel's buttons and the Send button

@@ -1,9 +1,9 @@
 using java.awt.@event;
 using javax.swing;
-using alvetec.dalvaro.zaldato.gui.controller;
-using alvetec.dalvaro.zaldato.gui.panel;
+using ralridor.gui.controller;
+using ralridor.gui.panel;
 
-namespace alvetec.dalvaro.zaldato.gui.view {
+namespace ralridor.gui.view {
 
     /// <summary>
     /// View with only connect controls and an event list. It has no request fields.

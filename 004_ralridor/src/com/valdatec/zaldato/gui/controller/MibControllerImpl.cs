@@ -2,10 +2,10 @@ using IKVM.Attributes;
 using global::java.io;
 using global::java.lang;
 using global::java.util;
-using com.valdatec.zaldato.gui.controller;
-using com.valdatec.zaldato.mib;
+using ralridor.gui.controller;
+using ralridor.mib;
 
-namespace com.valdatec.zaldato.gui.controller
+namespace ralridor.gui.controller
 {
 	/// <summary>
 	/// Routes reads to the configured MibService and passes every result or error to each

@@ -1,11 +1,11 @@
 using IKVM.Attributes;
 using IKVM.Runtime;
 using global::java.lang;
-using com.valdatec.zaldato.gui.controller;
-using com.valdatec.zaldato.gui.view;
-using com.valdatec.zaldato.proxy;
+using ralridor.gui.controller;
+using ralridor.gui.view;
+using ralridor.proxy;
 
-namespace com.valdatec.zaldato.gui.controller
+namespace ralridor.gui.controller
 {
 	[Implements(new string[] { "com.valdatec.zaldato.gui.controller.ProxyController", "com.valdatec.zaldato.proxy.ProxyListener" })]
 	public class ProxyControllerImpl : Object, ProxyController, ProxyListener

@@ -1,12 +1,12 @@
 using IKVM.Attributes;
 using IKVM.Runtime;
 using global::java.lang;
-using com.valdatec.zaldato.asn1;
-using com.valdatec.zaldato.gui.controller;
-using com.valdatec.zaldato.gui.view;
-using com.valdatec.zaldato.rose;
+using ralridor.asn1;
+using ralridor.gui.controller;
+using ralridor.gui.view;
+using ralridor.rose;
 
-namespace com.valdatec.zaldato.gui.controller
+namespace ralridor.gui.controller
 {
 	/// <summary>
 	/// Acts as a RoseService for the view, logging each outgoing call and then delegating. It also

@@ -1,0 +1,6 @@
+namespace ralridor.gui.controller
+{
+    public interface ApiController
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace ralridor.gui.controller
+{
+    public interface ProxyController
+    {
+        void doRedirect(string name, string localPort, string host, string port);
+        
+        void doStop(string name);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ralridor.gui.model
+{
+    public interface ApiModel
+    {
+        void newZaldato();
+    }
+}

@@ -1,0 +1,7 @@
+namespace ralridor.gui.model
+{
+    public interface ApiModelListener
+    {
+        void newZaldato(string id);
+    }
+}

@@ -1,0 +1,6 @@
+namespace ralridor.gui.panel
+{
+    public interface TablePanelListener
+    {
+    }
+}

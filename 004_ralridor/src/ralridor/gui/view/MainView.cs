@@ -1,0 +1,7 @@
+namespace ralridor.gui.view
+{
+    public interface MainView
+    {
+        void show();
+    }
+}

@@ -1,0 +1,7 @@
+namespace ralridor.gui.view
+{
+    public interface MapView
+    {
+        javax.swing.JPanel getPanel();
+    }
+}
