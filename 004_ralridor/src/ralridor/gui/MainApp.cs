@@ -170,6 +170,8 @@ namespace ralridor.gui
 			// The proxy service uses the connection component directly, bypassing the connection
 			// controller.
 			proxyServiceImpl.setConnectionService(connectionComponent);
+			// It hears the connections it opens and accepts as one more listener of the component.
+			connectionComponent.setConnectionListener((ralridor.connection.ConnectionListener)queueService5.create(proxyServiceImpl, global::ikvm.@internal.ClassLiteral<ralridor.connection.ConnectionListener>.Value));
 			// The main view receives the plain view objects, because it assembles their panels
 			// itself. Only the main view is shown through the Swing queue proxy.
 			MainViewImpl mainView = new MainViewImpl();
@@ -181,11 +183,11 @@ namespace ralridor.gui
 			mainView.setSmaseView(smaseViewImpl);
 			mainView.setZaldatoView(zaldatoViewImpl);
 			mainView.setMgrView(mgrViewImpl);
-			// This is the last wiring step. The MIB read and the show that follow rely on every
-			// setter above having run.
+			// This is the last wiring step. The show and the MIB read that follow rely on every
+			// setter above having run; the show is queued first, so the MIB reaches built views.
 			mainView.setProxyView(proxyViewImpl);
-			((SmaseConfigurationService)smaseComponent).readMib("__defaultMib__", java.lang.Integer.valueOf(1234));
 			((MainView)queueService6.create(mainView, global::ikvm.@internal.ClassLiteral<MainView>.Value)).show();
+			((SmaseConfigurationService)smaseComponent).readMib("__defaultMib__", java.lang.Integer.valueOf(1234));
 		}
 	}
 }

@@ -241,11 +241,11 @@ namespace ralridor.gui.controller
 		public virtual void doAddConnection(string name, string host)
 		{
 			this.zaldatoController.doAddConnection(name, host);
-			// The default MIB is attached right after connecting. Its MibBase arrives later
-			// through mibResult, which stores it under the connection name.
+			// The default MIB is attached right after connecting. mibAttached later stores its
+			// MibBase under the connection name.
 			this.zaldatoController.doAttachMib(name, "__defaultMib__");
-			// connections is filled only by mibResult. A name whose MIB has already arrived is
-			// therefore not announced to the view a second time.
+			// A name whose MIB has already been attached is not announced to the view a second
+			// time.
 			if (!this.connections.containsKey(name))
 			{
 				this.mgrView.connectionAdded(name);
@@ -586,13 +586,14 @@ namespace ralridor.gui.controller
 		})]
 		public virtual void mibAttached(string connectionName, object context, string mibName)
 		{
+			// mibResult stores each MIB under its name; the connection's MIB is kept under the
+			// connection's name too, where doConnectionChanged looks for it.
+			this.connections.put(connectionName, this.connections.get(mibName));
 			// Only the first attach while no MIB is current builds the tree. Later switches go
 			// through doConnectionChanged.
 			if (this.currentMibBase == null)
 			{
 				string rootNodeLabel = "Node";
-				// Looked up by MIB name, while mibResult stores entries under the connection name.
-				// The tree is built only when the two names match.
 				this.currentMibBase = (global::ralridor.mib.MibBase)this.connections.get(mibName);
 				if (this.currentMibBase != null && this.currentMibBase.getObject(rootNodeLabel) != null)
 				{

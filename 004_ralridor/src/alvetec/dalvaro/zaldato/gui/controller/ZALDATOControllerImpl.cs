@@ -543,8 +543,12 @@ namespace ralridor.gui.controller
 				zaldatoListener.alarm(connectionName, invokeId, zaldatoObject, zaldatoEvent, time);
 		}
 
+		// Logged as every other event is: the id names the discriminator that forwards the session's alarms.
 		public virtual void onEventsRoutingDiscriminatorIdReceveived(string connectionName, string eventsRoutingDiscriminatorId)
 		{
+			zaldatoView.addEvent("EventsRoutingDiscriminatorId", new StringBuilder().append("connectionName: ").append(connectionName).append("  eventsRoutingDiscriminatorId: ").append(eventsRoutingDiscriminatorId).toString());
+			if (zaldatoListener != null)
+				zaldatoListener.onEventsRoutingDiscriminatorIdReceveived(connectionName, eventsRoutingDiscriminatorId);
 		}
 
 		public virtual void getEventsRoutingDiscriminatorId(string name)
