@@ -50,7 +50,7 @@ namespace VVXServer.Tests
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null));
             main.SetApartmentState(ApartmentState.STA);
             main.Start();
-            while ((ui = AudioManager.instance().audioSettingFormDelegateCntl) == null || ui == previous)
+            while ((ui = AudioManager.instance().audioSettingFormDelegateCntl) == null || ui == previous || !ui.IsHandleCreated)
                 Thread.Sleep(50);
             // Returns once the tray's message loop runs.
             ui.Invoke((Action)(() => { }));
@@ -149,8 +149,8 @@ namespace VVXServer.Tests
             var click = (Action)(() => WSApplicationContext.instance().trayIcon.ContextMenu.MenuItems[2].PerformClick());
             Server.ui.BeginInvoke(click);
             CustomMessageBox box = WaitForForm<CustomMessageBox>();
-            string zip = box.Controls.OfType<TextBox>().Single().Text;
-            Server.OnUi(box.Close);
+            string zip = null;
+            Server.OnUi(() => { zip = box.Controls.OfType<TextBox>().Single().Text; box.Close(); });
             using (var archive = ZipFile.OpenRead(zip))
             {
                 Assert.Contains(archive.Entries, e => e.FullName == "audio-settings.ini");

@@ -1,4 +1,4 @@
-// Stand-in for IKVM's ikvm.internal (ClassLiteral, CallerID, Serialization), ikvm.runtime.Util and ikvm.extensions: class objects of .NET types.
+// Stand-in for IKVM's ikvm.internal (ClassLiteral, CallerID), ikvm.runtime.Util and ikvm.extensions: class objects of .NET types.
 using System;
 
 namespace ikvm.@internal
@@ -12,26 +12,6 @@ namespace ikvm.@internal
 	public static class ClassLiteral<T>
 	{
 		public static java.lang.Class Value { get { return java.lang.Class.forType(typeof(T)); } }
-	}
-
-	/// <summary>Serializes a Java object's instance fields, by declaring class and name, as .NET serialization asks.</summary>
-	public static class Serialization
-	{
-		private const System.Reflection.BindingFlags Fields = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
-
-		public static void writeObject(object obj, System.Runtime.Serialization.SerializationInfo info)
-		{
-			for (Type type = obj.GetType(); type != null; type = type.BaseType)
-				foreach (System.Reflection.FieldInfo field in type.GetFields(Fields))
-					if (!field.IsNotSerialized) info.AddValue(type.FullName + "." + field.Name, field.GetValue(obj));
-		}
-
-		public static void readObject(object obj, System.Runtime.Serialization.SerializationInfo info)
-		{
-			for (Type type = obj.GetType(); type != null; type = type.BaseType)
-				foreach (System.Reflection.FieldInfo field in type.GetFields(Fields))
-					if (!field.IsNotSerialized) field.SetValue(obj, info.GetValue(type.FullName + "." + field.Name, field.FieldType));
-		}
 	}
 }
 

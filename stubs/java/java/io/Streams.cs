@@ -132,12 +132,4 @@ namespace java.io
 			}
 		}
 	}
-
-	/// <summary>IKVM's ghost interface: Java classes that are Serializable implement its __Interface.</summary>
-	public struct Serializable
-	{
-		public interface __Interface
-		{
-		}
-	}
 }
