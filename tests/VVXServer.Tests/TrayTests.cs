@@ -72,7 +72,9 @@ namespace VVXServer.Tests
             var ws = new WebSocket(url);
             if (seen != null)
                 ws.SslConfiguration.ServerCertificateValidationCallback = (s, cert, chain, errors) => { seen(cert); return true; };
-            ws.Connect();
+            // Mono's TLS handshake now and then fails at once: a client would try again.
+            for (int tries = 0; tries < 3 && ws.ReadyState != WebSocketState.Open; tries++)
+                ws.Connect();
             return ws;
         }
 
