@@ -48,6 +48,8 @@ namespace org.antlr.runtime
 
 	public class CommonToken : Token
 	{
+		public static readonly Token INVALID_TOKEN = new CommonToken(0, DEFAULT_CHANNEL, null, 0, -1);
+
 		private readonly int type, channel, line, position;
 		private readonly string text;
 
