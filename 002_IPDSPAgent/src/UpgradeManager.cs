@@ -304,7 +304,7 @@ namespace IPDSPAgent
                     log.Warn("The server certificate is not trusted.");
                     if (allowUntrustedCertificateByDialog(info.downloadUrl))
                     {
-                        res = await downloadIPDSPInstallationMsi(delay, info, true);
+                        return await downloadIPDSPInstallationMsi(delay, info, true);
                     }
                 }
                 else
@@ -324,6 +324,7 @@ namespace IPDSPAgent
                 if (Controller.CheckMsiALECerificate(filepathtmp))
                 {
                     log.Info("Downloaded msi signed by Northwind");
+                    File.Delete(filePath); // replaces the package of an earlier run
                     File.Move(filepathtmp, filePath);
                 }
                 else
@@ -561,6 +562,8 @@ namespace IPDSPAgent
                     log.Warn(string.Format("Untrusted certifcate trusted by user: with BypassCertCheck set to : {0}", Controller.bypassCertCheck));
                     res = true;
                 }
+                // Mono's MessageBox leaves a WinForms context on this pool thread, which nothing runs: the awaits after it must not post to it
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             }
             return res;
         }

@@ -1,7 +1,11 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using IPDSPAgent;
 using IPDSPUpdateService.Tests;
 using Microsoft.Win32;
@@ -51,16 +55,22 @@ namespace IPDSPAgent.Tests
             return Path.Combine(svc.Dir, "local", "RenbeZa Enterprise", "IP Desktop Softphone", "IPDesktopSoftphone_2.0.msi");
         }
 
-        // Returns the agent's log
-        static string RunAgent(ServiceHost svc, string upgradeUrl)
+        static void Settings(ServiceHost svc, string upgradeUrl, int bypassCertCheck = 0)
         {
             using (RegistryKey key = Registry.LocalMachine.CreateSubKey(SettingsKey))
             {
                 key.SetValue("UpgradeServerUrl", upgradeUrl);
                 key.SetValue("UpdateServiceUrl", svc.Url);
+                key.SetValue("BypassCertCheck", bypassCertCheck);
                 key.Flush();
             }
             Directory.CreateDirectory(Path.GetDirectoryName(Placed(svc)));
+        }
+
+        // Returns the agent's log
+        static string RunAgent(ServiceHost svc, string upgradeUrl)
+        {
+            Settings(svc, upgradeUrl);
             string log = Path.Combine(svc.Dir, "IPDSPAgent.log");
             File.Delete(log);
             var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "IPDSPAgent.exe") + "\"") { UseShellExecute = false, RedirectStandardError = true };
@@ -101,8 +111,59 @@ namespace IPDSPAgent.Tests
                     Assert.Contains("IP Desktop Softphone 2.0", File.ReadAllText(svc.Products));
                     Assert.Contains("INSTALLDIR=/opt/ipdsp /qn", File.ReadAllText(Path.Combine(svc.Dir, "IPdesktopSoftphone.log")));
                     Assert.Contains("Install result = 0", log);
+
+                    log = RunAgent(svc, url); // the same version again
+                    Assert.Contains("Install result = 0", log);
+                    Assert.False(File.Exists(Placed(svc) + ".tmp"));
                 }
                 finally { server.Kill(); }
+            }
+        }
+
+        // The agent's run in this process, as Main starts it, answering the certificate prompt with the button
+        static int RunAnswering(DialogResult button)
+        {
+            Type controller = Type.GetType("IPDSPAgent.Controller, IPDSPAgent");
+            object agent = controller.GetMethod("instance").Invoke(null, null);
+            Task<int> run = Task.Run(() => (Task<int>)controller.GetMethod("run").Invoke(agent, null));
+            for (int i = 0; i < 300 && !run.IsCompleted; i++)
+            {
+                foreach (Form prompt in Application.OpenForms.Cast<Form>().ToArray())
+                    prompt.BeginInvoke(new Action(() => prompt.Controls.OfType<Button>().First(b => b.Text == button.ToString()).PerformClick()));
+                Thread.Sleep(100);
+            }
+            Assert.True(run.Wait(30000), "the agent hangs");
+            return run.Result;
+        }
+
+        [Fact]
+        public void AnUntrustedServerIsUsedOnlyWhenThePromptIsAccepted()
+        {
+            using (var svc = new ServiceHost())
+            {
+                string www = Path.Combine(svc.Dir, "www");
+                Directory.CreateDirectory(www);
+                Run(svc.Dir, "openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=127.0.0.1 -keyout srv.key -out srv.pem -days 2");
+                Sign(svc.Dir, "Northwind", svc.MakeMsi("2.0"), Path.Combine(www, "ipdsp.msi"));
+                int port = ServiceHost.FreePort();
+                string url = "https://127.0.0.1:" + port;
+                File.WriteAllText(Path.Combine(www, "ipdsp.info"), "ipdsp.version=2.0\nipdsp.download.url=" + url + "/ipdsp.msi\n");
+                Process server = Serve(www, port, "../srv.pem ../srv.key");
+                Settings(svc, url, 1);
+                Environment.SetEnvironmentVariable("LOCALAPPDATA", Path.Combine(svc.Dir, "local"));
+                try
+                {
+                    Assert.Equal(-1, RunAnswering(DialogResult.Cancel));
+                    Assert.False(File.Exists(Placed(svc)));
+                    Assert.Equal(0, RunAnswering(DialogResult.OK));
+                    Assert.True(File.Exists(Placed(svc)));
+                    Assert.Contains("IP Desktop Softphone 2.0", File.ReadAllText(svc.Products));
+                }
+                finally
+                {
+                    server.Kill();
+                    Settings(svc, "", 0);
+                }
             }
         }
 

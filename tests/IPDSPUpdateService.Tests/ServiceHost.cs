@@ -37,7 +37,8 @@ namespace IPDSPUpdateService.Tests
             psi.EnvironmentVariables["PATH"] = Path.Combine(root, "stubs", "msiexec") + ":" + Environment.GetEnvironmentVariable("PATH");
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             psi.EnvironmentVariables["TEMP"] = Dir + "/"; // Mono drops the unquoted backslash of TEMP\IPdesktopSoftphone.log
-            psi.EnvironmentVariables["MSIEXEC_PRODUCTS"] = Products;
+            psi.EnvironmentVariables.Remove("TMPDIR"); // msiexec's record in Products, where Management.cs reads it
+            psi.EnvironmentVariables.Remove("TMP");
             Process = Process.Start(psi);
             WaitFor(port);
         }
