@@ -193,4 +193,39 @@ namespace Ralridor.Tests
             }
         }
     }
+
+    // examples/ZaldatoApi's Main, a caller of the API, against the stand-in
+    [Collection("pbx")]
+    public class ZaldatoApiExampleTests : IClassFixture<PbxFixture>
+    {
+        static string Run(int exitCode, params string[] args)
+        {
+            var output = new System.IO.StringWriter();
+            var console = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                Assert.Equal(exitCode, ZaldatoApi.Program.Main(args));
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            return output.ToString();
+        }
+
+        [Fact]
+        public void TheExampleReadsAndSetsTheUserAndGetsAlarmsOrPrintsTheError()
+        {
+            string printed = Run(0, "127.0.0.3", "127.0.0.1", "30002");
+            Assert.Contains("connection status: True", printed);
+            Assert.Contains("names: Bernard Bob", printed);
+            Assert.Contains("forward: NO_FORWARD", printed);
+            Assert.Contains("forward after set: IMMEDIATE_FORWARD", printed);
+            Assert.Contains("alarm: ObjectCreation Subscriber_Alias", printed);
+            Assert.Contains("alarm: ObjectDeletion Subscriber_Alias", printed);
+
+            Assert.Contains("problem=NoSuchObjectInstance", Run(1, "127.0.0.1", "127.0.0.1", "39999"));
+        }
+    }
 }
