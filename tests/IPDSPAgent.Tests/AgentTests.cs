@@ -120,7 +120,8 @@ namespace IPDSPAgent.Tests
             }
         }
 
-        // The agent's run in this process, as Main starts it, answering the certificate prompt with the button
+        // The agent's run in this process, as Main starts it, answering the certificate prompt with the button;
+        // its Windows paths need the test host started with MONO_IOMAP=all
         static int RunAnswering(DialogResult button)
         {
             Type controller = Type.GetType("IPDSPAgent.Controller, IPDSPAgent");
