@@ -19,6 +19,9 @@ namespace ralridor.mib
 			"SET OF", "TEMPLATE", "TEST", "THROUGH", "UNITS", "USED WHEN", "USER INPUT", "VISIBLE",
 			"WITH ATTRIBUTE SYNTAX", "WITH INFORMATION SYNTAX" };
 
+		// The words of each keyword, split once here rather than for every word the lexer reads.
+		private static readonly string[][] literalWords = System.Array.ConvertAll(literals, literal => literal.Split(' '));
+
 		private static readonly int[] literalTypes = {
 			MibParser.ACCESS_LEVEL_LITERAL, MibParser.ACTION_LITERAL, MibParser.AND_LITERAL, MibParser.ATTRIBUTE_GROUP_LITERAL, MibParser.BOOLEAN_LITERAL, MibParser.BYTE_STRING_LITERAL,
 			MibParser.CHARACTERIZED_BY_ATTRIBUTES_WITH_SYNTAX_LITERAL, MibParser.CREATE_LITERAL, MibParser.DEFAULT_VALUE_LITERAL, MibParser.DELETE_LITERAL, MibParser.DESCRIPTION_LITERAL,
@@ -160,7 +163,7 @@ namespace ralridor.mib
 			int length = 0;
 			for (int i = 0; i < literals.Length; i++)
 			{
-				int n = literalLength(literals[i]);
+				int n = literalLength(literalWords[i]);
 				if (n > length)
 				{
 					length = n;
@@ -188,10 +191,10 @@ namespace ralridor.mib
 		/// The number of characters the keyword spans at the input, blanks between its words
 		/// included; 0 when it is not there or a word goes on after it.
 		/// </summary>
-		private int literalLength(string text)
+		private int literalLength(string[] words)
 		{
 			int i = 1;
-			foreach (string word in text.Split(' '))
+			foreach (string word in words)
 			{
 				if (i > 1)
 				{
