@@ -101,17 +101,11 @@ namespace ralridor.ber
 			{
 				// The first two arcs share one number, 40 * x + y; each number is written in 7-bit
 				// groups, high group first, with the top bit set on all but the last.
-				global::java.util.ArrayList numbers = new global::java.util.ArrayList();
-				for (int i = (oid.Length > 1) ? 1 : 0; i < oid.Length; i++)
-				{
-					numbers.add(global::java.lang.Integer.valueOf((i == 1) ? (oid[0] * 40 + oid[1]) : oid[i]));
-				}
 				byte[] bytes = new byte[oid.Length * 5];
 				int length = 0;
-				global::java.util.Iterator iterator = numbers.iterator();
-				while (iterator.hasNext())
+				for (int i = (oid.Length > 1) ? 1 : 0; i < oid.Length; i++)
 				{
-					int number = ((global::java.lang.Integer)iterator.next()).intValue();
+					int number = (i == 1) ? (oid[0] * 40 + oid[1]) : oid[i];
 					int shift = 28;
 					while (shift > 0 && (number >> shift) == 0)
 					{
