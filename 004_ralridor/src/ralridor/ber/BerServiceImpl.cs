@@ -64,17 +64,14 @@ namespace ralridor.ber
 			global::java.util.List list = ao.getList();
 			if (list != null)
 			{
-				byte[] bytes = new byte[0];
+				global::System.IO.MemoryStream bytes = new global::System.IO.MemoryStream();
 				global::java.util.Iterator iterator = list.iterator();
 				while (iterator.hasNext())
 				{
 					byte[] child = encode((Asn1Object)iterator.next());
-					byte[] joined = new byte[bytes.Length + child.Length];
-					global::IKVM.Runtime.ByteCodeHelper.arraycopy_primitive_1(bytes, 0, joined, 0, bytes.Length);
-					global::IKVM.Runtime.ByteCodeHelper.arraycopy_primitive_1(child, 0, joined, bytes.Length, child.Length);
-					bytes = joined;
+					bytes.Write(child, 0, child.Length);
 				}
-				return bytes;
+				return bytes.ToArray();
 			}
 			if (ao.getInteger() != null)
 			{
