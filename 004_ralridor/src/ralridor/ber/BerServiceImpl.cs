@@ -64,17 +64,14 @@ namespace ralridor.ber
 			global::java.util.List list = ao.getList();
 			if (list != null)
 			{
-				byte[] bytes = new byte[0];
+				global::System.IO.MemoryStream bytes = new global::System.IO.MemoryStream();
 				global::java.util.Iterator iterator = list.iterator();
 				while (iterator.hasNext())
 				{
 					byte[] child = encode((Asn1Object)iterator.next());
-					byte[] joined = new byte[bytes.Length + child.Length];
-					global::IKVM.Runtime.ByteCodeHelper.arraycopy_primitive_1(bytes, 0, joined, 0, bytes.Length);
-					global::IKVM.Runtime.ByteCodeHelper.arraycopy_primitive_1(child, 0, joined, bytes.Length, child.Length);
-					bytes = joined;
+					bytes.Write(child, 0, child.Length);
 				}
-				return bytes;
+				return bytes.ToArray();
 			}
 			if (ao.getInteger() != null)
 			{
@@ -101,17 +98,11 @@ namespace ralridor.ber
 			{
 				// The first two arcs share one number, 40 * x + y; each number is written in 7-bit
 				// groups, high group first, with the top bit set on all but the last.
-				global::java.util.ArrayList numbers = new global::java.util.ArrayList();
-				for (int i = (oid.Length > 1) ? 1 : 0; i < oid.Length; i++)
-				{
-					numbers.add(global::java.lang.Integer.valueOf((i == 1) ? (oid[0] * 40 + oid[1]) : oid[i]));
-				}
 				byte[] bytes = new byte[oid.Length * 5];
 				int length = 0;
-				global::java.util.Iterator iterator = numbers.iterator();
-				while (iterator.hasNext())
+				for (int i = (oid.Length > 1) ? 1 : 0; i < oid.Length; i++)
 				{
-					int number = ((global::java.lang.Integer)iterator.next()).intValue();
+					int number = (i == 1) ? (oid[0] * 40 + oid[1]) : oid[i];
 					int shift = 28;
 					while (shift > 0 && (number >> shift) == 0)
 					{
