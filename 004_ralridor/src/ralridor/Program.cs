@@ -13,26 +13,23 @@ namespace ralridor
 			{
 			case "reassign":
 				com.ale.lorlalin.ZaldatoReassignUser.main(rest);
-				break;
+				return;
 			case "gui":
 				ralridor.gui.MainApp.main(rest);
-				// The windows live on the event thread, a background thread: closing the frame ends the program.
-				System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
 				break;
 			case "api":
 				ralridor.gui.ApiApp.main(rest);
-				System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
 				break;
 			case "adapter":
-				// The window runs on the event queue's background thread; this one keeps the process up.
 				com.lormevan.dalvaro.mcdopbx.adapter.gui.MainApp.main(rest);
-				System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
 				break;
 			default:
 				java.lang.System.@out.println("usage: ralridor.exe reassign <pbx address> names|mac <extension> <pin> | find <mac> | move <extension> <mac> <pin> | node [<extension>]");
 				java.lang.System.@out.println("       ralridor.exe gui|api|adapter");
-				break;
+				return;
 			}
+			// The windows live on the event thread, a background thread: closing the frame ends the program.
+			System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
 		}
 	}
 }
