@@ -54,7 +54,7 @@ namespace NOEPhone
         [STAThread]
         static void Main(string[] args)
         {
-            Application.Run(new PhoneForm(args.Length > 0 ? args[0] : "ws://127.0.0.1:1443/PcmmAction", args.Length > 1 ? args[1] : "127.0.0.1"));
+            Application.Run(new PhoneForm(args.Length > 0 ? args[0] : WSManager.instance().url, args.Length > 1 ? args[1] : "127.0.0.1"));
         }
     }
 }
