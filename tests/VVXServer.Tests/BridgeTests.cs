@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Web.Script.Serialization;
-using System.Windows.Forms;
 using ApplicationManager;
 using VVXServer.AudioSettings;
 using WebSocketSharp;
@@ -173,9 +172,7 @@ namespace VVXServer.Tests
 
                 // A change made in the audio settings form goes back to the client.
                 client.Send(PcmmActionType.SHOW_AUDIO_SETTINGS);
-                AudioSettingsForm form = null;
-                for (int i = 0; i < 200 && (form == null || !form.Visible); i++, Thread.Sleep(50))
-                    form = Application.OpenForms.OfType<AudioSettingsForm>().FirstOrDefault();
+                AudioSettingsForm form = TrayTests.WaitForForm<AudioSettingsForm>();
                 form.Invoke((Action)(() => { form.comboHandsFreeOut.SelectedItem = "Headset Earphone (Stand-in Audio)"; form.buttonApply.PerformClick(); }));
                 client.Text("INI_FILE_TRANSFERT_START");
                 string sent = Encoding.ASCII.GetString(client.Next(e => e.IsBinary).RawData);

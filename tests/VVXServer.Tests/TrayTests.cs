@@ -78,7 +78,7 @@ namespace VVXServer.Tests
             return ws;
         }
 
-        static T WaitForForm<T>() where T : Form
+        internal static T WaitForForm<T>() where T : Form
         {
             for (int i = 0; i < 200; i++, Thread.Sleep(50))
             {
