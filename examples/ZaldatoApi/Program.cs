@@ -46,7 +46,8 @@ namespace ZaldatoApi
                 Console.WriteLine("forward: " + forward.getForwardType() + " " + forward.getForwardNumber());
                 forward.setForwardType(forward.getForwardType() == ForwardType.NO_FORWARD ? ForwardType.IMMEDIATE_FORWARD : ForwardType.NO_FORWARD);
                 user.setForward(forward);
-                Console.WriteLine("forward after set: " + user.getForward().getForwardType() + " " + user.getForward().getForwardNumber());
+                UserForward after = user.getForward();
+                Console.WriteLine("forward after set: " + after.getForwardType() + " " + after.getForwardNumber());
 
                 // A second alias name of the user, created and deleted again
                 connection.subscribeToAlarms(null, listener);
