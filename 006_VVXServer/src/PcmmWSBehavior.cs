@@ -32,7 +32,6 @@ namespace ApplicationManager
     public class PcmmWSBehavior : WebSocketBehavior
     {
         public bool installNewVersion = false;
-        public bool installVVXInProgress = false;
         public bool transfertFileInProgress = false;
         public bool transfertSoundFileInProgress = false;
 
@@ -93,9 +92,7 @@ namespace ApplicationManager
             else if (installNewVersion)
             {
                 installNewVersion = false;
-                installVVXInProgress = true;
                 ValnoraPcmmManager.instance().installNewMsi(data);
-                installVVXInProgress = false;
             }
             else
             {
