@@ -75,6 +75,18 @@ namespace java.awt
 			into.Controls.Add(component.control);
 		}
 
+		/// <summary>The largest width and the largest height the children ask for.</summary>
+		internal Size largestChild()
+		{
+			Size size = Size.Empty;
+			foreach (Component component in components)
+			{
+				Size wanted = component.preferredSize();
+				size = new Size(global::System.Math.Max(size.Width, wanted.Width), global::System.Math.Max(size.Height, wanted.Height));
+			}
+			return size;
+		}
+
 		internal override Size preferredSize()
 		{
 			return layout is Arrangement arrangement ? arrangement.preferredLayoutSize(this) : Size.Empty;

@@ -13,13 +13,7 @@ namespace java.awt
 		/// <summary>Sizes the window to what its contents ask for.</summary>
 		public virtual void pack()
 		{
-			Size size = Size.Empty;
-			foreach (Component component in components)
-			{
-				Size wanted = component.preferredSize();
-				size = new Size(global::System.Math.Max(size.Width, wanted.Width), global::System.Math.Max(size.Height, wanted.Height));
-			}
-			form.ClientSize = size;
+			form.ClientSize = largestChild();
 		}
 
 		/// <summary>Centres the window on the component, or on the screen when there is none.</summary>

@@ -122,13 +122,7 @@ namespace javax.swing
 		/// <summary>The largest tab, below the row of titles.</summary>
 		internal override Size preferredSize()
 		{
-			Size size = Size.Empty;
-			foreach (java.awt.Component component in components)
-			{
-				Size wanted = component.preferredSize();
-				size = new Size(System.Math.Max(size.Width, wanted.Width), System.Math.Max(size.Height, wanted.Height));
-			}
-			return size + new Size(8, textSize(null).Height + 16);
+			return largestChild() + new Size(8, textSize(null).Height + 16);
 		}
 
 		internal override bool stretches(bool horizontal) { return true; }
