@@ -11,8 +11,6 @@ namespace javax.swing.tree
 		int getChildCount();
 
 		TreeNode getChildAt(int index);
-
-		bool isLeaf();
 	}
 
 	public interface MutableTreeNode : TreeNode

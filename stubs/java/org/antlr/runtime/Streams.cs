@@ -35,7 +35,6 @@ namespace org.antlr.runtime
 	public abstract class Token : java.lang.Object
 	{
 		public const int EOF = -1;
-		public const int EOR_TOKEN_TYPE = 1;
 		public const int DEFAULT_CHANNEL = 0;
 		public const int HIDDEN_CHANNEL = 99;
 

@@ -29,7 +29,6 @@ namespace org.apache.commons.net.ftp
 {
 	public class FTP : SocketClient
 	{
-		public const int ASCII_FILE_TYPE = 0;
 		public const int BINARY_FILE_TYPE = 2;
 	}
 
