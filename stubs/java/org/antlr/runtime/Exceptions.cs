@@ -5,7 +5,6 @@ namespace org.antlr.runtime
 	public class RecognitionException : java.lang.Exception
 	{
 		public IntStream input;
-		public int index;
 		public Token token;
 		public int c;
 		public int line;
@@ -16,7 +15,6 @@ namespace org.antlr.runtime
 		public RecognitionException(IntStream input)
 		{
 			this.input = input;
-			index = input.index();
 			if (input is TokenStream tokens)
 			{
 				token = tokens.LT(1);
@@ -46,29 +44,16 @@ namespace org.antlr.runtime
 
 	public class MismatchedSetException : RecognitionException
 	{
-		public BitSet expecting;
-
-		public MismatchedSetException(BitSet expecting, IntStream input) : base(input) { this.expecting = expecting; }
+		public MismatchedSetException(BitSet expecting, IntStream input) : base(input) { }
 	}
 
 	public class NoViableAltException : RecognitionException
 	{
-		public string grammarDecisionDescription;
-		public int decisionNumber;
-		public int stateNumber;
-
-		public NoViableAltException(string grammarDecisionDescription, int decisionNumber, int stateNumber, IntStream input) : base(input)
-		{
-			this.grammarDecisionDescription = grammarDecisionDescription;
-			this.decisionNumber = decisionNumber;
-			this.stateNumber = stateNumber;
-		}
+		public NoViableAltException(string grammarDecisionDescription, int decisionNumber, int stateNumber, IntStream input) : base(input) { }
 	}
 
 	public class EarlyExitException : RecognitionException
 	{
-		public int decisionNumber;
-
-		public EarlyExitException(int decisionNumber, IntStream input) : base(input) { this.decisionNumber = decisionNumber; }
+		public EarlyExitException(int decisionNumber, IntStream input) : base(input) { }
 	}
 }

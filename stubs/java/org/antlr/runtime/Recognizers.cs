@@ -36,10 +36,8 @@ namespace org.antlr.runtime
 		public int backtracking;
 		/// <summary>Per rule, where a backtracking attempt that started at a token index stopped (-1: failed).</summary>
 		public java.util.Map[] ruleMemo;
-		public Token token;
 		public int tokenStartCharIndex = -1, tokenStartLine, tokenStartCharPositionInLine;
 		public int channel, type;
-		public string text;
 	}
 
 	public abstract class BaseRecognizer : java.lang.Object
@@ -222,17 +220,15 @@ namespace org.antlr.runtime
 		{
 			while (true)
 			{
-				state.token = null;
 				state.channel = Token.DEFAULT_CHANNEL;
 				state.tokenStartCharIndex = input.index();
 				state.tokenStartLine = input.getLine();
 				state.tokenStartCharPositionInLine = input.getCharPositionInLine();
-				state.text = null;
 				if (input.LA(1) == Token.EOF) return new CommonToken(Token.EOF, Token.DEFAULT_CHANNEL, "<EOF>", input.getLine(), input.getCharPositionInLine());
 				try
 				{
 					mTokens();
-					return new CommonToken(state.type, state.channel, state.text ?? input.substring(state.tokenStartCharIndex, input.index() - 1), state.tokenStartLine, state.tokenStartCharPositionInLine);
+					return new CommonToken(state.type, state.channel, input.substring(state.tokenStartCharIndex, input.index() - 1), state.tokenStartLine, state.tokenStartCharPositionInLine);
 				}
 				catch (RecognitionException re)
 				{
