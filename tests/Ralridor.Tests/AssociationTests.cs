@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
 using java.lang;
 using ralridor.acse;
@@ -33,8 +32,7 @@ namespace Ralridor.Tests
         readonly TimerComponent timer;
         readonly Events events = new Events();
         readonly BerServiceImpl ber = new BerServiceImpl();
-        readonly TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
-        TcpClient client;
+        readonly Peer peer = new Peer();
         NetworkStream s;
 
         public AssociationTests()
@@ -59,41 +57,26 @@ namespace Ralridor.Tests
             rose.setRoseListener(cmise);
             cmise.setCmiseListener(events);
             timer.setTimerListener(cmise);
-            peer.Start();
         }
 
         public void Dispose()
         {
-            client?.Close();
-            peer.Stop();
+            peer.Dispose();
             timer.shutdown();
             network.shutdown();
             model.shutdown();
             timers.shutdown();
         }
 
-        int Port => ((IPEndPoint)peer.LocalEndpoint).Port;
-
         internal static Asn1Object Int(int tag, int value) => new Asn1Integer(tag, Integer.valueOf(value));
 
-        void Send(Asn1Object o) => Send(s, o);
-
-        // Writes a DHS3 data frame (command 4) holding the BER of o.
-        internal static void Send(NetworkStream s, Asn1Object o)
-        {
-            var bytes = new BerServiceImpl().encode(o);
-            s.Write(new byte[] { (byte)((bytes.Length + 1) >> 8), (byte)(bytes.Length + 1), 4 }.Concat(bytes).ToArray(), 0, bytes.Length + 3);
-        }
+        void Send(Asn1Object o) => Peer.Send(s, o);
 
         // Takes the link, answers the DHS3 handshake and then the AARQ with an AARE; returns the AARQ frame.
         byte[] Associate()
         {
-            client = peer.AcceptTcpClient();
-            s = client.GetStream();
-            Assert.Equal(new byte[] { 0x43 }, Dhs3LinkTests.ReadFrame(s));
-            s.Write(new byte[] { 0, 1, 0x50 }, 0, 3);
-            var aarq = Dhs3LinkTests.ReadFrame(s);
-            Send(new Asn1List(0x61).add(Int(0x82, 0)));
+            s = peer.Accept();
+            var aarq = Peer.Associate(s);
             Assert.StartsWith("connected pbx ", events.Next());
             return aarq;
         }
@@ -102,7 +85,7 @@ namespace Ralridor.Tests
         public void AssociationCarriesItsApplicationContextAndIsReleased()
         {
             acse.setAcseListener(events);
-            acse.connect("pbx", "127.0.0.1", Port, 5000, null);
+            acse.connect("pbx", "127.0.0.1", peer.Port, 5000, null);
             var aarq = Associate();
             // AARQ [APPLICATION 0], application context [1] 2.9.0.0.2 first, the calling AP title last.
             Assert.Equal(new byte[] { 4, 0x60 }, aarq.Take(2));
@@ -118,10 +101,10 @@ namespace Ralridor.Tests
         public void InvokeIsAnsweredByAResultAnErrorAndAReject()
         {
             rose.setRoseListener(events);
-            rose.connect("pbx", "127.0.0.1", Port, 5000, null);
+            rose.connect("pbx", "127.0.0.1", peer.Port, 5000, null);
             Associate();
             rose.sendRoiv("pbx", Integer.valueOf(1), null, Int(2, 3), new Asn1Null());
-            Assert.Equal(new byte[] { 4, 0xA1, 8, 2, 1, 1, 2, 1, 3, 5, 0 }, Dhs3LinkTests.ReadFrame(s));
+            Assert.Equal(new byte[] { 4, 0xA1, 8, 2, 1, 1, 2, 1, 3, 5, 0 }, Peer.ReadFrame(s));
 
             Send(new Asn1List(0xA2).add(Int(2, 1)).add(new Asn1List().add(Int(2, 3)).add(Int(2, 42))));
             Assert.Equal("rors pbx 1 3 42", events.Next());
@@ -134,7 +117,7 @@ namespace Ralridor.Tests
         [Fact]
         public void GetAndSetResultsComeBackDecodedAndAnUnansweredRequestTimesOut()
         {
-            cmise.connect("pbx", "127.0.0.1", Port, 5000);
+            cmise.connect("pbx", "127.0.0.1", peer.Port, 5000);
             // The AARQ ends with [30]: an EXTERNAL 2.9.1.0.1 holding version 2 and the functional units.
             var aarq = Associate();
             Assert.Equal(new byte[] { 0xBE, 0x14, 0x28, 0x12, 6, 4, 0x59, 1, 0, 1, 0xA0, 0x0A, 0x30, 8, 0x80, 2, 6, 0x40, 0x81, 2, 3, 0xE8 }, aarq.Skip(aarq.Length - 22));
@@ -145,21 +128,21 @@ namespace Ralridor.Tests
             cmise.mGet("pbx", Integer.valueOf(1), new CmiseObject().setObjectClass(Integer.valueOf(5)).setObjectInstance(instance).setObjectAttributes(ids), null);
             // ROIV 1, m-Get (3): class [1] 5, instance [2] {{[1] 1, 7}}, attribute ids [12] {[1] 3}.
             Assert.Equal(new byte[] { 4, 0xA1, 0x1C, 2, 1, 1, 2, 1, 3, 0x30, 0x14, 0x81, 1, 5, 0xA2, 0x0A, 0x31, 8, 0x30, 6, 0x81, 1, 1, 2, 1, 7, 0xAC, 3, 0x81, 1, 3 },
-                Dhs3LinkTests.ReadFrame(s));
+                Peer.ReadFrame(s));
             Send(Rors(1, 3, "ok"));
             Assert.Equal("result pbx 1 [5 [1=7] [3=ok]]", events.Next());
 
             var values = new java.util.ArrayList();
             values.add(new CmiseAttribute().setId(Integer.valueOf(3)).setValue(new Asn1OctetString(4, "new")));
             cmise.mSet("pbx", Integer.valueOf(2), new CmiseObject().setObjectClass(Integer.valueOf(5)).setObjectInstance(instance).setObjectAttributes(values), null);
-            var roiv = Dhs3LinkTests.ReadFrame(s);
+            var roiv = Peer.ReadFrame(s);
             Assert.Equal(new byte[] { 2, 1, 2, 2, 1, 5 }, roiv.Skip(3).Take(6)); // m-Set-Confirmed (5)
             Send(Rors(2, 5, "new"));
             Assert.Equal("result pbx 2 [5 [1=7] [3=new]]", events.Next());
 
             timer.timerStart("cmise", null, 0L, 50L);
             cmise.mGet("pbx", Integer.valueOf(3), new CmiseObject().setObjectClass(Integer.valueOf(5)), null);
-            Dhs3LinkTests.ReadFrame(s);
+            Peer.ReadFrame(s);
             Assert.Equal("error pbx 3 Timeout", events.Next());
         }
 
@@ -178,7 +161,7 @@ namespace Ralridor.Tests
             Assert.Equal("mibRead __defaultMib__", events.Next());
             smase.attachMib("pbx", null, "__defaultMib__");
             Assert.Equal("mibAttached pbx __defaultMib__", events.Next());
-            smase.connect("pbx", "127.0.0.1", Port, 5000);
+            smase.connect("pbx", "127.0.0.1", peer.Port, 5000);
             Associate();
 
             var subscriber = new SmaseObject().setObjectClass("Subscriber").addObjectInstance(new SmaseAttribute().setId("Network_Node_Number").setValue(Integer.valueOf(7)))
@@ -186,7 +169,7 @@ namespace Ralridor.Tests
             smase.mGet("pbx", Integer.valueOf(1), subscriber, new SmaseFilter().setExpr("Station_Type = NOE_B_IP_8028 and not (Annu_Name startsWith \"Sm\")"));
             // m-Get of class [1] 5, instance {[1] 1 = 7}, then the filter: and [9] { item [8] equality [0]
             // {[1] 10, ENUMERATED 48}, not [11] item [8] substrings [1] { initial [0] {[1] 7, "Sm"} } }.
-            var roiv = Dhs3LinkTests.ReadFrame(s);
+            var roiv = Peer.ReadFrame(s);
             Assert.Equal(new byte[] { 0x81, 1, 5, 0xA2, 0x0A, 0x31, 8, 0x30, 6, 0x81, 1, 1, 2, 1, 7, 0xA9, 0x19, 0xA8, 8, 0xA0, 6, 0x81, 1, 10, 10, 1, 48,
                 0xAB, 0x0D, 0xA8, 0x0B, 0xA1, 9, 0xA0, 7, 0x81, 1, 7, 4, 2, (byte)'S', (byte)'m', 0xAC, 3, 0x81, 1, 3 }, roiv.Skip(11));
             Send(Rors(1, 3, "1000"));

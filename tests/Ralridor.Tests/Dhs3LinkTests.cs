@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using ralridor.asn1;
@@ -12,37 +13,24 @@ using Xunit;
 
 namespace Ralridor.Tests
 {
-    // The bottom of the stack wired as ZaldatoStack wires it, against a peer on 127.0.0.1.
-    public class Dhs3LinkTests : IDisposable
+    // A PBX on 127.0.0.1 scripted by the test: it takes the link, then reads and writes DHS3 frames.
+    public class Peer : IDisposable
     {
-        readonly QueueService network = new QueueFactory().createMultiQueue("Test-Network");
-        readonly QueueService model = new QueueFactory().createSingleQueue("Test-Model");
-        readonly Dhs3Component dhs3;
-        readonly Events events = new Events();
-        readonly TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
+        readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        TcpClient client;
 
-        public Dhs3LinkTests()
-        {
-            var socket = (SocketComponent)network.create(new SocketServiceImpl(), typeof(SocketComponent));
-            var connection = (ConnectionComponent)model.create(new ConnectionServiceImpl(), typeof(ConnectionComponent));
-            dhs3 = (Dhs3Component)model.create(new Dhs3ServiceImpl(), typeof(Dhs3Component));
-            socket.setSocketListener(connection);
-            connection.setSocketService(socket);
-            dhs3.setBerService(new BerServiceImpl());
-            dhs3.setConnectionService(connection);
-            connection.setConnectionListener(dhs3);
-            dhs3.setDhs3Listener((Dhs3Listener)model.create(events, typeof(Dhs3Listener)));
-            peer.Start();
-        }
+        public Peer() => listener.Start();
+
+        public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
+
+        // Takes the link; it is closed with the stream, or at the end.
+        public NetworkStream Accept() => (client = listener.AcceptTcpClient()).GetStream();
 
         public void Dispose()
         {
-            peer.Stop();
-            network.shutdown();
-            model.shutdown();
+            client?.Close();
+            listener.Stop();
         }
-
-        int Port => ((IPEndPoint)peer.LocalEndpoint).Port;
 
         static byte[] Read(NetworkStream s, int n)
         {
@@ -63,19 +51,70 @@ namespace Ralridor.Tests
             return Read(s, head[0] << 8 | head[1]);
         }
 
+        // Writes a DHS3 data frame (command 4) holding the BER of o.
+        internal static void Send(NetworkStream s, Asn1Object o)
+        {
+            var bytes = new BerServiceImpl().encode(o);
+            s.Write(new byte[] { (byte)((bytes.Length + 1) >> 8), (byte)(bytes.Length + 1), 4 }.Concat(bytes).ToArray(), 0, bytes.Length + 3);
+        }
+
+        // Answers the DHS3 handshake (command 67) as the primary ('P').
+        internal static void Handshake(NetworkStream s)
+        {
+            Assert.Equal(new byte[] { 0x43 }, ReadFrame(s));
+            s.Write(new byte[] { 0, 1, 0x50 }, 0, 3);
+        }
+
+        // Answers the DHS3 handshake, then the AARQ with an AARE; returns the AARQ frame.
+        internal static byte[] Associate(NetworkStream s)
+        {
+            Handshake(s);
+            var aarq = ReadFrame(s);
+            Send(s, new Asn1List(0x61).add(AssociationTests.Int(0x82, 0)));
+            return aarq;
+        }
+    }
+
+    // The bottom of the stack wired as ZaldatoStack wires it, against a peer on 127.0.0.1.
+    public class Dhs3LinkTests : IDisposable
+    {
+        readonly QueueService network = new QueueFactory().createMultiQueue("Test-Network");
+        readonly QueueService model = new QueueFactory().createSingleQueue("Test-Model");
+        readonly Dhs3Component dhs3;
+        readonly Events events = new Events();
+        readonly Peer peer = new Peer();
+
+        public Dhs3LinkTests()
+        {
+            var socket = (SocketComponent)network.create(new SocketServiceImpl(), typeof(SocketComponent));
+            var connection = (ConnectionComponent)model.create(new ConnectionServiceImpl(), typeof(ConnectionComponent));
+            dhs3 = (Dhs3Component)model.create(new Dhs3ServiceImpl(), typeof(Dhs3Component));
+            socket.setSocketListener(connection);
+            connection.setSocketService(socket);
+            dhs3.setBerService(new BerServiceImpl());
+            dhs3.setConnectionService(connection);
+            connection.setConnectionListener(dhs3);
+            dhs3.setDhs3Listener((Dhs3Listener)model.create(events, typeof(Dhs3Listener)));
+        }
+
+        public void Dispose()
+        {
+            peer.Dispose();
+            network.shutdown();
+            model.shutdown();
+        }
+
         [Fact]
         public void LinkOpensCarriesAsn1BothWaysAndReportsItsLoss()
         {
-            dhs3.connect("pbx", "127.0.0.1", Port, 5000);
-            using (var client = peer.AcceptTcpClient())
+            dhs3.connect("pbx", "127.0.0.1", peer.Port, 5000);
+            using (var s = peer.Accept())
             {
-                var s = client.GetStream();
-                Assert.Equal(new byte[] { 0x43 }, ReadFrame(s));
-                s.Write(new byte[] { 0, 1, 0x50 }, 0, 3);
+                Peer.Handshake(s);
                 Assert.StartsWith("connected pbx", events.Next());
 
                 dhs3.send("pbx", new Asn1List().add(new Asn1Integer(2, java.lang.Integer.valueOf(300))).add(new Asn1OctetString(0x80, "hello")));
-                var frame = ReadFrame(s);
+                var frame = Peer.ReadFrame(s);
                 Assert.Equal(new byte[] { 4, 0x30, 0x0B, 0x02, 0x02, 0x01, 0x2C, 0x80, 0x05, (byte)'h', (byte)'e', (byte)'l', (byte)'l', (byte)'o' }, frame);
 
                 // The answer arrives split over two writes, with a second frame behind it.
@@ -91,16 +130,15 @@ namespace Ralridor.Tests
         [Fact]
         public void SlaveReplyEndsTheLinkAndARefusedConnectIsReported()
         {
-            dhs3.connect("pbx", "127.0.0.1", Port, 5000);
-            using (var client = peer.AcceptTcpClient())
+            dhs3.connect("pbx", "127.0.0.1", peer.Port, 5000);
+            using (var s = peer.Accept())
             {
-                var s = client.GetStream();
-                ReadFrame(s);
+                Peer.ReadFrame(s);
                 s.Write(new byte[] { 0, 1, 0x53 }, 0, 3);
                 Assert.Equal("disconnected pbx SlaveConnection", events.Next());
             }
-            int port = Port;
-            peer.Stop();
+            int port = peer.Port;
+            peer.Dispose();
             dhs3.connect("pbx", "127.0.0.1", port, 5000);
             Assert.Equal("disconnected pbx ConnectionFailed", events.Next());
         }

@@ -40,20 +40,16 @@ namespace Ralridor.Tests
 
         readonly Form frame;
         readonly Dictionary<TabPage, int> seen = new Dictionary<TabPage, int>();
-        readonly TcpListener peer = new TcpListener(IPAddress.Loopback, 0);
+        readonly Peer peer = new Peer();
         TcpClient client;
         NetworkStream s;
 
-        public MainAppTests(Window window)
-        {
-            frame = window.Frame;
-            peer.Start();
-        }
+        public MainAppTests(Window window) => frame = window.Frame;
 
         public void Dispose()
         {
             client?.Close();
-            peer.Stop();
+            peer.Dispose();
         }
 
         static void Until(Func<bool> done, Func<string> state = null)
@@ -130,11 +126,10 @@ namespace Ralridor.Tests
         void Connect(TabPage page, int port = 0)
         {
             Type(Field(page, "Hostname:"), "127.0.0.1");
-            Type(Field(page, "Port:"), (port != 0 ? port : ((IPEndPoint)peer.LocalEndpoint).Port).ToString());
+            Type(Field(page, "Port:"), (port != 0 ? port : peer.Port).ToString());
             Press(page, "Connect");
             if (port != 0) return;
-            client = peer.AcceptTcpClient();
-            s = client.GetStream();
+            s = peer.Accept();
         }
 
         // Picks the first item of the list holding the text.
@@ -199,16 +194,6 @@ namespace Ralridor.Tests
             }
         }
 
-        // Answers the DHS3 handshake, then the AARQ with an AARE; returns the AARQ frame.
-        byte[] Associate()
-        {
-            Assert.Equal(new byte[] { 0x43 }, Dhs3LinkTests.ReadFrame(s));
-            s.Write(new byte[] { 0, 1, 0x50 }, 0, 3);
-            var aarq = Dhs3LinkTests.ReadFrame(s);
-            Send(s, new Asn1List(0x61).add(Int(0x82, 0)));
-            return aarq;
-        }
-
         [Fact]
         public void ConnectionTabSendsTypedHexAndShowsWhatComesBack()
         {
@@ -234,8 +219,7 @@ namespace Ralridor.Tests
         {
             var tab = Tab("Dhs3");
             Connect(tab);
-            Assert.Equal(new byte[] { 0x43 }, Dhs3LinkTests.ReadFrame(s));
-            s.Write(new byte[] { 0, 1, 0x50 }, 0, 3);
+            Peer.Handshake(s);
             Event(tab, "Connected");
             Assert.Equal("+ Connected +", Label(tab, "+"));
         }
@@ -245,7 +229,7 @@ namespace Ralridor.Tests
         {
             var tab = Tab("Acse");
             Connect(tab);
-            Assert.Equal(new byte[] { 4, 0x60 }, Associate().Take(2));
+            Assert.Equal(new byte[] { 4, 0x60 }, Peer.Associate(s).Take(2));
             Event(tab, "Connected");
             Press(tab, "Disconnect");
             Assert.Equal(0, s.Read(new byte[1], 0, 1));
@@ -258,14 +242,14 @@ namespace Ralridor.Tests
         {
             var tab = Tab("Rose");
             Connect(tab);
-            Associate();
+            Peer.Associate(s);
             Event(tab, "Connected");
             // The association is the CMISE layer's too: a get from its tab goes out as a ROSE invoke.
             var cmise = Tab("Cmise");
             Type(Field(cmise, "ObjectClass:"), "5");
             Press(cmise, "Get");
-            var roiv = Dhs3LinkTests.ReadFrame(s);
-            Send(s, Rors(roiv[5], 3, "ok"));
+            var roiv = Peer.ReadFrame(s);
+            Peer.Send(s, Rors(roiv[5], 3, "ok"));
             tab = Tab("Rose");
             Assert.Contains("operation: [2] 3", Event(tab, $"ROIV ({roiv[5]})"));
             Assert.Contains("[4] ok", Event(tab, "Rors"));
@@ -276,7 +260,7 @@ namespace Ralridor.Tests
         {
             var tab = Tab("Cmise");
             Connect(tab);
-            Associate();
+            Peer.Associate(s);
             Event(tab, "Connected");
             // Class 5, instance map {1 = Integer 7}, attribute map {3}.
             Type(Field(tab, "ObjectClass:"), "5");
@@ -287,9 +271,9 @@ namespace Ralridor.Tests
             Type(Field(tab, "Id:", 1), "3");
             Press(tab, "Add", 1);
             Press(tab, "Get");
-            var roiv = Dhs3LinkTests.ReadFrame(s);
+            var roiv = Peer.ReadFrame(s);
             Assert.Equal(new byte[] { 2, 1, 3, 0x30, 0x14, 0x81, 1, 5, 0xA2, 0x0A, 0x31, 8, 0x30, 6, 0x81, 1, 1, 2, 1, 7, 0xAC, 3, 0x81, 1, 3 }, roiv.Skip(6));
-            Send(s, Rors(roiv[5], 3, "ok"));
+            Peer.Send(s, Rors(roiv[5], 3, "ok"));
             Assert.EndsWith("attributes: \n        3 = [4] ok", Event(tab, "Result"));
 
             // The attribute map now holds 3 = String "new".
@@ -297,10 +281,10 @@ namespace Ralridor.Tests
             Type(Field(tab, "Id:", 1).Parent.Controls.OfType<TextBox>().Last(), "new");
             Press(tab, "Add", 1);
             Press(tab, "Set");
-            roiv = Dhs3LinkTests.ReadFrame(s);
+            roiv = Peer.ReadFrame(s);
             Assert.Equal(new byte[] { 2, 1, 5 }, roiv.Skip(6).Take(3));
             Assert.Equal("new", new string(roiv.Skip(roiv.Length - 3).Select(b => (char)b).ToArray()));
-            Send(s, Rors(roiv[5], 5, "new"));
+            Peer.Send(s, Rors(roiv[5], 5, "new"));
             Assert.EndsWith("3 = [4] new", Event(tab, "Result"));
         }
 
@@ -386,7 +370,7 @@ namespace Ralridor.Tests
             // The DHS3 handshake goes through to the stand-in, and its answer comes back.
             s = client.GetStream();
             s.Write(new byte[] { 0, 1, 0x43 }, 0, 3);
-            Assert.Equal(new byte[] { 0x50 }, Dhs3LinkTests.ReadFrame(s));
+            Assert.Equal(new byte[] { 0x50 }, Peer.ReadFrame(s));
             Assert.StartsWith("   0: 00 01 43", Event(tab, "[R] Sent (3 bytes)"));
             Assert.StartsWith("   0: 00 01 50", Event(tab, "[R] Received (3 bytes)"));
 

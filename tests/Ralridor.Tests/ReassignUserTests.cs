@@ -104,10 +104,7 @@ namespace Ralridor.Tests
                 try
                 {
                     var s = silent.AcceptTcpClient().GetStream();
-                    Dhs3LinkTests.ReadFrame(s);
-                    s.Write(new byte[] { 0, 1, 0x50 }, 0, 3);
-                    Dhs3LinkTests.ReadFrame(s);
-                    s.Write(new byte[] { 0, 6, 4, 0x61, 3, 0x82, 1, 0 }, 0, 8);
+                    Peer.Associate(s);
                     while (s.Read(new byte[256], 0, 256) > 0) { }
                 }
                 catch (Exception)
