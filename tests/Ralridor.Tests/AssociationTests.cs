@@ -5,15 +5,12 @@ using System.Net.Sockets;
 using java.lang;
 using ralridor.acse;
 using ralridor.asn1;
-using ralridor.ber;
 using ralridor.cmise;
-using ralridor.connection;
 using ralridor.dhs3;
 using ralridor.mib;
 using ralridor.queue;
 using ralridor.rose;
 using ralridor.smase;
-using ralridor.socket;
 using ralridor.timer;
 using Xunit;
 
@@ -31,24 +28,16 @@ namespace Ralridor.Tests
         readonly CmiseComponent cmise;
         readonly TimerComponent timer;
         readonly Events events = new Events();
-        readonly BerServiceImpl ber = new BerServiceImpl();
         readonly Peer peer = new Peer();
         NetworkStream s;
 
         public AssociationTests()
         {
-            var socket = (SocketComponent)network.create(new SocketServiceImpl(), typeof(SocketComponent));
-            var connection = (ConnectionComponent)model.create(new ConnectionServiceImpl(), typeof(ConnectionComponent));
-            var dhs3 = (Dhs3Component)model.create(new Dhs3ServiceImpl(), typeof(Dhs3Component));
+            var dhs3 = Dhs3LinkTests.Wire(network, model);
             acse = (AcseComponent)model.create(new AcseServiceImpl(), typeof(AcseComponent));
             rose = (RoseComponent)model.create(new RoseServiceImpl(), typeof(RoseComponent));
             cmise = (CmiseComponent)model.create(new CmiseServiceImpl(), typeof(CmiseComponent));
             timer = (TimerComponent)timers.create(new TimerImpl(), typeof(TimerComponent));
-            socket.setSocketListener(connection);
-            connection.setSocketService(socket);
-            dhs3.setBerService(ber);
-            dhs3.setConnectionService(connection);
-            connection.setConnectionListener(dhs3);
             acse.setDhs3Service(dhs3);
             dhs3.setDhs3Listener(acse);
             rose.setAcseService(acse);

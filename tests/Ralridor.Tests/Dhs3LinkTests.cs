@@ -86,15 +86,22 @@ namespace Ralridor.Tests
 
         public Dhs3LinkTests()
         {
+            dhs3 = Wire(network, model);
+            dhs3.setDhs3Listener((Dhs3Listener)model.create(events, typeof(Dhs3Listener)));
+        }
+
+        // The socket, connection and DHS3 layers on their queues, wired as ZaldatoStack wires them; returns the DHS3 layer.
+        internal static Dhs3Component Wire(QueueService network, QueueService model)
+        {
             var socket = (SocketComponent)network.create(new SocketServiceImpl(), typeof(SocketComponent));
             var connection = (ConnectionComponent)model.create(new ConnectionServiceImpl(), typeof(ConnectionComponent));
-            dhs3 = (Dhs3Component)model.create(new Dhs3ServiceImpl(), typeof(Dhs3Component));
+            var dhs3 = (Dhs3Component)model.create(new Dhs3ServiceImpl(), typeof(Dhs3Component));
             socket.setSocketListener(connection);
             connection.setSocketService(socket);
             dhs3.setBerService(new BerServiceImpl());
             dhs3.setConnectionService(connection);
             connection.setConnectionListener(dhs3);
-            dhs3.setDhs3Listener((Dhs3Listener)model.create(events, typeof(Dhs3Listener)));
+            return dhs3;
         }
 
         public void Dispose()
