@@ -247,10 +247,7 @@ namespace pbx
             if (renamed != null && Key(naming, renamed) != Key(naming, o.Name.Last().Value))
             {
                 var name = o.Name.Take(o.Name.Count - 1).Concat(new[] { (naming, renamed) }).ToList();
-                if (Objects.Any(other => other.Class == o.Class && other.Name.Count == name.Count && Within(other, name)))
-                {
-                    throw new CmipError(CmipError.DuplicateManagedObjectInstance, Pbx.Instance(name));
-                }
+                Unique(o.Class, name);
                 o.Name = name;
             }
             foreach (var m in modifications) o.Put(m.Id, m.Value);
@@ -269,15 +266,21 @@ namespace pbx
         {
             var mibClass = Class(cls);
             if (name.Count != Levels(mibClass).Count) throw new CmipError(CmipError.InvalidObjectInstance, Pbx.Instance(name));
-            if (Objects.Any(o => o.Class == cls && Within(o, name)))
-            {
-                throw new CmipError(CmipError.DuplicateManagedObjectInstance, Pbx.Instance(name));
-            }
+            Unique(cls, name);
             var created = new ManagedObject { Class = cls, Name = name };
             foreach (var a in attributes) created.Put(a.Id, a.Value);
             Complete(created, mibClass);
             Objects.Add(created);
             return created;
+        }
+
+        /// <summary>A whole name that an object of the class already has is an error.</summary>
+        void Unique(int cls, List<(int Id, Asn1Object Value)> name)
+        {
+            if (Objects.Any(o => o.Class == cls && o.Name.Count == name.Count && Within(o, name)))
+            {
+                throw new CmipError(CmipError.DuplicateManagedObjectInstance, Pbx.Instance(name));
+            }
         }
 
         /// <summary>Removes the object and every object named below it; returns them.</summary>
