@@ -5,7 +5,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
-using ralridor.asn1;
 using Xunit;
 using static Ralridor.Tests.AssociationTests;
 
