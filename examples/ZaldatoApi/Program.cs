@@ -40,7 +40,8 @@ namespace ZaldatoApi
                 Console.WriteLine("node: " + node.getNodeNumber());
 
                 User user = connection.makeUser(args[2]);
-                Console.WriteLine("names: " + user.getUserName().getLastName() + " " + user.getUserName().getFirstName());
+                UserName name = user.getUserName();
+                Console.WriteLine("names: " + name.getLastName() + " " + name.getFirstName());
                 Console.WriteLine("station type: " + user.getStationType());
                 UserForward forward = user.getForward();
                 Console.WriteLine("forward: " + forward.getForwardType() + " " + forward.getForwardNumber());
