@@ -64,5 +64,13 @@ namespace ralridor
 			}
 			return false;
 		}
+
+		public override int hashCode()
+		{
+			int result = hour;
+			result = 31 * result + minute;
+			result = 31 * result + java.lang.System.identityHashCode(state);
+			return result;
+		}
 	}
 }

@@ -11,6 +11,8 @@ namespace java.lang
 		{
 			return global::System.DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 		}
+
+		public static int identityHashCode(object o) { return global::System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o); }
 	}
 
 	public static class Math
