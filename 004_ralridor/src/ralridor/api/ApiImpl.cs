@@ -1097,7 +1097,7 @@ namespace ralridor.api
 						else if (!zaldatoAttribute.getValue().Equals(eventsRoutingDiscriminatorId))
 						{
 							AlarmContext alarmContext2 = new AlarmContext(null);
-							alarmContext2.context = alarmContext;
+							alarmContext2.context = alarmContext.context;
 							alarmContext2.operationType = OperationType.Create;
 							alarmContext2.@object = alarmContext.@object;
 							alarmContext2.listener = alarmContext.listener;
