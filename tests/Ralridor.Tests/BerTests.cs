@@ -58,6 +58,17 @@ namespace Ralridor.Tests
         }
 
         [Fact]
+        public void IndefiniteLengthsEndAtTwoZeroBytesAndLongTagsSkipTheirIdentifierByte()
+        {
+            var list = ber.decode(Hex("30 80 02 01 05 00 00"));
+            Assert.Equal(1, list.getList().size());
+            Assert.Equal(5, ((Asn1Object)list.getList().get(0)).getInteger().intValue());
+            var tagged = ber.decode(Hex("9F 21 01 07"));
+            Assert.Equal(0x21, tagged.getTag());
+            Assert.Equal(7, tagged.getInteger().intValue());
+        }
+
+        [Fact]
         public void ObjectIdentifiersJoinTheFirstTwoArcsAndUseSevenBitGroups()
         {
             Assert.Equal(Hex("06 04 59 00 00 02"), ber.encode(new Asn1ObjectIdentifier(6, new[] { 2, 9, 0, 0, 2 })));

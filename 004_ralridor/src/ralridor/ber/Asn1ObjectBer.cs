@@ -46,11 +46,13 @@ namespace ralridor.ber
                         // Low five bits all set select the multi-byte form; bytes fold in seven
                         // bits at a time until one has its high bit clear.
                         this.tag = 0;
+                        num++;
                         while (num < bytes.Length)
                         {
                             this.tag = (this.tag << 7) + (bytes[num] & 0x7f);
                             if ((bytes[num] & 0x80) == 0)
                             {
+                                num++;
                                 break;
                             }
                             num++;
@@ -66,13 +68,14 @@ namespace ralridor.ber
                     }
                     else if ((bytes[num] & 0x7f) == 0)
                     {
-                        // 0x80 means indefinite length: content is counted up to a zero byte one
-                        // or two places ahead, and num3 adds the two end-of-contents bytes to the
+                        // 0x80 means indefinite length: content is counted up to two consecutive
+                        // zero bytes, and num3 adds the two end-of-contents bytes to the
                         // result.
+                        num++;
                         num2 = 0;
-                        while (((num + num2) + 2) < bytes.Length)
+                        while (((num + num2) + 1) < bytes.Length)
                         {
-                            if ((bytes[(num + num2) + 1] == 0) || (bytes[(num + num2) + 2] == 0))
+                            if ((bytes[num + num2] == 0) && (bytes[(num + num2) + 1] == 0))
                             {
                                 break;
                             }
@@ -159,7 +162,7 @@ namespace ralridor.ber
             java.lang.Integer num;
             // Up to four bytes, read as big-endian two's complement, so 0xFF is -1 and 0x01 0x00
             // is 256.
-            if ((this.data != null) && (this.data.Length <= 4))
+            if ((this.data != null) && (this.data.Length > 0) && (this.data.Length <= 4))
             {
                 num = new java.lang.Integer(new java.math.BigInteger(this.data).intValue());
             }
