@@ -129,10 +129,15 @@ namespace Ralridor.Tests
             Send(Rors(2, 5, "new"));
             Assert.Equal("result pbx 2 [5 [1=7] [3=new]]", events.Next());
 
-            timer.timerStart("cmise", null, 0L, 50L);
+            // An error answers its request once; only the unanswered one then times out.
             cmise.mGet("pbx", Integer.valueOf(3), new CmiseObject().setObjectClass(Integer.valueOf(5)), null);
             Peer.ReadFrame(s);
-            Assert.Equal("error pbx 3 Timeout", events.Next());
+            Send(new Asn1List(0xA3).add(Int(2, 3)).add(Int(2, 2)));
+            Assert.Equal("error pbx 3 AccessDenied", events.Next());
+            timer.timerStart("cmise", null, 0L, 50L);
+            cmise.mGet("pbx", Integer.valueOf(4), new CmiseObject().setObjectClass(Integer.valueOf(5)), null);
+            Peer.ReadFrame(s);
+            Assert.Equal("error pbx 4 Timeout", events.Next());
         }
 
         [Fact]

@@ -289,6 +289,7 @@ namespace ralridor.cmise
 				}
 			}
 			cmiseListener.error(name, invokeId, cmiseError);
+			responses.removeResponses(name, invokeId);
 		}
 
 		
@@ -296,6 +297,7 @@ namespace ralridor.cmise
 			log.trace("--> receivedRorj ");
 			// String.valueOf turns a null problem into the text "null".
 			cmiseListener.error(name, invokeId, new CmiseError().setProblem(CmiseProblem.roseProblem).setMessage(global::java.lang.String.valueOf(problem)));
+			responses.removeResponses(name, invokeId);
 		}
 
 		
