@@ -167,7 +167,7 @@ namespace ralridor.gui.controller
 					{
 						break;
 					}
-					bytes[index] = (byte)(sbyte)global::java.lang.Byte.parseByte(global::java.lang.String.instancehelper_substring(text, index * 2, index * 2 + 2), 16);
+					bytes[index] = (byte)(global::java.lang.Integer.parseInt(global::java.lang.String.instancehelper_substring(text, index * 2, index * 2 + 2), 16) & 0xff);
 					index++;
 				}
 				send(localName, bytes);
