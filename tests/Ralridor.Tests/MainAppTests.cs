@@ -403,7 +403,7 @@ namespace Ralridor.Tests
             // The value is typed into its cell's editor; Apply asks, and Yes sets it.
             Ui(() =>
             {
-                Raise(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(1, row(), 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                Raise(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(1, row(), 2, 2, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
                 var editor = grid.Controls.OfType<TextBox>().Single();
                 editor.Text = "Berni";
                 Raise(editor, "OnKeyDown", new KeyEventArgs(Keys.Enter));

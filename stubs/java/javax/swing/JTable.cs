@@ -41,12 +41,17 @@ namespace javax.swing
 			model.addTableModelListener(this);
 			grid.CellMouseDown += (sender, e) =>
 			{
-				if (e.RowIndex >= 0 && e.ColumnIndex >= 0) editCellAt(e.RowIndex, e.ColumnIndex, new MouseEvent(this, MouseEvent.MOUSE_PRESSED, e.Clicks));
+				if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
+				Rectangle cell = grid.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+				editCellAt(e.RowIndex, e.ColumnIndex, new MouseEvent(this, MouseEvent.MOUSE_PRESSED, e.Clicks, new Point(cell.X + e.X, cell.Y + e.Y)));
 			};
 			updateUI();
 		}
 
 		public virtual TableColumnModel getColumnModel() { return new ColumnModel(columns); }
+
+		/// <summary>The row under a point in the table, or -1.</summary>
+		public virtual int rowAtPoint(Point point) { return grid.HitTest(point.X, point.Y).RowIndex; }
 
 		/// <summary>Without column selection a click selects the whole row.</summary>
 		public virtual void setColumnSelectionAllowed(bool columnSelectionAllowed)

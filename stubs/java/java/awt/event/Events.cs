@@ -37,10 +37,18 @@ namespace java.awt.@event
 		public const int MOUSE_DRAGGED = 506;
 
 		private readonly int clickCount;
+		private readonly System.Drawing.Point point;
 
-		internal MouseEvent(Component source, int id, int clickCount) : base(source, id) { this.clickCount = clickCount; }
+		internal MouseEvent(Component source, int id, int clickCount, System.Drawing.Point point = default) : base(source, id)
+		{
+			this.clickCount = clickCount;
+			this.point = point;
+		}
 
 		public virtual int getClickCount() { return clickCount; }
+
+		/// <summary>Where the pointer was, in the source component's coordinates.</summary>
+		public virtual System.Drawing.Point getPoint() { return point; }
 	}
 
 	public interface MouseListener : java.util.EventListener

@@ -99,6 +99,16 @@ namespace ralridor.gui.view.util
 
 		public override bool isCellEditable(global::java.util.EventObject anEvent)
 		{
+			if (anEvent is global::java.awt.@event.MouseEvent && anEvent.getSource() is global::javax.swing.JTable)
+			{
+				global::java.awt.@event.MouseEvent mouseEvent = (global::java.awt.@event.MouseEvent)anEvent;
+				int row = ((global::javax.swing.JTable)anEvent.getSource()).rowAtPoint(mouseEvent.getPoint());
+				EditorDelegate editorDelegate = (EditorDelegate)delegates.get(global::java.lang.Integer.valueOf(row));
+				if (editorDelegate != null)
+				{
+					return editorDelegate.isCellEditable(anEvent);
+				}
+			}
 			return true;
 		}
 
