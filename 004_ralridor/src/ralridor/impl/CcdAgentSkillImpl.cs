@@ -111,7 +111,7 @@ namespace ralridor.impl
 			{
 				return false;
 			}
-			if (!global::java.lang.String.instancehelper_equals(((CcdAgentSkill)@object).getSkillNumber(), this.skillNumber))
+			if (((CcdAgentSkill)@object).getSkillNumber() != null && !global::java.lang.String.instancehelper_equals(((CcdAgentSkill)@object).getSkillNumber(), this.skillNumber))
 			{
 				return false;
 			}
