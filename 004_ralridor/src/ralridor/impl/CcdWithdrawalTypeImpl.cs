@@ -83,9 +83,9 @@ namespace ralridor.impl
 			{
 				return false;
 			}
-			if (((CcdWithdrawalType)@object).getLabel() == null && this.label != null)
+			if (((CcdWithdrawalType)@object).getLabel() == null)
 			{
-				return false;
+				return this.label == null;
 			}
 			return global::java.lang.String.instancehelper_equals(((CcdWithdrawalType)@object).getLabel(), this.label);
 		}
