@@ -125,7 +125,7 @@ namespace ralridor.impl
                 // send it. A reference field counts as filled when it is non-null. Any attribute
                 // after that point is not read, so a new field added above must also be added to
                 // this test.
-                if (bean.getDirectoryNumber() != null && bean.getEntityNumber() > -1 && bean.getNodeNumber() > -1 && bean.getStationType() != null && bean.getSecretCode() != null && bean.getNetworkCategory() > -1 && bean.getFirstName() != null && bean.getLastName() != null && bean.getPhoneFacilitycategory() > -1 && bean.getCostCenterId() > -1 && bean.getMultiline() != null && bean.getVoiceMailNumber() != null && bean.getPickupGroupName() != null && bean.getProAcdType() != null && bean.getMiniMessage() != null && bean.getCallByName() != null) {
+                if (bean.getDirectoryNumber() != null && bean.getEntityNumber() > -1 && bean.getNodeNumber() > -1 && bean.getStationType() != null && bean.getSecretCode() != null && bean.getNetworkCategory() > -1 && bean.getFirstName() != null && bean.getLastName() != null && bean.getPhoneFacilitycategory() > -1 && bean.getCostCenterId() > -1 && bean.getMultiline() != null && bean.getVoiceMailNumber() != null && bean.getPickupGroupName() != null && bean.getHuntingGroupNumber() != null && bean.getProAcdType() != null && bean.getMiniMessage() != null && bean.getCallByName() != null) {
                     break;
                 }
             }
@@ -160,9 +160,9 @@ namespace ralridor.impl
                 else if (global::java.lang.String.instancehelper_equals("Network_Node_Number", (object)attribute.getId())) {
                     bean.setNodeNumber(global::java.lang.Integer.valueOf(global::java.lang.Object.instancehelper_toString(attribute.getValue())).intValue());
                 }
-                // Reading stops as soon as the call number and both names are present. Attributes
-                // after that point, such as the node number, keep the bean's initial values.
-                if (bean.getAbreviatedNumberOffset() >= -1 && bean.getCallNumber() != null && bean.getFirstName() != null && bean.getName() != null) {
+                // Reading stops as soon as the offset, the call number and both names are present.
+                // Attributes after that point, such as the node number, keep the bean's initial values.
+                if (bean.getAbreviatedNumberOffset() > -1 && bean.getCallNumber() != null && bean.getFirstName() != null && bean.getName() != null) {
                     break;
                 }
             }
