@@ -74,10 +74,12 @@ public class ResponseImpl : global::java.lang.Object, global::ralridor.Response 
         if (aet) {
             return response();
         }
-        // Waits once for done(). An interrupt ends the wait without being re-raised, and the
+        // Waits until done() has been called. An interrupt ends the wait without being re-raised, and the
         // response is then read as it stands.
         try {
-            global::java.lang.Object.instancehelper_wait(this);
+            while (!aet) {
+                global::java.lang.Object.instancehelper_wait(this);
+            }
         }
         catch (global::java.lang.InterruptedException) {
         }
