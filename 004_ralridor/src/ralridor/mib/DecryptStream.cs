@@ -48,5 +48,10 @@ namespace ralridor.mib
 			}
 			return c;
 		}
+
+        public override void close()
+		{
+            inputStream.close();
+		}
 	}
 }
