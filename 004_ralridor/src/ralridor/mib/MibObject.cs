@@ -316,8 +316,9 @@ namespace ralridor.mib
 		[LineNumberTable(165)]
 		public override bool equals(object @object)
 		{
-			// Compares the fields by reflection. Null or an object of another class gives false.
-			return EqualsBuilder.reflectionEquals((object)this, @object);
+			// Compares the fields by reflection, leaving out the parent and child links. Null or an
+			// object of another class gives false.
+			return EqualsBuilder.reflectionEquals((object)this, @object, new string[] { "superiorObjectClass", "inferiorObjectClasses" });
 		}
 
 		[LineNumberTable(170)]

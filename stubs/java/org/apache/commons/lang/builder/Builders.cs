@@ -31,8 +31,8 @@ namespace org.apache.commons.lang.builder
 	{
 		private bool equal = true;
 
-		/// <summary>Equal when one is an instance of the other's class and every field of the more derived class is equal.</summary>
-		public static bool reflectionEquals(object lhs, object rhs)
+		/// <summary>Equal when one is an instance of the other's class and every field of the more derived class, but those named in excludeFields, is equal.</summary>
+		public static bool reflectionEquals(object lhs, object rhs, params string[] excludeFields)
 		{
 			if (ReferenceEquals(lhs, rhs)) return true;
 			if (lhs == null || rhs == null) return false;
@@ -40,7 +40,7 @@ namespace org.apache.commons.lang.builder
 			Type test = l.IsInstanceOfType(rhs) ? r : r.IsInstanceOfType(lhs) ? l : null;
 			if (test == null) return false;
 			EqualsBuilder builder = new EqualsBuilder();
-			foreach (FieldInfo f in Fields.Of(test)) builder.append(f.GetValue(lhs), f.GetValue(rhs));
+			foreach (FieldInfo f in Fields.Of(test)) if (global::System.Array.IndexOf(excludeFields, f.Name) < 0) builder.append(f.GetValue(lhs), f.GetValue(rhs));
 			return builder.isEquals();
 		}
 
