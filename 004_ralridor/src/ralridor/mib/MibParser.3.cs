@@ -43,12 +43,14 @@ public partial class MibParser : Parser
                             // between stay. Example: the 4-character text "On" with its quotes
                             // gives start 1 and last quote index 3, so Substring(1, 2) returns On.
                             var start = text.IndexOf("\"") + 1;
-                            // The text needs at least two double quotes, or the length goes
-                            // negative and Substring throws ArgumentOutOfRangeException. The
-                            // handler below catches only RecognitionException, so that exception
-                            // would reach the caller. Empty quotes give start 1 and length 0, an
+                            var end = text.LastIndexOf("\"");
+                            // The text needs at least two double quotes, or s stays null.
+                            // Empty quotes give start 1 and length 0, an
                             // empty string rather than null.
-                            s = text.Substring(start, text.LastIndexOf("\"") - start);
+                            if (end >= start)
+                            {
+                                s = text.Substring(start, end - start);
+                            }
                         }
                         break;
                 }
