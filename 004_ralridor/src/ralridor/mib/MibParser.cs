@@ -465,8 +465,18 @@ namespace ralridor.mib
 					{
 						// The NUMBER text is turned into the identifier, so "(42)" gives 42. A
 						// NumberFormatException from parseInt is not a RecognitionException, so
-						// the handler below does not catch it.
-						mibBase.addObject(new MibObject().setClassLabel(classLabel4).setObjectIdentifier(Integer.parseInt(nodeNumber != null ? nodeNumber.getText() : null)));
+						// it is caught here and the registration is skipped with a warning.
+						int objectIdentifier;
+						try
+						{
+							objectIdentifier = Integer.parseInt(nodeNumber != null ? nodeNumber.getText() : null);
+						}
+						catch (NumberFormatException)
+						{
+							log.warn("invalid node number for object class: " + classLabel4);
+							return ;
+						}
+						mibBase.addObject(new MibObject().setClassLabel(classLabel4).setObjectIdentifier(objectIdentifier));
 					}
 					else
 					{
