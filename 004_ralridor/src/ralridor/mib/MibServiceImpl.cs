@@ -160,6 +160,20 @@ namespace ralridor.mib
                     .append(attributeFilePath).toString());
                 this.mibListener.mibError(name, context, global::java.lang.Throwable.instancehelper_toString(ex));
             }
+            finally
+            {
+                global::java.util.Iterator streamIterator = collection.iterator();
+                while (streamIterator.hasNext())
+                {
+                    try
+                    {
+                        ((global::java.io.InputStream) streamIterator.next()).close();
+                    }
+                    catch (global::java.io.IOException)
+                    {
+                    }
+                }
+            }
 		}
 
 		/// <summary>Simple readMib for either EMACSX
