@@ -132,12 +132,16 @@ namespace ralridor.proxy
 			ralridor.proxy.ProxyServiceImpl.ConnectObject connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)(object)this.nameToConnect.get(name);
 			if (connectObject != null)
 			{
-				// The entry is unlinked and nameToSend cleared before the outbound link is
-				// dropped, so remote data arriving meanwhile is reported but not forwarded. The
-				// listen and redirect entries remain, so a new client can use the redirect again.
+				// The entry is unlinked and, for the current client, nameToSend cleared before the
+				// outbound link is dropped, so remote data arriving meanwhile is reported but not
+				// forwarded. The listen and redirect entries remain, so a new client can use the
+				// redirect again.
 				this.nameToConnect.remove(name);
-				connectObject.setNameToSend(null);
-				this.connection.disconnect(connectObject.getConnectName());
+				if (name.Equals(connectObject.getNameToSend()))
+				{
+					connectObject.setNameToSend(null);
+					this.connection.disconnect(connectObject.getConnectName());
+				}
 				this.listener.disconnected(connectObject.getLocalName());
 			}
 		}
