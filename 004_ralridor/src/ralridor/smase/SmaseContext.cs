@@ -356,14 +356,16 @@ namespace ralridor.smase
 		public virtual MibBase getMibObjectsFromConnectionName(string connectionName)
 		{
 			// Null when the connection is unknown, the versions map is absent, or it holds no
-			// entry for the connection's model name.
+			// entry for the version registered for the connection's model name (or for the model
+			// name itself when no version is registered).
 			MibBase mibObject = null;
 			if (connectionContext != null && connectionContext.get((object)connectionName) != null)
 			{
 				string mibName = ((SmaseConnectionContext)connectionContext.get((object)connectionName)).getMibName();
 				if (mibVersions != null)
 				{
-					mibObject = (MibBase)mibVersions.get((object)mibName);
+					string mibVersion = getMibVersionFromMibName(mibName);
+					mibObject = (MibBase)mibVersions.get((object)((mibVersion != null) ? mibVersion : mibName));
 				}
 			}
 			return mibObject;
