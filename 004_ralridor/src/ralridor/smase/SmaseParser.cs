@@ -433,7 +433,7 @@ namespace ralridor.smase
 				smaseError.setInvokeId(cmiseError.getInvokeId());
 				smaseError.setProblem(converter.convertProblem(cmiseError.getProblem()));
 				smaseError.setMessage(cmiseError.getMessage());
-				if (cmiseError.getObjectClass() != null)
+				if (cmiseError.getObjectClass() != null && mibObjects.getObject(cmiseError.getObjectClass()) != null)
 				{
 					smaseError.setObjectClass(mibObjects.getObject(cmiseError.getObjectClass()).getClassLabel());
 				}
