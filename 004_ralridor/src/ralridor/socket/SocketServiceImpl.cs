@@ -63,9 +63,9 @@ namespace ralridor.socket
 			{
 				serverSocket = sockets.getServerSocket(name);
 				socket = serverSocket.accept();
-				// The accepted socket is registered under the server name plus its local port, so
-				// "srv" accepting on 8080 gives "srv-8080".
-				newName = name + "-" + socket.getLocalPort();
+				// The accepted socket is registered under the server name plus its remote port, so
+				// "srv" accepting a client from port 51000 gives "srv-51000".
+				newName = name + "-" + socket.getPort();
 				sockets.put(newName, socket);
 				listener.accepted(name, newName);
 			}

@@ -94,6 +94,8 @@ namespace java.net
 
 		public virtual int getLocalPort() { return socket == null ? -1 : ((IPEndPoint)socket.LocalEndPoint).Port; }
 
+		public virtual int getPort() { return socket == null ? 0 : ((IPEndPoint)socket.RemoteEndPoint).Port; }
+
 		public virtual void close() { socket?.Close(); }
 	}
 
