@@ -41,6 +41,8 @@ namespace ralridor.socket
 		public virtual void put(string name, global::java.net.Socket socket)
 		{
 			// Both directions are written in one locked call, so lookups either way agree.
+			this.socketToName.remove(this.nameToSocket.remove(name));
+			this.nameToSocket.remove(this.socketToName.remove(socket));
 			this.nameToSocket.put(name, socket);
 			this.socketToName.put(socket, name);
 		}
@@ -49,6 +51,8 @@ namespace ralridor.socket
 		[LineNumberTable(new byte[] { 159, 165, 110, 112 })]
 		public virtual void put(string name, global::java.net.ServerSocket socket)
 		{
+			this.serverSocketToName.remove(this.nameToServerSocket.remove(name));
+			this.nameToServerSocket.remove(this.serverSocketToName.remove(socket));
 			this.nameToServerSocket.put(name, socket);
 			this.serverSocketToName.put(socket, name);
 		}
