@@ -388,7 +388,7 @@ namespace NOE__Widgets
                 }
                 // This runs whatever the toaster option is, whenever a caller number or name is
                 // known.
-                if (callerNumber.Length > 0 || callerName.Length > 0)
+                if ((callerNumber.Length > 0 || callerName.Length > 0) && mainIPDSPnotificationlistener != null)
                 {
                     mainIPDSPnotificationlistener.NotifyIncomingCall(callerName, callerNumber);
                     mainIPDSPnotificationlistener.enableMainIPDSPDisplayStatus();
@@ -444,7 +444,7 @@ namespace NOE__Widgets
                 // without being answered.
                 if (incoming_call && call_answered == false)
                 {
-                    if (callReleased == true)
+                    if (callReleased == true && mainIPDSPnotificationlistener != null)
                     {
                             mainIPDSPnotificationlistener.disableMainIPDSPDisplayStatus();
                     }
