@@ -236,14 +236,14 @@ namespace NOE__Widgets
 						bool GotValues = false;
 						string st = (obj.items[0] as NOEListBox.ListBoxItem).label;
 						int res = 0;
-						if (st != null && st.Length > 0 && !isLabelNum(st) && int.TryParse(st, out res))
+						if (st != null && st.Length > 0 && isLabelNum(st) && int.TryParse(st, out res))
 						{
 							im_number2 = res;
 							GotValues = true;
 						}
 						st = (obj.items[1] as NOEListBox.ListBoxItem).label;
 						int res1 = 0;
-						if (st != null && st.Length > 0 && !isLabelNum(st) && int.TryParse(st, out res1))
+						if (st != null && st.Length > 0 && isLabelNum(st) && int.TryParse(st, out res1))
 						{
 							im_number1 = res1;
 							GotValues = true;
@@ -255,7 +255,7 @@ namespace NOE__Widgets
 						// Missed calls come from item 3; item 2 is not read here.
 						st = (obj.items[3] as NOEListBox.ListBoxItem).label;
 						int miss = 0;
-						if (st != null && st.Length > 0 && !isLabelNum(st) && (int.TryParse(st, out miss)))
+						if (st != null && st.Length > 0 && isLabelNum(st) && (int.TryParse(st, out miss)))
 						{
 							missed_calls_number = miss;
 						}
