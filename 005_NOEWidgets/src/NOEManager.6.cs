@@ -21,7 +21,7 @@ namespace NOE__Widgets
             if (objects.Contains(item->objectid) == false)
                 return;
 
-            ((NOEIconBox)objects[item->objectid]).x = 0;
+            ((NOEIconBox)objects[item->objectid]).x = item->x;
             trace.add_trace("x : " + item->x.ToString());
             ((NOEIconBox)objects[item->objectid]).y = item->y;
             trace.add_trace("y : " + item->y.ToString());
@@ -78,7 +78,7 @@ namespace NOE__Widgets
             trace.add_trace("alignment set");
             ((NOEDateBox)objects[item->objectid]).cycling_time = item->cycling_time;
             trace.add_trace("cycling tim set");
-            ((NOEDateBox)objects[item->objectid]).fontid = 6;
+            ((NOEDateBox)objects[item->objectid]).fontid = item->fontid;
             trace.add_trace("font set");
             ((NOEDateBox)objects[item->objectid]).format = get_uni_string(item->format);
             trace.add_trace("format set");
