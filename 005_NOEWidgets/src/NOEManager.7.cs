@@ -1273,7 +1273,8 @@ namespace NOE__Widgets
                                     {
                                         str = strt;
                                         str = str.Replace("\\R", " ");
-                                        str = str.Split('\n')[1];
+                                        string[] parts = str.Split('\n');
+                                        str = parts.Length > 1 ? parts[1] : "";
                                         str = str.Replace("\\X", " ");
                                         if (str != "")
                                         {
