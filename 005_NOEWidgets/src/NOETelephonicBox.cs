@@ -128,7 +128,8 @@ namespace NOE__Widgets
                 {
                     telBoxItems.Insert(0, w);
 
-                    _active++;
+                    if (telBoxItems.Count > 1)
+                        _active++;
                 }
                 else if ((w as NOETelephonicBoxItem).accesskey == NOETelephonicBoxItem.RIGHT)
                 {
@@ -235,6 +236,8 @@ namespace NOE__Widgets
             switch (key.KeyCode)
             {
                 case Keys.Left:
+                    if (telBoxItems.Count == 0)
+                        break;
                     // Left and Right wrap around. Left from index 0 goes to the last item, and
                     // Right from the last item goes to 0. Each move reports the newly focused
                     // item's objectid to the phone system.
@@ -247,6 +250,8 @@ namespace NOE__Widgets
                     break;
 
                 case Keys.Right:
+                    if (telBoxItems.Count == 0)
+                        break;
                     if (_active < telBoxItems.Count - 1)
                         _active++;
                     else
@@ -267,6 +272,8 @@ namespace NOE__Widgets
             switch (key)
             {
                 case '\uE111':
+                    if (telBoxItems.Count == 0)
+                        break;
                     if (_active > 0)
                         _active--;
                     else
@@ -276,6 +283,8 @@ namespace NOE__Widgets
                     break;
 
                 case '\uE112':
+                    if (telBoxItems.Count == 0)
+                        break;
                     if (_active < telBoxItems.Count - 1)
                         _active++;
                     else
