@@ -583,13 +583,13 @@ namespace VVXServer
                     var device = collection.ElementAt(i);
                     log.Info("checkDevicesOrGetDefault in device=" + device.FriendlyName);
 
-                    // An empty configured name matches any device. Because of the else, one device
-                    // counts for only one of the two names in a single iteration.
+                    // An empty configured name matches any device. One device can count for both
+                    // names in a single iteration.
                     if (!foundInMicroHeadset && device.FriendlyName.StartsWith(captureMicroHeadset))
                     {
                         foundInMicroHeadset = true;
                     }
-                    else if (!foundInMicroHandsFree && device.FriendlyName.StartsWith(captureMicroHandFree))
+                    if (!foundInMicroHandsFree && device.FriendlyName.StartsWith(captureMicroHandFree))
                     {
                         foundInMicroHandsFree = true;
                     }
@@ -633,7 +633,7 @@ namespace VVXServer
                     {
                         foundInMicroHeadset = true;
                     }
-                    else if (!foundInMicroHandsFree && device.FriendlyName.StartsWith(outputSpeakerHandFree))
+                    if (!foundInMicroHandsFree && device.FriendlyName.StartsWith(outputSpeakerHandFree))
                     {
                         foundInMicroHandsFree = true;
                     }
