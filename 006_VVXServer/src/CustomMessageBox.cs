@@ -89,8 +89,8 @@ namespace VVXServer
         }
         
         /// <summary>
-        /// Creates one button in the bottom-right corner. With the designer size of 591 by 115,
-        /// that puts it at Left 506, Top 75.
+        /// Creates one button in the bottom-right corner, left of any buttons already added. With
+        /// the designer size of 591 by 115, the first one sits at Left 506, Top 75.
         /// </summary>
         private void AddButton(string text, DialogResult result, bool isDefault)
         {
@@ -105,7 +105,7 @@ namespace VVXServer
                 Left = ClientSize.Width - 90 - (Controls.Count * 85),
                 Top = ClientSize.Height - 50
             };
-            btn.Left = ClientSize.Width - btn.Width - 10;
+            btn.Left = ClientSize.Width - btn.Width - 10 - Controls.OfType<Button>().Count() * (btn.Width + 10);
             btn.Top = ClientSize.Height - btn.Height - 10;
 
             if (isDefault)
