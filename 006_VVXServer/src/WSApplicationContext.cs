@@ -199,6 +199,7 @@ namespace VVXServer
                 // Directory.GetFiles throws if the logs folder is missing, which ends the
                 // collection before any zip is made.
                 string relativeFile = file.Replace(logsPath, collectLogsFolderPath);
+                Directory.CreateDirectory(Path.GetDirectoryName(relativeFile));
                 // Overwrite is on because the staging folder may still hold files from an earlier
                 // run that stopped before cleanup.
                 File.Copy(file, relativeFile, true);

@@ -147,6 +147,9 @@ namespace VVXServer.Tests
         {
             Server.EnsureStarted();
             File.WriteAllText(Server.IniPath, "[INIT]\ninitLang=4\n");
+            var older = Path.Combine(Server.Root, "Temp", "RenbeZa Enterprise", "VVX", "logs", "older");
+            Directory.CreateDirectory(older);
+            File.WriteAllText(Path.Combine(older, "VVXServer.log.1"), "an older log\n");
             Server.OnUi(() => { });
             var click = (Action)(() => WSApplicationContext.instance().trayIcon.ContextMenu.MenuItems[2].PerformClick());
             Server.ui.BeginInvoke(click);
@@ -157,6 +160,7 @@ namespace VVXServer.Tests
             {
                 Assert.Contains(archive.Entries, e => e.FullName == "audio-settings.ini");
                 Assert.Contains(archive.Entries, e => e.FullName.StartsWith("logs/"));
+                Assert.Contains(archive.Entries, e => e.FullName == "logs/older/VVXServer.log.1");
             }
         }
 
