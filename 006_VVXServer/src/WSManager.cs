@@ -276,7 +276,7 @@ namespace VVXServer
 
             //  Issuer and Subject Name
             X509Name subjectDN = new X509Name(subjectName);
-            X509Name issuerDN = new X509Name(issuerName);
+            X509Name issuerDN = subjectDN;
             certificateGenerator.SetIssuerDN(issuerDN);
             certificateGenerator.SetSubjectDN(subjectDN);
             //  Valid For
@@ -293,7 +293,7 @@ namespace VVXServer
 
             var subjectKeyPair = keyPairGenerator.GenerateKeyPair();
             certificateGenerator.SetPublicKey(subjectKeyPair.Public);
-            Org.BouncyCastle.X509.X509Certificate certificate = certificateGenerator.Generate(signatureFactory);
+            Org.BouncyCastle.X509.X509Certificate certificate = certificateGenerator.Generate(new Asn1SignatureFactory("SHA512WITHRSA", subjectKeyPair.Private, random));
             // An X509Certificate2 built from DER holds only the public part; the private key is
             // attached below.
             System.Security.Cryptography.X509Certificates.X509Certificate2 myCert = new System.Security.Cryptography.X509Certificates.X509Certificate2(certificate.GetEncoded());

@@ -111,11 +111,13 @@ namespace VVXServer.Tests
             store.Add(named);
             try
             {
-                string subject = null;
+                string subject = null, issuer = null;
                 settings.secureWS = true;
                 Server.OnUi(() => { WSManager.instance().stopWS(); WSManager.instance().initWSManager(); });
-                using (Connect(Server.Url.Replace("ws:", "wss:"), c => subject = c.Subject)) { }
+                using (Connect(Server.Url.Replace("ws:", "wss:"), c => { subject = c.Subject; issuer = c.Issuer; })) { }
                 Assert.Equal("CN=localhost", subject);
+                // Its own: signed with its own key, so its issuer is its subject.
+                Assert.Equal(subject, issuer);
 
                 // Mono's stores keep no private keys, so the choice is read off the server.
                 settings.WSSCertStore = 2;
