@@ -20,7 +20,7 @@ namespace Ralridor.Tests
             Assert.Same(Problem.None, problems.convertProblem(new CoreError().setProblem(ZaldatoProblem.zaldatoSuccessful)));
             Assert.Same(Problem.NoSuchConnection, problems.convertProblem(new CoreError().setProblem(ZaldatoProblem.zaldatoSessionNotFound)));
             Assert.Same(Problem.ResourceLimitation, problems.convertProblem(new CoreError().setProblem(new CoreProblemConverter().convertProblem(new SmaseError().setProblem(SmaseProblem.RoseProblem).setMessage("ResourceLimitation")))));
-            Assert.Same(Problem.UnknownError, problems.convertProblem(new CoreError().setProblem(ZaldatoProblem.xk)));
+            Assert.Same(Problem.UnknownError, problems.convertProblem(new CoreError().setProblem(ZaldatoProblem.MibNotAttached)));
 
             var forward = new ForwardTypeConverter();
             foreach (var type in ForwardType.values())

@@ -250,14 +250,14 @@ namespace com {
                 static ProblemSwitchMap()
                 {
                     cases = new int[ralridor.Problem.values().Length];
-                    cases[ralridor.Problem.apw.ordinal()] = 1;
-                    cases[ralridor.Problem.apv.ordinal()] = 2;
-                    cases[ralridor.Problem.apu.ordinal()] = 3;
-                    cases[ralridor.Problem.apy.ordinal()] = 4;
-                    cases[ralridor.Problem.apx.ordinal()] = 5;
-                    cases[ralridor.Problem.aph.ordinal()] = 6;
-                    cases[ralridor.Problem.aqr.ordinal()] = 7;
-                    cases[ralridor.Problem.aps.ordinal()] = 8;
+                    cases[ralridor.Problem.ConnectionClosed.ordinal()] = 1;
+                    cases[ralridor.Problem.ConnectionFailed.ordinal()] = 2;
+                    cases[ralridor.Problem.UnknownHost.ordinal()] = 3;
+                    cases[ralridor.Problem.NoPrimaryOrSlaveConnection.ordinal()] = 4;
+                    cases[ralridor.Problem.SlaveConnection.ordinal()] = 5;
+                    cases[ralridor.Problem.RoseProblem.ordinal()] = 6;
+                    cases[ralridor.Problem.NoSuchObjectInstance.ordinal()] = 7;
+                    cases[ralridor.Problem.None.ordinal()] = 8;
                 }
             }
           }

@@ -122,9 +122,6 @@ namespace ralridor
 		[global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers)4122)]
 		private static Action[] allValues;
 
-		// The name NodeImpl.activateImmediateBroadcast reads: Immediate_activation, ninth in declaration order.
-		public static Action sy { get { return immediateActivationValue; } }
-
 		/// <summary>
 		/// Each property returns the same instance on every call, so a reference comparison is
 		/// enough to tell which action a value is.

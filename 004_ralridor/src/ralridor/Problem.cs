@@ -120,56 +120,6 @@ namespace ralridor
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
 		private static global::ralridor.Problem[] constants;
 
-		// The names the API's converters and implementations read, in declaration order (the sequence
-		// has no api and no apt).
-		public static Problem apb { get { return timeOut; } }
-		public static Problem apc { get { return attachingMibAlreadyInProgress; } }
-		public static Problem apd { get { return mibError; } }
-		public static Problem ape { get { return mibObjectNotFound; } }
-		public static Problem apf { get { return mibParsingError; } }
-		public static Problem apg { get { return cmiseProblem; } }
-		public static Problem aph { get { return roseProblem; } }
-		public static Problem apj { get { return zaldatoProblem; } }
-		public static Problem apk { get { return noSuchConnection; } }
-		public static Problem apl { get { return initNotMade; } }
-		public static Problem apm { get { return resourceLimitation; } }
-		public static Problem apn { get { return macAddressAlreadyUsed; } }
-		public static Problem apo { get { return typeModificationNotAllowed; } }
-		public static Problem app { get { return nullParameter; } }
-		public static Problem apq { get { return badParameterValue; } }
-		public static Problem apr { get { return duplicateConnection; } }
-		public static Problem aps { get { return none; } }
-		public static Problem apu { get { return unknownHost; } }
-		public static Problem apv { get { return connectionFailed; } }
-		public static Problem apw { get { return connectionClosed; } }
-		public static Problem apx { get { return slaveConnection; } }
-		public static Problem apy { get { return noPrimaryOrSlaveConnection; } }
-		public static Problem apz { get { return accessDenied; } }
-		public static Problem aqa { get { return classInstanceConflict; } }
-		public static Problem aqb { get { return complexityLimitation; } }
-		public static Problem aqc { get { return duplicateManagedObjectInstance; } }
-		public static Problem aqd { get { return getListError; } }
-		public static Problem aqe { get { return invalidArgumentValue; } }
-		public static Problem aqf { get { return invalidAttributeValue; } }
-		public static Problem aqg { get { return invalidFilter; } }
-		public static Problem aqh { get { return invalidObjectInstance; } }
-		public static Problem aqi { get { return invalidScope; } }
-		public static Problem aqj { get { return missingAttributeValue; } }
-		public static Problem aqk { get { return mistypedOperation; } }
-		public static Problem aql { get { return noSuchAction; } }
-		public static Problem aqm { get { return noSuchArgument; } }
-		public static Problem aqn { get { return noSuchAttribute; } }
-		public static Problem aqo { get { return noSuchEventType; } }
-		public static Problem aqp { get { return noSuchInvokeId; } }
-		public static Problem aqq { get { return noSuchObjectClass; } }
-		public static Problem aqr { get { return noSuchObjectInstance; } }
-		public static Problem aqs { get { return noSuchReferenceObject; } }
-		public static Problem aqt { get { return operationCancelled; } }
-		public static Problem aqu { get { return processingFailure; } }
-		public static Problem aqv { get { return setListError; } }
-		public static Problem aqw { get { return syncNotSupported; } }
-		public static Problem aqx { get { return unknownError; } }
-
 		// The names the user and agent implementations and the exceptions read, by meaning.
 		public static Problem NULL_PARAMETER { get { return nullParameter; } }
 		public static Problem INVALID_PARAMETER { get { return badParameterValue; } }

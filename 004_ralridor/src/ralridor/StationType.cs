@@ -878,11 +878,6 @@ namespace ralridor
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final | Modifiers.Synthetic)]
 		private static StationType[] allValues;
 
-		// The names NodeImpl and ZaldatoReassignUser read, by declaration order (UNKNOWN is bgb).
-		public static StationType bfz { get { return _NOE_C_COLOR_IP_8068s; } }
-
-		public static StationType bgb { get { return _UNKNOWN; } }
-
 		/// <summary>
 		/// Looks a constant up by its exact, case-sensitive constant name, such as "NOE_B_IP_8028",
 		/// and not by its commercial label. By the usual Java enum rules, an unmatched name throws

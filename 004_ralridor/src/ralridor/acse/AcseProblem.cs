@@ -36,14 +36,6 @@ namespace ralridor.acse
     /// </summary>
     private static AcseProblem[] allValues;
 
-    // The names RoseServiceImpl reads, in declaration order.
-    public static AcseProblem rf { get { return None; } }
-    public static AcseProblem rg { get { return UnknownHost; } }
-    public static AcseProblem rh { get { return ConnectionFailed; } }
-    public static AcseProblem ri { get { return ConnectionClosed; } }
-    public static AcseProblem rj { get { return SlaveConnection; } }
-    public static AcseProblem rk { get { return UnknownConnection; } }
-
     static AcseProblem()
     {
       // Ordinals must match each value's position in allValues. valueOf looks values up by the

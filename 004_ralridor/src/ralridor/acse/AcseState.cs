@@ -34,9 +34,6 @@ namespace ralridor.acse
     /// </summary>
     private static AcseState[] allValues;
 
-    // The name Associations reads: the second constant (rv to ry in declaration order).
-    public static AcseState rw { get { return Connecting; } }
-
     static AcseState()
     {
       // The service moves a connection from Connecting to Connected once the AARQ is sent, and to

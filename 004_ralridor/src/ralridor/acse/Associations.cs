@@ -44,9 +44,9 @@ namespace ralridor.acse
 			})]
 		public virtual void create(string name, ralridor.asn1.Asn1Object associationInformation)
 		{
-			// Every created association starts in AcseState.rw. Calling create again for a name
+			// Every created association starts in AcseState.Connecting. Calling create again for a name
 			// resets its state and replaces its information but keeps any routing id already set.
-			states.put((object)name, (object)AcseState.rw);
+			states.put((object)name, (object)AcseState.Connecting);
 			associationInformations.put((object)name, (object)associationInformation);
 		}
 

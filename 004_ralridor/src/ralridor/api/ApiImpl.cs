@@ -463,7 +463,7 @@ namespace ralridor.api
 				CreateConnectionContext createConnectionContext = (CreateConnectionContext)context;
 				ralridor.core.CoreError coreError = new ralridor.core.CoreError();
 				coreError.setMessage(errorMessage);
-				coreError.setProblem(ralridor.core.ZaldatoProblem.xh);
+				coreError.setProblem(ralridor.core.ZaldatoProblem.MibError);
 				apiListener.connectionCreationFailed(createConnectionContext.context, coreError);
 			}
 			else if (context is CreateConnectionContextTryMib)
@@ -473,7 +473,7 @@ namespace ralridor.api
 				{
 					ralridor.core.CoreError coreError2 = new ralridor.core.CoreError();
 					coreError2.setMessage(errorMessage);
-					coreError2.setProblem(ralridor.core.ZaldatoProblem.xh);
+					coreError2.setProblem(ralridor.core.ZaldatoProblem.MibError);
 					apiListener.connectionCreationFailed(createConnectionContextTryMib.context.context, coreError2);
 				}
 				else
@@ -495,7 +495,7 @@ namespace ralridor.api
 			{
 				CreateConnectionContext createConnectionContext = (CreateConnectionContext)context;
 				ralridor.core.CoreError coreError = new ralridor.core.CoreError();
-				coreError.setProblem(ralridor.core.ZaldatoProblem.xh);
+				coreError.setProblem(ralridor.core.ZaldatoProblem.MibError);
 				apiListener.connectionCreationFailed(createConnectionContext.context, coreError);
 			}
 		}
@@ -549,7 +549,7 @@ namespace ralridor.api
 			{
 				// A successful release also drops the connection's alarm subscription state.
 				ReleaseConnectionContext releaseConnectionContext = (ReleaseConnectionContext)context;
-				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.xx))
+				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.NoError))
 				{
 					apiListener.connectionReleased(releaseConnectionContext.context);
 					unregisterAlarmContext(connectionName);
@@ -565,7 +565,7 @@ namespace ralridor.api
 				// the reply must hold at least one object with Nom_version first. An empty list
 				// throws. The version then names the MIB to attach, under a TryMib context.
 				CreateConnectionContextGetVersion createConnectionContextGetVersion = (CreateConnectionContextGetVersion)context;
-				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.xx))
+				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.NoError))
 				{
 					createConnectionContextGetVersion.context.version = (string)((ralridor.core.ZaldatoAttribute)((ralridor.core.ZaldatoObject)zaldatoObjects.get(0)).getAttributes().get(0)).getValue();
 					log.info(new StringBuilder().append("Oxe ").append(createConnectionContextGetVersion.context.name).append(" version: ")
@@ -586,7 +586,7 @@ namespace ralridor.api
 				// service only once per ApiImpl instance. After defaultMibLoaded is set, later
 				// connections attach "default" directly.
 				CreateConnectionContext createConnectionContext = (CreateConnectionContext)context;
-				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.xx))
+				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.NoError))
 				{
 					if (defaultMibLoaded)
 					{
@@ -605,7 +605,7 @@ namespace ralridor.api
 			else if (context is KeepAliveContext)
 			{
 				KeepAliveContext keepAliveContext = (KeepAliveContext)context;
-				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.xx))
+				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.NoError))
 				{
 					// genericValue must be a Long for keep-alive replies and an Integer for
 					// timeout and max-operations replies, or the cast throws.
@@ -619,7 +619,7 @@ namespace ralridor.api
 			else if (context is ConnectionTimeoutContext)
 			{
 				ConnectionTimeoutContext connectionTimeoutContext = (ConnectionTimeoutContext)context;
-				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.xx))
+				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.NoError))
 				{
 					apiListener.connectionTimeout(connectionTimeoutContext.context, connectionName, (java.lang.Integer)genericValue);
 				}
@@ -631,7 +631,7 @@ namespace ralridor.api
 			else if (context is MaxOperationsContext)
 			{
 				MaxOperationsContext maxOperationsContext = (MaxOperationsContext)context;
-				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.xx))
+				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.NoError))
 				{
 					apiListener.maxOperationsSet(maxOperationsContext.context, connectionName, (java.lang.Integer)genericValue);
 				}
@@ -643,7 +643,7 @@ namespace ralridor.api
 			else if (context is OperationContext)
 			{
 				OperationContext operationContext = (OperationContext)context;
-				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.xx))
+				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.NoError))
 				{
 					// Request-based get and set wrap the objects in an AnswerImpl. The ZaldatoObject
 					// overloads deliver the raw list.
@@ -658,7 +658,7 @@ namespace ralridor.api
 						apiListener.result(operationContext.context, connectionName, zaldatoObjects);
 					}
 				}
-				else if (retryOnResourceLimit && coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.xr))
+				else if (retryOnResourceLimit && coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.ResourceLimitation))
 				{
 					// Cases follow OperationTypeSwitchMap: Create 1, Get 2, Set 3, Delete 4,
 					// Action 5.
@@ -697,7 +697,7 @@ namespace ralridor.api
 				// Create and the same object is created again. The subscriber's result callback
 				// still fires for the intermediate delete.
 				AlarmContext alarmContext = (AlarmContext)context;
-				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.xx))
+				if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.NoError))
 				{
 					apiListener.result(alarmContext.context, connectionName, zaldatoObjects);
 					if (OperationTypeSwitchMap.operationTypeCases[alarmContext.operationType.ordinal()] == 4)
@@ -709,7 +709,7 @@ namespace ralridor.api
 						}
 					}
 				}
-				else if (retryOnResourceLimit && coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.xr))
+				else if (retryOnResourceLimit && coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.ResourceLimitation))
 				{
 					int num = OperationTypeSwitchMap.operationTypeCases[alarmContext.operationType.ordinal()];
 					if (num == 1)
@@ -723,7 +723,7 @@ namespace ralridor.api
 					}
 					zaldatoService.delete(connectionName, alarmContext, alarmContext.@object);
 				}
-				else if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.yg))
+				else if (coreError != null && coreError.getProblem().equals(ralridor.core.ZaldatoProblem.DuplicateManagedObjectInstance))
 				{
 					alarmContext.operationType = OperationType.Delete;
 					zaldatoService.delete(connectionName, alarmContext, alarmContext.@object);

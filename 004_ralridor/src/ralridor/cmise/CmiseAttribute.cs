@@ -52,7 +52,7 @@ namespace ralridor.cmise
 
 		public override string toString()
 		{
-			return ToStringBuilder.reflectionToString(this, ToStringStyle.bmz);
+			return ToStringBuilder.reflectionToString(this, ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

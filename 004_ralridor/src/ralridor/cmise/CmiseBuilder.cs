@@ -306,47 +306,47 @@ namespace ralridor.cmise
                 return null;
             }
             Asn1Integer asn1Integer = new Asn1Integer();
-            if (ov == OperationValue.wh)
+            if (ov == OperationValue.EventReport)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(0));
             }
-            else if (ov == OperationValue.wi)
+            else if (ov == OperationValue.EventReportConfirmed)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(1));
             }
-            else if (ov == OperationValue.wj)
+            else if (ov == OperationValue.LinkedReply)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(2));
             }
-            else if (ov == OperationValue.wk)
+            else if (ov == OperationValue.Get)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(3));
             }
-            else if (ov == OperationValue.wl)
+            else if (ov == OperationValue.Set)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(4));
             }
-            else if (ov == OperationValue.wm)
+            else if (ov == OperationValue.SetConfirmed)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(5));
             }
-            else if (ov == OperationValue.wn)
+            else if (ov == OperationValue.Action)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(6));
             }
-            else if (ov == OperationValue.wo)
+            else if (ov == OperationValue.ActionConfirmed)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(7));
             }
-            else if (ov == OperationValue.wp)
+            else if (ov == OperationValue.Create)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(8));
             }
-            else if (ov == OperationValue.wq)
+            else if (ov == OperationValue.Delete)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(9));
             }
-            else if (ov == OperationValue.wr)
+            else if (ov == OperationValue.CancelGet)
             {
                 asn1Integer.setValue(java.lang.Integer.valueOf(10));
             }

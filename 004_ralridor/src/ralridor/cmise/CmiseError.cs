@@ -152,7 +152,7 @@ namespace ralridor.cmise
 		[LineNumberTable(96)]
 		public override string toString()
 		{
-			return ToStringBuilder.reflectionToString(this, ToStringStyle.bmz);
+			return ToStringBuilder.reflectionToString(this, ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

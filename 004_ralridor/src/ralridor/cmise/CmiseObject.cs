@@ -83,7 +83,7 @@ namespace ralridor.cmise
 		[LineNumberTable(50)]
 		public override string toString()
 		{
-			return ToStringBuilder.reflectionToString(this, ToStringStyle.bmz);
+			return ToStringBuilder.reflectionToString(this, ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

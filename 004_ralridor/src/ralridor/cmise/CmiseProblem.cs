@@ -93,41 +93,6 @@ namespace ralridor.cmise
         [Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final | Modifiers.Synthetic)]
         private static CmiseProblem[] allValues;
 
-        // The names the smase Converter reads, in declaration order (the sequence has no up).
-        public static CmiseProblem un { get { return roseProblem; } }
-        public static CmiseProblem uo { get { return cmiseProblem; } }
-        public static CmiseProblem uq { get { return none; } }
-        public static CmiseProblem ur { get { return unknownHost; } }
-        public static CmiseProblem us { get { return connectionFailed; } }
-        public static CmiseProblem ut { get { return connectionClosed; } }
-        public static CmiseProblem uu { get { return slaveConnection; } }
-        public static CmiseProblem uv { get { return unknownConnection; } }
-        public static CmiseProblem uw { get { return accessDenied; } }
-        public static CmiseProblem ux { get { return classInstanceConflict; } }
-        public static CmiseProblem uy { get { return complexityLimitation; } }
-        public static CmiseProblem uz { get { return duplicateManagedObjectInstance; } }
-        public static CmiseProblem va { get { return getListError; } }
-        public static CmiseProblem vb { get { return invalidArgumentValue; } }
-        public static CmiseProblem vc { get { return invalidAttributeValue; } }
-        public static CmiseProblem vd { get { return invalidFilter; } }
-        public static CmiseProblem ve { get { return invalidObjectInstance; } }
-        public static CmiseProblem vf { get { return invalidScope; } }
-        public static CmiseProblem vg { get { return missingAttributeValue; } }
-        public static CmiseProblem vh { get { return mistypedOperation; } }
-        public static CmiseProblem vi { get { return noSuchAction; } }
-        public static CmiseProblem vj { get { return noSuchArgument; } }
-        public static CmiseProblem vk { get { return noSuchAttribute; } }
-        public static CmiseProblem vl { get { return noSuchEventType; } }
-        public static CmiseProblem vm { get { return noSuchInvokeId; } }
-        public static CmiseProblem vn { get { return noSuchObjectClass; } }
-        public static CmiseProblem vo { get { return noSuchObjectInstance; } }
-        public static CmiseProblem vp { get { return noSuchReferenceObject; } }
-        public static CmiseProblem vq { get { return operationCancelled; } }
-        public static CmiseProblem vr { get { return processingFailure; } }
-        public static CmiseProblem vs { get { return setListError; } }
-        public static CmiseProblem vt { get { return syncNotSupported; } }
-        public static CmiseProblem vu { get { return timeout; } }
-
         /// <summary>
         /// Only the static constructor calls this. The name passed here is what name(), toString()
         /// and valueOf() use. The ordinal has to equal the constant's index in allValues and in

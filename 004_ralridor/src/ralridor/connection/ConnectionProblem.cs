@@ -20,14 +20,7 @@ namespace ralridor.connection
 		
 		private static readonly ConnectionProblem[] allValues = { NONE, UNKNOWN_HOST, CONNECTION_FAILED, CONNECTION_CLOSED };
 		
-		// The names callers read, in declaration order.
-		public static ConnectionProblem wv { get { return NONE; } }
 		
-		public static ConnectionProblem ww { get { return UNKNOWN_HOST; } }
-		
-		public static ConnectionProblem wx { get { return CONNECTION_FAILED; } }
-		
-		public static ConnectionProblem wy { get { return CONNECTION_CLOSED; } }
 		
 		private ConnectionProblem(string name, int ordinal)
 			: base(name, ordinal)

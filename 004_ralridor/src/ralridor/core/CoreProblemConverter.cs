@@ -44,87 +44,87 @@ namespace ralridor.core
 			switch (ralridor.core.CoreProblemConverter.ProblemSwitchMap.problemIndex[error.getProblem().ordinal()])
 			{
 				case 1:
-					return ZaldatoProblem.ya;
+					return ZaldatoProblem.ConnectionClosed;
 				case 2:
-					return ZaldatoProblem.xz;
+					return ZaldatoProblem.ConnectionFailed;
 				case 3:
-					return ZaldatoProblem.xy;
+					return ZaldatoProblem.UnknownHost;
 				case 4:
-					return ZaldatoProblem.yb;
+					return ZaldatoProblem.SlaveConnection;
 				case 5:
-					return ZaldatoProblem.yc;
+					return ZaldatoProblem.NoPrimaryOrSlaveConnection;
 				case 6:
 					// This is the only case that reads the message text to choose the problem.
 					return convertRoseProblem(error.getMessage());
 				case 7:
-					return ZaldatoProblem.xx;
+					return ZaldatoProblem.NoError;
 				case 8:
-					return ZaldatoProblem.yd;
+					return ZaldatoProblem.AccessDenied;
 				case 9:
-					return ZaldatoProblem.ye;
+					return ZaldatoProblem.ClassInstanceConflict;
 				case 10:
-					return ZaldatoProblem.yf;
+					return ZaldatoProblem.ComplexityLimitation;
 				case 11:
-					return ZaldatoProblem.yg;
+					return ZaldatoProblem.DuplicateManagedObjectInstance;
 				case 12:
-					return ZaldatoProblem.yh;
+					return ZaldatoProblem.GetListError;
 				case 13:
-					return ZaldatoProblem.yi;
+					return ZaldatoProblem.InvalidArgumentValue;
 				case 14:
-					return ZaldatoProblem.yj;
+					return ZaldatoProblem.InvalidAttributeValue;
 				case 15:
-					return ZaldatoProblem.yk;
+					return ZaldatoProblem.InvalidFilter;
 				case 16:
-					return ZaldatoProblem.yl;
+					return ZaldatoProblem.InvalidObjectInstance;
 				case 17:
-					return ZaldatoProblem.ym;
+					return ZaldatoProblem.InvalidScope;
 				case 18:
-					return ZaldatoProblem.yn;
+					return ZaldatoProblem.MissingAttributeValue;
 				case 19:
-					return ZaldatoProblem.yo;
+					return ZaldatoProblem.MistypedOperation;
 				case 20:
-					return ZaldatoProblem.yp;
+					return ZaldatoProblem.NoSuchAction;
 				case 21:
-					return ZaldatoProblem.yq;
+					return ZaldatoProblem.NoSuchArgument;
 				case 22:
-					return ZaldatoProblem.yr;
+					return ZaldatoProblem.NoSuchAttribute;
 				case 23:
-					return ZaldatoProblem.ys;
+					return ZaldatoProblem.NoSuchEventType;
 				case 24:
-					return ZaldatoProblem.yt;
+					return ZaldatoProblem.NoSuchInvokeId;
 				case 25:
-					return ZaldatoProblem.yu;
+					return ZaldatoProblem.NoSuchObjectClass;
 				case 26:
-					return ZaldatoProblem.yv;
+					return ZaldatoProblem.NoSuchObjectInstance;
 				case 27:
-					return ZaldatoProblem.yw;
+					return ZaldatoProblem.NoSuchReferenceObject;
 				case 28:
-					return ZaldatoProblem.yx;
+					return ZaldatoProblem.OperationCancelled;
 				case 29:
 					// This is the same problem that getMessage tests for as bdk, so both read the
 					// same attribute list.
 					return convertProcessingFailure(error.getAttributeList());
 				case 30:
-					return ZaldatoProblem.yz;
+					return ZaldatoProblem.SetListError;
 				case 31:
-					return ZaldatoProblem.za;
+					return ZaldatoProblem.SyncNotSupported;
 				case 32:
-					return ZaldatoProblem.xh;
+					return ZaldatoProblem.MibError;
 				case 33:
-					return ZaldatoProblem.xk;
+					return ZaldatoProblem.MibNotAttached;
 				case 34:
-					return ZaldatoProblem.xl;
+					return ZaldatoProblem.MibNotReady;
 				case 35:
-					return ZaldatoProblem.xi;
+					return ZaldatoProblem.MibObjectNotFound;
 				case 36:
-					return ZaldatoProblem.xj;
+					return ZaldatoProblem.MibParsingError;
 				case 37:
-					return ZaldatoProblem.xm;
+					return ZaldatoProblem.CmiseProblem;
 				case 38:
-					return ZaldatoProblem.xf;
+					return ZaldatoProblem.TimeOut;
 				// Any problem with no table entry becomes xo.
 				default:
-					return ZaldatoProblem.xo;
+					return ZaldatoProblem.zaldatoProblem;
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace ralridor.core
 			}
 			if (error.getMessage() == null)
 			{
-				if (error.getProblem() == SmaseProblem.bdk)
+				if (error.getProblem() == SmaseProblem.ProcessingFailure)
 				{
 					// This may still be null, when no attribute holds an Integer or the first
 					// Integer is a recognised code.
@@ -159,9 +159,9 @@ namespace ralridor.core
 			// result is the same one that code 4115 gives in a processing failure.
 			if (message != null && message.Equals("ResourceLimitation"))
 			{
-				return ZaldatoProblem.xr;
+				return ZaldatoProblem.ResourceLimitation;
 			}
-			return ZaldatoProblem.xn;
+			return ZaldatoProblem.RoseProblem;
 		}
 
 		/// <summary>
@@ -195,11 +195,11 @@ namespace ralridor.core
 							switch (code)
 							{
 								case 77:
-									return ZaldatoProblem.xt;
+									return ZaldatoProblem.TypeModificationNotAllowed;
 								case 83:
-									return ZaldatoProblem.xs;
+									return ZaldatoProblem.MacAddressAlreadyUsed;
 								case 4115:
-									return ZaldatoProblem.xr;
+									return ZaldatoProblem.ResourceLimitation;
 								default:
 									continue;
 							}
@@ -207,7 +207,7 @@ namespace ralridor.core
 					}
 				}
 			}
-			return ZaldatoProblem.yy;
+			return ZaldatoProblem.ProcessingFailure;
 		}
 
 		/// <summary>
@@ -278,266 +278,266 @@ namespace ralridor.core
 				// is skipped and left at 0 without stopping the rest of the table.
 				try
 				{
-					problemIndex[SmaseProblem.bcm.ordinal()] = 1;
+					problemIndex[SmaseProblem.ConnectionClosed.ordinal()] = 1;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcl.ordinal()] = 2;
+					problemIndex[SmaseProblem.ConnectionFailed.ordinal()] = 2;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bck.ordinal()] = 3;
+					problemIndex[SmaseProblem.UnknownHost.ordinal()] = 3;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcn.ordinal()] = 4;
+					problemIndex[SmaseProblem.SlaveConnection.ordinal()] = 4;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bco.ordinal()] = 5;
+					problemIndex[SmaseProblem.UnknownConnection.ordinal()] = 5;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bci.ordinal()] = 6;
+					problemIndex[SmaseProblem.RoseProblem.ordinal()] = 6;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcj.ordinal()] = 7;
+					problemIndex[SmaseProblem.None.ordinal()] = 7;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcp.ordinal()] = 8;
+					problemIndex[SmaseProblem.AccessDenied.ordinal()] = 8;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcq.ordinal()] = 9;
+					problemIndex[SmaseProblem.ClassInstanceConflict.ordinal()] = 9;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcr.ordinal()] = 10;
+					problemIndex[SmaseProblem.ComplexityLimitation.ordinal()] = 10;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcs.ordinal()] = 11;
+					problemIndex[SmaseProblem.DuplicateManagedObjectInstance.ordinal()] = 11;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bct.ordinal()] = 12;
+					problemIndex[SmaseProblem.GetListError.ordinal()] = 12;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcu.ordinal()] = 13;
+					problemIndex[SmaseProblem.InvalidArgumentValue.ordinal()] = 13;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcv.ordinal()] = 14;
+					problemIndex[SmaseProblem.InvalidAttributeValue.ordinal()] = 14;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcw.ordinal()] = 15;
+					problemIndex[SmaseProblem.InvalidScopeValue.ordinal()] = 15;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcx.ordinal()] = 16;
+					problemIndex[SmaseProblem.InvalidObjectInstance.ordinal()] = 16;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcy.ordinal()] = 17;
+					problemIndex[SmaseProblem.InvalidScope.ordinal()] = 17;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcz.ordinal()] = 18;
+					problemIndex[SmaseProblem.MissingAttributeValue.ordinal()] = 18;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bda.ordinal()] = 19;
+					problemIndex[SmaseProblem.MistypedOperation.ordinal()] = 19;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdb.ordinal()] = 20;
+					problemIndex[SmaseProblem.NoSuchAction.ordinal()] = 20;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdc.ordinal()] = 21;
+					problemIndex[SmaseProblem.NoSuchArgument.ordinal()] = 21;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdd.ordinal()] = 22;
+					problemIndex[SmaseProblem.NoSuchAttribute.ordinal()] = 22;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bde.ordinal()] = 23;
+					problemIndex[SmaseProblem.NoSuchEventType.ordinal()] = 23;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdf.ordinal()] = 24;
+					problemIndex[SmaseProblem.NoSuchInvokeId.ordinal()] = 24;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdg.ordinal()] = 25;
+					problemIndex[SmaseProblem.NoSuchObjectClass.ordinal()] = 25;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdh.ordinal()] = 26;
+					problemIndex[SmaseProblem.NoSuchObjectInstance.ordinal()] = 26;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdi.ordinal()] = 27;
+					problemIndex[SmaseProblem.NoSuchReferenceObject.ordinal()] = 27;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdj.ordinal()] = 28;
+					problemIndex[SmaseProblem.OperationCancelled.ordinal()] = 28;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdk.ordinal()] = 29;
+					problemIndex[SmaseProblem.ProcessingFailure.ordinal()] = 29;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdl.ordinal()] = 30;
+					problemIndex[SmaseProblem.SetListError.ordinal()] = 30;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdm.ordinal()] = 31;
+					problemIndex[SmaseProblem.SyncNotSupported.ordinal()] = 31;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcb.ordinal()] = 32;
+					problemIndex[SmaseProblem.Initialised.ordinal()] = 32;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcd.ordinal()] = 33;
+					problemIndex[SmaseProblem.NoSuchResource.ordinal()] = 33;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bce.ordinal()] = 34;
+					problemIndex[SmaseProblem.OxiMibSynchroInProgress.ordinal()] = 34;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcf.ordinal()] = 35;
+					problemIndex[SmaseProblem.NotInitialised.ordinal()] = 35;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bcg.ordinal()] = 36;
+					problemIndex[SmaseProblem.MibParsingError.ordinal()] = 36;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bch.ordinal()] = 37;
+					problemIndex[SmaseProblem.CmiseProblem.ordinal()] = 37;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
 				}
 				try
 				{
-					problemIndex[SmaseProblem.bdn.ordinal()] = 38;
+					problemIndex[SmaseProblem.Timeout.ordinal()] = 38;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{

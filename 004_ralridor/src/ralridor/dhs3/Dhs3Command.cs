@@ -29,13 +29,6 @@ namespace ralridor.dhs3
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		private static ralridor.dhs3.Dhs3Command[] allValues;
 		
-		// The names MessageReader reads, in declaration order.
-		public static ralridor.dhs3.Dhs3Command zs { get { return UNKNOWN; } }
-		public static ralridor.dhs3.Dhs3Command zt { get { return CLIENT; } }
-		public static ralridor.dhs3.Dhs3Command zu { get { return PRIMARY; } }
-		public static ralridor.dhs3.Dhs3Command zv { get { return DATA; } }
-		public static ralridor.dhs3.Dhs3Command zw { get { return SLAVE; } }
-		
 		/// <summary>
 		/// Private, so only the static constructor creates instances; the ordinal passed here must
 		/// match the number in __Enum.

@@ -15,26 +15,26 @@ namespace ralridor.dhs3
 	public sealed class Dhs3Problem : global::java.lang.Enum
 	{
 		/// <summary>
-		/// Result of mapping ConnectionProblem.wv when no handshake-driven disconnect was under
+		/// Result of mapping ConnectionProblem.NONE when no handshake-driven disconnect was under
 		/// way.
 		/// </summary>
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static ralridor.dhs3.Dhs3Problem NONE;
 		
 		/// <summary>
-		/// Mapped from ConnectionProblem.ww.
+		/// Mapped from ConnectionProblem.UNKNOWN_HOST.
 		/// </summary>
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static ralridor.dhs3.Dhs3Problem UNKNOWN_HOST;
 		
 		/// <summary>
-		/// Mapped from ConnectionProblem.wx.
+		/// Mapped from ConnectionProblem.CONNECTION_FAILED.
 		/// </summary>
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static ralridor.dhs3.Dhs3Problem CONNECTION_FAILED;
 		
 		/// <summary>
-		/// Mapped from ConnectionProblem.wy.
+		/// Mapped from ConnectionProblem.CONNECTION_CLOSED.
 		/// </summary>
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Enum)]
 		internal static ralridor.dhs3.Dhs3Problem CONNECTION_CLOSED;

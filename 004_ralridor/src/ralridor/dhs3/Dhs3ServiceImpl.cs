@@ -304,13 +304,13 @@ namespace ralridor.dhs3
 				ralridor.dhs3.Dhs3Problem dhs3Problem = convertProblem(problem);
 				// wv normally maps to None. After a Slave or Unknown handshake reply, it is
 				// reported as the matching reason instead.
-				if ((object) problem == (object) ralridor.connection.ConnectionProblem.wv && (object) readers.getState(name) == (object) ralridor.dhs3.Dhs3State.DISCONNECTING_AS_SLAVE)
+				if ((object) problem == (object) ralridor.connection.ConnectionProblem.NONE && (object) readers.getState(name) == (object) ralridor.dhs3.Dhs3State.DISCONNECTING_AS_SLAVE)
 				{
 					dhs3Problem = ralridor.dhs3.Dhs3Problem.SLAVE_CONNECTION;
 				}
 				else
 				{
-					if ((object) problem == (object) ralridor.connection.ConnectionProblem.wv && (object) readers.getState(name) == (object) ralridor.dhs3.Dhs3State.DISCONNECTING_AS_UNKNOWN)
+					if ((object) problem == (object) ralridor.connection.ConnectionProblem.NONE && (object) readers.getState(name) == (object) ralridor.dhs3.Dhs3State.DISCONNECTING_AS_UNKNOWN)
 					{
 						dhs3Problem = ralridor.dhs3.Dhs3Problem.UNKNOWN_CONNECTION;
 					}
@@ -394,7 +394,7 @@ namespace ralridor.dhs3
 				ralridor.dhs3.Dhs3ServiceImpl.SwitchMap.problemSwitch = new int[(int) ralridor.connection.ConnectionProblem.values().Length];
 				try
 				{
-					ralridor.dhs3.Dhs3ServiceImpl.SwitchMap.problemSwitch[(int) ralridor.connection.ConnectionProblem.wy.ordinal()] = 1;
+					ralridor.dhs3.Dhs3ServiceImpl.SwitchMap.problemSwitch[(int) ralridor.connection.ConnectionProblem.CONNECTION_CLOSED.ordinal()] = 1;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
@@ -402,7 +402,7 @@ namespace ralridor.dhs3
 				
 				try
 				{
-					ralridor.dhs3.Dhs3ServiceImpl.SwitchMap.problemSwitch[(int) ralridor.connection.ConnectionProblem.wx.ordinal()] = 2;
+					ralridor.dhs3.Dhs3ServiceImpl.SwitchMap.problemSwitch[(int) ralridor.connection.ConnectionProblem.CONNECTION_FAILED.ordinal()] = 2;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
@@ -410,7 +410,7 @@ namespace ralridor.dhs3
 				
 				try
 				{
-					ralridor.dhs3.Dhs3ServiceImpl.SwitchMap.problemSwitch[(int) ralridor.connection.ConnectionProblem.ww.ordinal()] = 3;
+					ralridor.dhs3.Dhs3ServiceImpl.SwitchMap.problemSwitch[(int) ralridor.connection.ConnectionProblem.UNKNOWN_HOST.ordinal()] = 3;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{
@@ -418,7 +418,7 @@ namespace ralridor.dhs3
 				
 				try
 				{
-					ralridor.dhs3.Dhs3ServiceImpl.SwitchMap.problemSwitch[(int) ralridor.connection.ConnectionProblem.wv.ordinal()] = 4;
+					ralridor.dhs3.Dhs3ServiceImpl.SwitchMap.problemSwitch[(int) ralridor.connection.ConnectionProblem.NONE.ordinal()] = 4;
 				}
 				catch (global::java.lang.NoSuchFieldError)
 				{

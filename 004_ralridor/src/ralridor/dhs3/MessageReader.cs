@@ -91,21 +91,21 @@ private int readLength()
             switch ((sbyte)bytes[0])
             {
                 case 4:
-                    msg.setCommand(Dhs3Command.zv);
+                    msg.setCommand(Dhs3Command.Data);
                     break;
                 case 67:
-                    msg.setCommand(Dhs3Command.zt);
+                    msg.setCommand(Dhs3Command.Client);
                     break;
                 case 80:
-                    msg.setCommand(Dhs3Command.zu);
+                    msg.setCommand(Dhs3Command.Primary);
                     break;
                 case 83:
-                    msg.setCommand(Dhs3Command.zw);
+                    msg.setCommand(Dhs3Command.Slave);
                     break;
                 // Unknown codes are not rejected; they still yield a message carrying the
                 // remaining bytes.
                 default:
-                    msg.setCommand(Dhs3Command.zs);
+                    msg.setCommand(Dhs3Command.Unknown);
                     break;
             }
             // The length includes the command byte, so a length of 5 gives 4 data bytes and a

@@ -51,7 +51,7 @@ namespace ralridor.impl
 		{
 			if (request == null)
 			{
-				throw this.exceptionFactory.createZaldatoProblemException(Problem.app, "'request' is null");
+				throw this.exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, "'request' is null");
 			}
 			ralridor.impl.ResponseImpl responseImpl = new ralridor.impl.ResponseImpl();
 			this.getApi().get(responseImpl, this.name, request);
@@ -68,7 +68,7 @@ namespace ralridor.impl
 		{
 			if (request == null)
 			{
-				throw this.exceptionFactory.createZaldatoProblemException(Problem.app, "'request' is null");
+				throw this.exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, "'request' is null");
 			}
 			ralridor.impl.ResponseImpl responseImpl = new ralridor.impl.ResponseImpl();
 			this.getApi().set(responseImpl, this.name, request);
@@ -84,7 +84,7 @@ namespace ralridor.impl
 		{
 			if (request == null)
 			{
-				throw this.exceptionFactory.createZaldatoProblemException(Problem.app, "'request' is null");
+				throw this.exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, "'request' is null");
 			}
 			ralridor.impl.ResponseImpl responseImpl = new ralridor.impl.ResponseImpl();
 			this.getApi().create(responseImpl, this.name, request);
@@ -97,7 +97,7 @@ namespace ralridor.impl
 		{
 			if (request == null)
 			{
-				throw this.exceptionFactory.createZaldatoProblemException(Problem.app, "'request' is null");
+				throw this.exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, "'request' is null");
 			}
 			ralridor.impl.ResponseImpl responseImpl = new ralridor.impl.ResponseImpl();
 			this.getApi().delete(responseImpl, this.name, request);
@@ -114,7 +114,7 @@ namespace ralridor.impl
 		{
 			if (action == null || request == null)
 			{
-				throw this.exceptionFactory.createZaldatoProblemException(Problem.app, (action == null) ? "'action' is null" : "'request' is null");
+				throw this.exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, (action == null) ? "'action' is null" : "'request' is null");
 			}
 			ralridor.impl.ResponseImpl responseImpl = new ralridor.impl.ResponseImpl();
 			this.getApi().action(responseImpl, this.name, action.name(), request);
@@ -359,7 +359,7 @@ namespace ralridor.impl
 		{
 			if (request == null)
 			{
-				throw this.exceptionFactory.createZaldatoProblemException(Problem.app, "'request' is null");
+				throw this.exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, "'request' is null");
 			}
 			ralridor.impl.RequestImpl requestImpl = (ralridor.impl.RequestImpl)request;
 			this.create(requestImpl.getZaldatoObject());
@@ -375,7 +375,7 @@ namespace ralridor.impl
 		{
 			if (request == null)
 			{
-				throw this.exceptionFactory.createZaldatoProblemException(Problem.app, "'request' is null");
+				throw this.exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, "'request' is null");
 			}
 			ralridor.impl.RequestImpl requestImpl = (ralridor.impl.RequestImpl)request;
 			this.delete(requestImpl.getZaldatoObject());
@@ -391,7 +391,7 @@ namespace ralridor.impl
 		{
 			if (action == null || request == null)
 			{
-				throw this.exceptionFactory.createZaldatoProblemException(Problem.app, (action == null) ? "'action' is null" : "'request' is null");
+				throw this.exceptionFactory.createZaldatoProblemException(Problem.NULL_PARAMETER, (action == null) ? "'action' is null" : "'request' is null");
 			}
 			ralridor.impl.RequestImpl requestImpl = (ralridor.impl.RequestImpl)request;
 			this.action(action, requestImpl.getZaldatoObject());

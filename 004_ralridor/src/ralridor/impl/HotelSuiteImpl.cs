@@ -68,9 +68,9 @@ namespace ralridor.impl
 			}
 			catch (ZaldatoProblemException mpe)
 			{
-				// A ZaldatoProblemException with Problem.aqr is taken as "no rooms" and yields an
+				// A ZaldatoProblemException with Problem.NoSuchObjectInstance is taken as "no rooms" and yields an
 				// empty list. Any other problem propagates.
-				if (!mpe.getProblem().equals(Problem.aqr))
+				if (!mpe.getProblem().equals(Problem.NoSuchObjectInstance))
 				{
 					throw;
 				}

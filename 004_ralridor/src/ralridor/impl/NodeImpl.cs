@@ -79,7 +79,7 @@ namespace ralridor.impl
                         bean.setStationType(global::ralridor.StationType.valueOf(global::java.lang.Object.instancehelper_toString(attribute.getValue())));
                     }
                     catch (global::java.lang.IllegalArgumentException) {
-                        bean.setStationType(global::ralridor.StationType.bgb);
+                        bean.setStationType(global::ralridor.StationType.UNKNOWN);
                     }
                 }
                 else if (global::java.lang.String.instancehelper_equals("Public_Network_Category_Id", (object)attribute.getId())) {
@@ -617,7 +617,7 @@ namespace ralridor.impl
         {
             global::ralridor.core.ZaldatoObject request = this.getZaldatoObjectFactory().createZaldatoObject();
             request.setObjectClass("Broadcast").addObjectInstance(this.getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(global::java.lang.Integer.valueOf(1))).addObjectInstance(this.getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(global::java.lang.Integer.valueOf(1))).addObjectInstance(this.getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(global::java.lang.Integer.valueOf(1)));
-            this.getConnection().action(Action.sy, request);
+            this.getConnection().action(Action.Immediate_activation, request);
         }
         
         [global::IKVM.Attributes.ThrowsAttribute(new string[] {

@@ -13,8 +13,8 @@ namespace ralridor.impl
         }
 
         /// <summary>
-        /// Never returns null. A missing error or cause gives Problem.aps, and an unlisted cause
-        /// gives Problem.aqx.
+        /// Never returns null. A missing error or cause gives Problem.None, and an unlisted cause
+        /// gives Problem.UNSPECIFIED.
         /// </summary>
         public virtual Problem convertProblem(CoreError error)
         {
@@ -22,64 +22,64 @@ namespace ralridor.impl
             // operator the types define.
             if ((object)error == null || (object)error.getProblem() == null)
             {
-                return Problem.aps;
+                return Problem.None;
             }
 
             ZaldatoProblem problem = error.getProblem();
 
             // The first matching line returns. A cause with no line here falls through to
-            // Problem.aqx.
-            if (problem == ZaldatoProblem.ya) return Problem.apw;
-            if (problem == ZaldatoProblem.xz) return Problem.apv;
-            if (problem == ZaldatoProblem.xy) return Problem.apu;
-            if (problem == ZaldatoProblem.yb) return Problem.apx;
-            if (problem == ZaldatoProblem.yc) return Problem.apy;
-            if (problem == ZaldatoProblem.xn) return Problem.aph;
-            // xx shares Problem.aps with a missing error or cause, so callers cannot tell these
+            // Problem.UNSPECIFIED.
+            if (problem == ZaldatoProblem.ConnectionClosed) return Problem.ConnectionClosed;
+            if (problem == ZaldatoProblem.ConnectionFailed) return Problem.ConnectionFailed;
+            if (problem == ZaldatoProblem.UnknownHost) return Problem.UnknownHost;
+            if (problem == ZaldatoProblem.SlaveConnection) return Problem.SlaveConnection;
+            if (problem == ZaldatoProblem.NoPrimaryOrSlaveConnection) return Problem.NoPrimaryOrSlaveConnection;
+            if (problem == ZaldatoProblem.RoseProblem) return Problem.RoseProblem;
+            // xx shares Problem.None with a missing error or cause, so callers cannot tell these
             // cases apart.
-            if (problem == ZaldatoProblem.xx) return Problem.aps;
-            if (problem == ZaldatoProblem.yd) return Problem.apz;
-            if (problem == ZaldatoProblem.ye) return Problem.aqa;
-            if (problem == ZaldatoProblem.yf) return Problem.aqb;
-            if (problem == ZaldatoProblem.yg) return Problem.aqc;
-            if (problem == ZaldatoProblem.yh) return Problem.aqd;
-            if (problem == ZaldatoProblem.yi) return Problem.aqe;
-            if (problem == ZaldatoProblem.yj) return Problem.aqf;
-            if (problem == ZaldatoProblem.yk) return Problem.aqg;
-            if (problem == ZaldatoProblem.yl) return Problem.aqh;
-            if (problem == ZaldatoProblem.ym) return Problem.aqi;
-            if (problem == ZaldatoProblem.yn) return Problem.aqj;
-            if (problem == ZaldatoProblem.yo) return Problem.aqk;
-            if (problem == ZaldatoProblem.yp) return Problem.aql;
-            if (problem == ZaldatoProblem.yq) return Problem.aqm;
-            if (problem == ZaldatoProblem.yr) return Problem.aqn;
-            if (problem == ZaldatoProblem.ys) return Problem.aqo;
-            if (problem == ZaldatoProblem.yt) return Problem.aqp;
-            if (problem == ZaldatoProblem.yu) return Problem.aqq;
-            if (problem == ZaldatoProblem.yv) return Problem.aqr;
-            if (problem == ZaldatoProblem.yw) return Problem.aqs;
-            if (problem == ZaldatoProblem.yx) return Problem.aqt;
-            if (problem == ZaldatoProblem.yy) return Problem.aqu;
-            if (problem == ZaldatoProblem.yz) return Problem.aqv;
-            if (problem == ZaldatoProblem.za) return Problem.aqw;
-            if (problem == ZaldatoProblem.xg) return Problem.apc;
-            if (problem == ZaldatoProblem.xv) return Problem.apq;
-            if (problem == ZaldatoProblem.xw) return Problem.apr;
-            if (problem == ZaldatoProblem.xq) return Problem.apl;
-            if (problem == ZaldatoProblem.xs) return Problem.apn;
-            if (problem == ZaldatoProblem.xo) return Problem.apj;
-            if (problem == ZaldatoProblem.xh) return Problem.apd;
-            if (problem == ZaldatoProblem.xp) return Problem.apk;
-            if (problem == ZaldatoProblem.xu) return Problem.app;
-            if (problem == ZaldatoProblem.xr) return Problem.apm;
-            if (problem == ZaldatoProblem.xf) return Problem.apb;
-            if (problem == ZaldatoProblem.xt) return Problem.apo;
-            if (problem == ZaldatoProblem.xm) return Problem.apg;
-            if (problem == ZaldatoProblem.xi) return Problem.ape;
-            if (problem == ZaldatoProblem.xj) return Problem.apf;
+            if (problem == ZaldatoProblem.NoError) return Problem.None;
+            if (problem == ZaldatoProblem.AccessDenied) return Problem.AccessDenied;
+            if (problem == ZaldatoProblem.ClassInstanceConflict) return Problem.ClassInstanceConflict;
+            if (problem == ZaldatoProblem.ComplexityLimitation) return Problem.ComplexityLimitation;
+            if (problem == ZaldatoProblem.DuplicateManagedObjectInstance) return Problem.DuplicateManagedObjectInstance;
+            if (problem == ZaldatoProblem.GetListError) return Problem.GetListError;
+            if (problem == ZaldatoProblem.InvalidArgumentValue) return Problem.InvalidArgumentValue;
+            if (problem == ZaldatoProblem.InvalidAttributeValue) return Problem.InvalidAttributeValue;
+            if (problem == ZaldatoProblem.InvalidFilter) return Problem.InvalidFilter;
+            if (problem == ZaldatoProblem.InvalidObjectInstance) return Problem.InvalidObjectInstance;
+            if (problem == ZaldatoProblem.InvalidScope) return Problem.InvalidScope;
+            if (problem == ZaldatoProblem.MissingAttributeValue) return Problem.MissingAttributeValue;
+            if (problem == ZaldatoProblem.MistypedOperation) return Problem.MistypedOperation;
+            if (problem == ZaldatoProblem.NoSuchAction) return Problem.NoSuchAction;
+            if (problem == ZaldatoProblem.NoSuchArgument) return Problem.NoSuchArgument;
+            if (problem == ZaldatoProblem.NoSuchAttribute) return Problem.NoSuchAttribute;
+            if (problem == ZaldatoProblem.NoSuchEventType) return Problem.NoSuchEventType;
+            if (problem == ZaldatoProblem.NoSuchInvokeId) return Problem.NoSuchInvokeId;
+            if (problem == ZaldatoProblem.NoSuchObjectClass) return Problem.NoSuchObjectClass;
+            if (problem == ZaldatoProblem.NoSuchObjectInstance) return Problem.NoSuchObjectInstance;
+            if (problem == ZaldatoProblem.NoSuchReferenceObject) return Problem.NoSuchReferenceObject;
+            if (problem == ZaldatoProblem.OperationCancelled) return Problem.OperationCancelled;
+            if (problem == ZaldatoProblem.ProcessingFailure) return Problem.ProcessingFailure;
+            if (problem == ZaldatoProblem.SetListError) return Problem.SetListError;
+            if (problem == ZaldatoProblem.SyncNotSupported) return Problem.SyncNotSupported;
+            if (problem == ZaldatoProblem.AttachingMibAlreadyInProgress) return Problem.AttachingMibAlreadyInProgress;
+            if (problem == ZaldatoProblem.BadParameterValue) return Problem.INVALID_PARAMETER;
+            if (problem == ZaldatoProblem.zaldatoSessionAlreadyExists) return Problem.DuplicateConnection;
+            if (problem == ZaldatoProblem.InitNotMade) return Problem.InitNotMade;
+            if (problem == ZaldatoProblem.MacAddressAlreadyUsed) return Problem.MacAddressAlreadyUsed;
+            if (problem == ZaldatoProblem.zaldatoProblem) return Problem.ZaldatoProblem;
+            if (problem == ZaldatoProblem.MibError) return Problem.BAD_MIB;
+            if (problem == ZaldatoProblem.zaldatoSessionNotFound) return Problem.NoSuchConnection;
+            if (problem == ZaldatoProblem.zaldatoParameterNeeded) return Problem.NULL_PARAMETER;
+            if (problem == ZaldatoProblem.ResourceLimitation) return Problem.ResourceLimitation;
+            if (problem == ZaldatoProblem.TimeOut) return Problem.TimeOut;
+            if (problem == ZaldatoProblem.TypeModificationNotAllowed) return Problem.TypeModificationNotAllowed;
+            if (problem == ZaldatoProblem.CmiseProblem) return Problem.CmiseProblem;
+            if (problem == ZaldatoProblem.MibObjectNotFound) return Problem.MibObjectNotFound;
+            if (problem == ZaldatoProblem.MibParsingError) return Problem.MibParsingError;
 
             // Fallback for every ZaldatoProblem value not listed above.
-            return Problem.aqx;
+            return Problem.UNSPECIFIED;
         }
     }
 }

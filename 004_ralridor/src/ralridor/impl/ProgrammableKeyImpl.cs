@@ -385,7 +385,7 @@ public class ProgrammableKeyImpl : global::java.lang.Object, global::ralridor.Pr
     public override string toString() {
         // Lists every field by reflection, so new fields appear in the output without any change
         // here.
-        return global::org.apache.commons.lang.builder.ToStringBuilder.reflectionToString((object) this, global::org.apache.commons.lang.builder.ToStringStyle.bmy);
+        return global::org.apache.commons.lang.builder.ToStringBuilder.reflectionToString((object) this, global::org.apache.commons.lang.builder.ToStringStyle.SHORT_PREFIX_STYLE);
     }
 }
 

@@ -86,7 +86,7 @@ public class RepertoryKeyImpl : global::java.lang.Object, global::ralridor.Reper
 
     [global::IKVM.Attributes.LineNumberTableAttribute(82)]
     public override string toString() {
-        return global::org.apache.commons.lang.builder.ToStringBuilder.reflectionToString((object) this, global::org.apache.commons.lang.builder.ToStringStyle.bmy);
+        return global::org.apache.commons.lang.builder.ToStringBuilder.reflectionToString((object) this, global::org.apache.commons.lang.builder.ToStringStyle.SHORT_PREFIX_STYLE);
     }
 }
 

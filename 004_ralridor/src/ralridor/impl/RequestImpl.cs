@@ -132,7 +132,7 @@ public class RequestImpl : global::java.lang.Object, global::ralridor.Request {
 
     [global::IKVM.Attributes.LineNumberTableAttribute(103)]
     public override string toString() {
-        return global::org.apache.commons.lang.builder.ToStringBuilder.reflectionToString((object) this, global::org.apache.commons.lang.builder.ToStringStyle.bmz);
+        return global::org.apache.commons.lang.builder.ToStringBuilder.reflectionToString((object) this, global::org.apache.commons.lang.builder.ToStringStyle.SIMPLE_STYLE);
     }
 
     [global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {

@@ -23,65 +23,65 @@ namespace ralridor.rose {
                         // and case 6 yields awn.
                         switch (SwitchMap.generalProblem[problem.getGeneralProblem().ordinal()]) {
                             case 1:
-                                return RoseProblem.awi;
+                                return RoseProblem.UnrecognisedApdu;
                             case 2:
-                                return RoseProblem.awj;
+                                return RoseProblem.MistypedApdu;
                             case 3:
-                                return RoseProblem.awk;
+                                return RoseProblem.BadlyStructuredApdu;
                             case 4:
-                                return RoseProblem.awl;
+                                return RoseProblem.AssociationAborted;
                             case 5:
-                                return RoseProblem.awm;
+                                return RoseProblem.CommunicationsProblem;
                             case 6:
-                                return RoseProblem.awn;
+                                return RoseProblem.TimeLimitExceeded;
                             case 7:
-                                return RoseProblem.awo;
+                                return RoseProblem.TooManyOperations;
                             case 8:
-                                return RoseProblem.awp;
+                                return RoseProblem.AuthenticationFailure;
                         }
                         break;
                     case 2:
                         switch (SwitchMap.invokeProblem[problem.getInvokeProblem().ordinal()]) {
                             case 1:
-                                return RoseProblem.awq;
+                                return RoseProblem.DuplicateInvocation;
                             case 2:
-                                return RoseProblem.awr;
+                                return RoseProblem.UnrecognisedOperation;
                             case 3:
-                                return RoseProblem.aws;
+                                return RoseProblem.MistypedArgument;
                             case 4:
-                                return RoseProblem.awu;
+                                return RoseProblem.ResourceLimitation;
                             case 5:
-                                return RoseProblem.awv;
+                                return RoseProblem.InitiatorReleasing;
                             case 6:
-                                return RoseProblem.aww;
+                                return RoseProblem.UnrecognisedLinkedId;
                             case 7:
-                                return RoseProblem.awx;
+                                return RoseProblem.LinkedResponseUnexpected;
                             case 8:
-                                return RoseProblem.awy;
+                                return RoseProblem.UnexpectedChildOperation;
                         }
                         break;
                     case 3:
                         switch (SwitchMap.returnResultProblem[problem.getReturnResultProblem().ordinal()]) {
                             case 1:
-                                return RoseProblem.awz;
+                                return RoseProblem.ResultUnrecognisedInvocation;
                             case 2:
-                                return RoseProblem.axa;
+                                return RoseProblem.ResultResponseUnexpected;
                             case 3:
-                                return RoseProblem.axb;
+                                return RoseProblem.MistypedResult;
                         }
                         break;
                     case 4:
                         switch (SwitchMap.returnErrorProblem[problem.getReturnErrorProblem().ordinal()]) {
                             case 1:
-                                return RoseProblem.axc;
+                                return RoseProblem.ErrorUnrecognisedInvocation;
                             case 2:
-                                return RoseProblem.axd;
+                                return RoseProblem.ErrorResponseUnexpected;
                             case 3:
-                                return RoseProblem.axe;
+                                return RoseProblem.UnrecognisedError;
                             case 4:
-                                return RoseProblem.axf;
+                                return RoseProblem.UnexpectedError;
                             case 5:
-                                return RoseProblem.axg;
+                                return RoseProblem.MistypedParameter;
                         }
                         break;
                 }

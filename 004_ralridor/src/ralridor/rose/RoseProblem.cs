@@ -118,32 +118,6 @@ namespace ralridor.rose
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final | Modifiers.Synthetic)]
 		private static RoseProblem[] allValues;
 
-		// The names ProblemConverter reads, in declaration order (the sequence has no awt).
-		public static RoseProblem awi { get { return unrecognisedApdu; } }
-		public static RoseProblem awj { get { return mistypedApdu; } }
-		public static RoseProblem awk { get { return badlyStructuredApdu; } }
-		public static RoseProblem awl { get { return associationAborted; } }
-		public static RoseProblem awm { get { return communicationsProblem; } }
-		public static RoseProblem awn { get { return timeLimitExceeded; } }
-		public static RoseProblem awo { get { return tooManyOperations; } }
-		public static RoseProblem awp { get { return authenticationFailure; } }
-		public static RoseProblem awq { get { return duplicateInvocation; } }
-		public static RoseProblem awr { get { return unrecognisedOperation; } }
-		public static RoseProblem aws { get { return mistypedArgument; } }
-		public static RoseProblem awu { get { return resourceLimitation; } }
-		public static RoseProblem awv { get { return initiatorReleasing; } }
-		public static RoseProblem aww { get { return unrecognisedLinkedId; } }
-		public static RoseProblem awx { get { return linkedResponseUnexpected; } }
-		public static RoseProblem awy { get { return unexpectedChildOperation; } }
-		public static RoseProblem awz { get { return resultUnrecognisedInvocation; } }
-		public static RoseProblem axa { get { return resultResponseUnexpected; } }
-		public static RoseProblem axb { get { return mistypedResult; } }
-		public static RoseProblem axc { get { return errorUnrecognisedInvocation; } }
-		public static RoseProblem axd { get { return errorResponseUnexpected; } }
-		public static RoseProblem axe { get { return unrecognisedError; } }
-		public static RoseProblem axf { get { return unexpectedError; } }
-		public static RoseProblem axg { get { return mistypedParameter; } }
-
 		/// <summary>
 		/// Returns a fresh copy on every call, so callers cannot change allValues. Each call
 		/// allocates one array.

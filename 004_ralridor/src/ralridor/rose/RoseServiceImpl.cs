@@ -260,42 +260,42 @@ namespace ralridor.rose
 				acseProblemMap = new int[AcseProblem.values().Length];
 				try
 				{
-					acseProblemMap[AcseProblem.ri.ordinal()] = 1;
+					acseProblemMap[AcseProblem.ConnectionClosed.ordinal()] = 1;
 				}
 				catch (System.Exception ex) when (ByteCodeHelper.MapException<NoSuchFieldError>(ex, ByteCodeHelper.MapFlags.None) != null)
 				{
 				}
 				try
 				{
-					acseProblemMap[AcseProblem.rh.ordinal()] = 2;
+					acseProblemMap[AcseProblem.ConnectionFailed.ordinal()] = 2;
 				}
 				catch (System.Exception ex) when (ByteCodeHelper.MapException<NoSuchFieldError>(ex, ByteCodeHelper.MapFlags.None) != null)
 				{
 				}
 				try
 				{
-					acseProblemMap[AcseProblem.rg.ordinal()] = 3;
+					acseProblemMap[AcseProblem.UnknownHost.ordinal()] = 3;
 				}
 				catch (System.Exception ex) when (ByteCodeHelper.MapException<NoSuchFieldError>(ex, ByteCodeHelper.MapFlags.None) != null)
 				{
 				}
 				try
 				{
-					acseProblemMap[AcseProblem.rk.ordinal()] = 4;
+					acseProblemMap[AcseProblem.UnknownConnection.ordinal()] = 4;
 				}
 				catch (System.Exception ex) when (ByteCodeHelper.MapException<NoSuchFieldError>(ex, ByteCodeHelper.MapFlags.None) != null)
 				{
 				}
 				try
 				{
-					acseProblemMap[AcseProblem.rj.ordinal()] = 5;
+					acseProblemMap[AcseProblem.SlaveConnection.ordinal()] = 5;
 				}
 				catch (System.Exception ex) when (ByteCodeHelper.MapException<NoSuchFieldError>(ex, ByteCodeHelper.MapFlags.None) != null)
 				{
 				}
 				try
 				{
-					acseProblemMap[AcseProblem.rf.ordinal()] = 6;
+					acseProblemMap[AcseProblem.None.ordinal()] = 6;
 				}
 				catch (System.Exception ex) when (ByteCodeHelper.MapException<NoSuchFieldError>(ex, ByteCodeHelper.MapFlags.None) != null)
 				{

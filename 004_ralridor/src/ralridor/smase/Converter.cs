@@ -33,178 +33,178 @@ namespace ralridor.smase
 				{
 					case 1:
 					{
-						return ralridor.smase.SmaseProblem.bch;
+						return ralridor.smase.SmaseProblem.CmiseProblem;
 					}
 					
 					case 2:
 					{
-						return ralridor.smase.SmaseProblem.bci;
+						return ralridor.smase.SmaseProblem.RoseProblem;
 					}
 					
 					case 3:
 					{
-						return ralridor.smase.SmaseProblem.bck;
+						return ralridor.smase.SmaseProblem.UnknownHost;
 					}
 					
 					case 4:
 					{
-						return ralridor.smase.SmaseProblem.bcl;
+						return ralridor.smase.SmaseProblem.ConnectionFailed;
 					}
 					
 					case 5:
 					{
-						return ralridor.smase.SmaseProblem.bcm;
+						return ralridor.smase.SmaseProblem.ConnectionClosed;
 					}
 					
 					// Cases are paired constant by constant rather than in name order: uv, stored
 					// as 6, gives bco, while uu, stored as 7, gives bcn.
 					case 6:
 					{
-						return ralridor.smase.SmaseProblem.bco;
+						return ralridor.smase.SmaseProblem.UnknownConnection;
 					}
 					
 					case 7:
 					{
-						return ralridor.smase.SmaseProblem.bcn;
+						return ralridor.smase.SmaseProblem.SlaveConnection;
 					}
 					
 					case 8:
 					{
-						return ralridor.smase.SmaseProblem.bcp;
+						return ralridor.smase.SmaseProblem.AccessDenied;
 					}
 					
 					case 9:
 					{
-						return ralridor.smase.SmaseProblem.bcq;
+						return ralridor.smase.SmaseProblem.ClassInstanceConflict;
 					}
 					
 					case 10:
 					{
-						return ralridor.smase.SmaseProblem.bcr;
+						return ralridor.smase.SmaseProblem.ComplexityLimitation;
 					}
 					
 					case 11:
 					{
-						return ralridor.smase.SmaseProblem.bcs;
+						return ralridor.smase.SmaseProblem.DuplicateManagedObjectInstance;
 					}
 					
 					case 12:
 					{
-						return ralridor.smase.SmaseProblem.bct;
+						return ralridor.smase.SmaseProblem.GetListError;
 					}
 					
 					case 13:
 					{
-						return ralridor.smase.SmaseProblem.bcu;
+						return ralridor.smase.SmaseProblem.InvalidArgumentValue;
 					}
 					
 					case 14:
 					{
-						return ralridor.smase.SmaseProblem.bcv;
+						return ralridor.smase.SmaseProblem.InvalidAttributeValue;
 					}
 					
 					case 15:
 					{
-						return ralridor.smase.SmaseProblem.bcw;
+						return ralridor.smase.SmaseProblem.InvalidScopeValue;
 					}
 					
 					case 16:
 					{
-						return ralridor.smase.SmaseProblem.bcx;
+						return ralridor.smase.SmaseProblem.InvalidObjectInstance;
 					}
 					
 					case 17:
 					{
-						return ralridor.smase.SmaseProblem.bcy;
+						return ralridor.smase.SmaseProblem.InvalidScope;
 					}
 					
 					case 18:
 					{
-						return ralridor.smase.SmaseProblem.bcz;
+						return ralridor.smase.SmaseProblem.MissingAttributeValue;
 					}
 					
 					case 19:
 					{
-						return ralridor.smase.SmaseProblem.bda;
+						return ralridor.smase.SmaseProblem.MistypedOperation;
 					}
 					
 					case 20:
 					{
-						return ralridor.smase.SmaseProblem.bdb;
+						return ralridor.smase.SmaseProblem.NoSuchAction;
 					}
 					
 					case 21:
 					{
-						return ralridor.smase.SmaseProblem.bdc;
+						return ralridor.smase.SmaseProblem.NoSuchArgument;
 					}
 					
 					case 22:
 					{
-						return ralridor.smase.SmaseProblem.bdd;
+						return ralridor.smase.SmaseProblem.NoSuchAttribute;
 					}
 					
 					case 23:
 					{
-						return ralridor.smase.SmaseProblem.bde;
+						return ralridor.smase.SmaseProblem.NoSuchEventType;
 					}
 					
 					case 24:
 					{
-						return ralridor.smase.SmaseProblem.bdf;
+						return ralridor.smase.SmaseProblem.NoSuchInvokeId;
 					}
 					
 					case 25:
 					{
-						return ralridor.smase.SmaseProblem.bdg;
+						return ralridor.smase.SmaseProblem.NoSuchObjectClass;
 					}
 					
 					case 26:
 					{
-						return ralridor.smase.SmaseProblem.bdh;
+						return ralridor.smase.SmaseProblem.NoSuchObjectInstance;
 					}
 					
 					case 27:
 					{
-						return ralridor.smase.SmaseProblem.bdi;
+						return ralridor.smase.SmaseProblem.NoSuchReferenceObject;
 					}
 					
 					case 28:
 					{
-						return ralridor.smase.SmaseProblem.bdj;
+						return ralridor.smase.SmaseProblem.OperationCancelled;
 					}
 					
 					case 29:
 					{
-						return ralridor.smase.SmaseProblem.bdk;
+						return ralridor.smase.SmaseProblem.ProcessingFailure;
 					}
 					
 					case 30:
 					{
-						return ralridor.smase.SmaseProblem.bdl;
+						return ralridor.smase.SmaseProblem.SetListError;
 					}
 					
 					case 31:
 					{
-						return ralridor.smase.SmaseProblem.bdm;
+						return ralridor.smase.SmaseProblem.SyncNotSupported;
 					}
 					
 					case 32:
 					{
-						return ralridor.smase.SmaseProblem.bdn;
+						return ralridor.smase.SmaseProblem.Timeout;
 					}
 					
 					// uq is stored last, as 33, yet it maps to bcj, which sits between bci and bck
 					// in name order.
 					case 33:
 					{
-						return ralridor.smase.SmaseProblem.bcj;
+						return ralridor.smase.SmaseProblem.None;
 					}
 					
 					// This covers table slots left at 0, whether the constant was never listed or
 					// was missing when the table was built. It returns the same value as case 1.
 					default:
 					{
-						return ralridor.smase.SmaseProblem.bch;
+						return ralridor.smase.SmaseProblem.CmiseProblem;
 					}
 					
 				}
@@ -228,77 +228,77 @@ namespace ralridor.smase
 			{
 				case 1:
 				{
-					return ralridor.smase.SmaseEvent.bao;
+					return ralridor.smase.SmaseEvent.AttributeValueChange;
 				}
 				
 				case 2:
 				{
-					return ralridor.smase.SmaseEvent.bap;
+					return ralridor.smase.SmaseEvent.TransmissionAlarm;
 				}
 				
 				case 3:
 				{
-					return ralridor.smase.SmaseEvent.baq;
+					return ralridor.smase.SmaseEvent.EnvironmentalAlarm;
 				}
 				
 				case 4:
 				{
-					return ralridor.smase.SmaseEvent.bar;
+					return ralridor.smase.SmaseEvent.EquipmentAlarm;
 				}
 				
 				case 5:
 				{
-					return ralridor.smase.SmaseEvent.bas;
+					return ralridor.smase.SmaseEvent.IntegrityViolation;
 				}
 				
 				case 6:
 				{
-					return ralridor.smase.SmaseEvent.bat;
+					return ralridor.smase.SmaseEvent.ObjectCreation;
 				}
 				
 				case 7:
 				{
-					return ralridor.smase.SmaseEvent.bau;
+					return ralridor.smase.SmaseEvent.ObjectDeletion;
 				}
 				
 				case 8:
 				{
-					return ralridor.smase.SmaseEvent.bav;
+					return ralridor.smase.SmaseEvent.OperationalViolation;
 				}
 				
 				case 9:
 				{
-					return ralridor.smase.SmaseEvent.baw;
+					return ralridor.smase.SmaseEvent.PhysicalViolation;
 				}
 				
 				case 10:
 				{
-					return ralridor.smase.SmaseEvent.bax;
+					return ralridor.smase.SmaseEvent.ProcessingAlarm;
 				}
 				
 				case 11:
 				{
-					return ralridor.smase.SmaseEvent.bay;
+					return ralridor.smase.SmaseEvent.ServiceAlarm;
 				}
 				
 				case 12:
 				{
-					return ralridor.smase.SmaseEvent.baz;
+					return ralridor.smase.SmaseEvent.RelationshipChange;
 				}
 				
 				case 13:
 				{
-					return ralridor.smase.SmaseEvent.bba;
+					return ralridor.smase.SmaseEvent.SecurityViolation;
 				}
 				
 				case 14:
 				{
-					return ralridor.smase.SmaseEvent.bbb;
+					return ralridor.smase.SmaseEvent.StateChange;
 				}
 				
 				case 15:
 				{
-					return ralridor.smase.SmaseEvent.bbc;
+					return ralridor.smase.SmaseEvent.TimeViolation;
 				}
 				
 				// An unknown event code gives no result instead of a fallback, unlike
@@ -342,41 +342,41 @@ namespace ralridor.smase
 				// Each assignment sits in its own try block. If a constant is absent at run time,
 				// only its slot stays 0 and falls to default, and the other entries still get
 				// filled.
-				try { problemCases[global::ralridor.cmise.CmiseProblem.uo.ordinal()] = 1; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.un.ordinal()] = 2; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.ur.ordinal()] = 3; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.us.ordinal()] = 4; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.ut.ordinal()] = 5; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.uv.ordinal()] = 6; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.uu.ordinal()] = 7; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.uw.ordinal()] = 8; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.ux.ordinal()] = 9; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.uy.ordinal()] = 10; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.uz.ordinal()] = 11; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.va.ordinal()] = 12; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vb.ordinal()] = 13; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vc.ordinal()] = 14; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vd.ordinal()] = 15; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.ve.ordinal()] = 16; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vf.ordinal()] = 17; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vg.ordinal()] = 18; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vh.ordinal()] = 19; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vi.ordinal()] = 20; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vj.ordinal()] = 21; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vk.ordinal()] = 22; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vl.ordinal()] = 23; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vm.ordinal()] = 24; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vn.ordinal()] = 25; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vo.ordinal()] = 26; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vp.ordinal()] = 27; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vq.ordinal()] = 28; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vr.ordinal()] = 29; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vs.ordinal()] = 30; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vt.ordinal()] = 31; } catch (global::java.lang.NoSuchFieldError) { }
-				try { problemCases[global::ralridor.cmise.CmiseProblem.vu.ordinal()] = 32; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.CmiseProblemValue.ordinal()] = 1; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.RoseProblem.ordinal()] = 2; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.UnknownHost.ordinal()] = 3; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.ConnectionFailed.ordinal()] = 4; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.ConnectionClosed.ordinal()] = 5; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.UnknownConnection.ordinal()] = 6; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.SlaveConnection.ordinal()] = 7; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.AccessDenied.ordinal()] = 8; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.ClassInstanceConflict.ordinal()] = 9; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.ComplexityLimitation.ordinal()] = 10; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.DuplicateManagedObjectInstance.ordinal()] = 11; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.GetListError.ordinal()] = 12; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.InvalidArgumentValue.ordinal()] = 13; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.InvalidAttributeValue.ordinal()] = 14; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.InvalidFilter.ordinal()] = 15; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.InvalidObjectInstance.ordinal()] = 16; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.InvalidScope.ordinal()] = 17; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.MissingAttributeValue.ordinal()] = 18; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.MistypedOperation.ordinal()] = 19; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.NoSuchAction.ordinal()] = 20; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.NoSuchArgument.ordinal()] = 21; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.NoSuchAttribute.ordinal()] = 22; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.NoSuchEventType.ordinal()] = 23; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.NoSuchInvokeId.ordinal()] = 24; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.NoSuchObjectClass.ordinal()] = 25; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.NoSuchObjectInstance.ordinal()] = 26; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.NoSuchReferenceObject.ordinal()] = 27; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.OperationCancelled.ordinal()] = 28; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.ProcessingFailure.ordinal()] = 29; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.SetListError.ordinal()] = 30; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.SyncNotSupported.ordinal()] = 31; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.Timeout.ordinal()] = 32; } catch (global::java.lang.NoSuchFieldError) { }
 				// The numbers 1 to 33 written here must match the case labels in convertProblem.
 				// Changing one side alone remaps problems silently.
-				try { problemCases[global::ralridor.cmise.CmiseProblem.uq.ordinal()] = 33; } catch (global::java.lang.NoSuchFieldError) { }
+				try { problemCases[global::ralridor.cmise.CmiseProblem.None.ordinal()] = 33; } catch (global::java.lang.NoSuchFieldError) { }
 			}
 			
 			/// <summary>

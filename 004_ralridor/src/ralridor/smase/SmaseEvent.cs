@@ -67,23 +67,6 @@ namespace ralridor.smase
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final | Modifiers.Synthetic)]
 		private static SmaseEvent[] enumValues;
 
-		// The names the smase Converter reads, in declaration order.
-		public static SmaseEvent bao { get { return attributeValueChange; } }
-		public static SmaseEvent bap { get { return transmissionAlarm; } }
-		public static SmaseEvent baq { get { return environmentalAlarm; } }
-		public static SmaseEvent bar { get { return equipmentAlarm; } }
-		public static SmaseEvent bas { get { return integrityViolation; } }
-		public static SmaseEvent bat { get { return objectCreation; } }
-		public static SmaseEvent bau { get { return objectDeletion; } }
-		public static SmaseEvent bav { get { return operationalViolation; } }
-		public static SmaseEvent baw { get { return physicalViolation; } }
-		public static SmaseEvent bax { get { return processingAlarm; } }
-		public static SmaseEvent bay { get { return serviceAlarm; } }
-		public static SmaseEvent baz { get { return relationshipChange; } }
-		public static SmaseEvent bba { get { return securityViolation; } }
-		public static SmaseEvent bbb { get { return stateChange; } }
-		public static SmaseEvent bbc { get { return timeViolation; } }
-
 		[LineNumberTable(4)]
 		[Signature("()V")]
 		private SmaseEvent(string name, int ordinal)

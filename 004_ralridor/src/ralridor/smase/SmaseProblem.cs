@@ -100,47 +100,6 @@ namespace ralridor.smase
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
 		private static global::ralridor.smase.SmaseProblem[] allValues;
 
-		// The names the smase Converter and the core problem converter read, in declaration order
-		// (the sequence has no bcc).
-		public static SmaseProblem bcb { get { return mibError; } }
-		public static SmaseProblem bcd { get { return mibNotAttached; } }
-		public static SmaseProblem bce { get { return mibNotReady; } }
-		public static SmaseProblem bcf { get { return mibObjectNotFound; } }
-		public static SmaseProblem bcg { get { return mibParsingError; } }
-		public static SmaseProblem bch { get { return cmiseProblem; } }
-		public static SmaseProblem bci { get { return roseProblem; } }
-		public static SmaseProblem bcj { get { return none; } }
-		public static SmaseProblem bck { get { return unknownHost; } }
-		public static SmaseProblem bcl { get { return connectionFailed; } }
-		public static SmaseProblem bcm { get { return connectionClosed; } }
-		public static SmaseProblem bcn { get { return slaveConnection; } }
-		public static SmaseProblem bco { get { return unknownConnection; } }
-		public static SmaseProblem bcp { get { return accessDenied; } }
-		public static SmaseProblem bcq { get { return classInstanceConflict; } }
-		public static SmaseProblem bcr { get { return complexityLimitation; } }
-		public static SmaseProblem bcs { get { return duplicateManagedObjectInstance; } }
-		public static SmaseProblem bct { get { return getListError; } }
-		public static SmaseProblem bcu { get { return invalidArgumentValue; } }
-		public static SmaseProblem bcv { get { return invalidAttributeValue; } }
-		public static SmaseProblem bcw { get { return invalidFilter; } }
-		public static SmaseProblem bcx { get { return invalidObjectInstance; } }
-		public static SmaseProblem bcy { get { return invalidScope; } }
-		public static SmaseProblem bcz { get { return missingAttributeValue; } }
-		public static SmaseProblem bda { get { return mistypedOperation; } }
-		public static SmaseProblem bdb { get { return noSuchAction; } }
-		public static SmaseProblem bdc { get { return noSuchArgument; } }
-		public static SmaseProblem bdd { get { return noSuchAttribute; } }
-		public static SmaseProblem bde { get { return noSuchEventType; } }
-		public static SmaseProblem bdf { get { return noSuchInvokeId; } }
-		public static SmaseProblem bdg { get { return noSuchObjectClass; } }
-		public static SmaseProblem bdh { get { return noSuchObjectInstance; } }
-		public static SmaseProblem bdi { get { return noSuchReferenceObject; } }
-		public static SmaseProblem bdj { get { return operationCancelled; } }
-		public static SmaseProblem bdk { get { return processingFailure; } }
-		public static SmaseProblem bdl { get { return setListError; } }
-		public static SmaseProblem bdm { get { return syncNotSupported; } }
-		public static SmaseProblem bdn { get { return timeout; } }
-
 		// The names SmaseServiceImpl reports, by meaning.
 		public static SmaseProblem NoSuchResource { get { return mibNotAttached; } }
 		public static SmaseProblem OxiMibSynchroInProgress { get { return mibNotReady; } }

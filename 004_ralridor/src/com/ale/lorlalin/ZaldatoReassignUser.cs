@@ -289,7 +289,7 @@ namespace com.ale.lorlalin
 
                         java.lang.System.@out.println ( new java.util.Date() + " resetting mac address begin");
                         myUserPrev.resetMacAddress ();
-                        myUserPrev.setStationType (StationType.bfz);
+                        myUserPrev.setStationType (StationType.NOE_C_COLOR_IP_8068s);
                         java.lang.System.@out.println ( new java.util.Date() + " resetting mac address end");
 
                         bChanged = 1;

@@ -74,7 +74,7 @@ namespace ralridor.acse.protocol
 		[global::IKVM.Attributes.LineNumberTable(52)]
 		public override string toString()
 		{
-			return global::org.apache.commons.lang.builder.ToStringBuilder.reflectionToString((object)this, global::org.apache.commons.lang.builder.ToStringStyle.bmz);
+			return global::org.apache.commons.lang.builder.ToStringBuilder.reflectionToString((object)this, global::org.apache.commons.lang.builder.ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

@@ -32,7 +32,7 @@ namespace ralridor.cmise.protocol
 
 		public override string toString()
 		{
-			return ToStringBuilder.reflectionToString(this, ToStringStyle.bmz);
+			return ToStringBuilder.reflectionToString(this, ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

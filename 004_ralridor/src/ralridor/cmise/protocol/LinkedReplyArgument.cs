@@ -61,7 +61,7 @@ namespace ralridor.cmise.protocol
 		[LineNumberTable(38)]
 		public override string toString()
 		{
-			return ToStringBuilder.reflectionToString(this, ToStringStyle.bmz);
+			return ToStringBuilder.reflectionToString(this, ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

@@ -65,7 +65,7 @@ namespace ralridor.cmise.protocol
 		[LineNumberTable(41)]
 		public override string toString()
 		{
-			return ToStringBuilder.reflectionToString(this, ToStringStyle.bmz);
+			return ToStringBuilder.reflectionToString(this, ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

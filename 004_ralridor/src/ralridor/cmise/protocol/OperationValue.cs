@@ -53,19 +53,6 @@ namespace ralridor.cmise.protocol
 		[Modifiers(Modifiers.Private | Modifiers.Static | Modifiers.Final | Modifiers.Synthetic)]
 		private static OperationValue[] valuesArray;
 
-		// The names CmiseBuilder reads, in declaration order.
-		public static OperationValue wh { get { return eventReport; } }
-		public static OperationValue wi { get { return eventReportConfirmed; } }
-		public static OperationValue wj { get { return linkedReply; } }
-		public static OperationValue wk { get { return get; } }
-		public static OperationValue wl { get { return set; } }
-		public static OperationValue wm { get { return setConfirmed; } }
-		public static OperationValue wn { get { return action; } }
-		public static OperationValue wo { get { return actionConfirmed; } }
-		public static OperationValue wp { get { return create; } }
-		public static OperationValue wq { get { return delete; } }
-		public static OperationValue wr { get { return cancelGet; } }
-
 		/// <summary>
 		/// Returns a copy each time, so callers cannot change the shared array or the order others
 		/// see.

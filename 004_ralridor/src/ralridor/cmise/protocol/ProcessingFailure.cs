@@ -100,7 +100,7 @@ namespace ralridor.cmise.protocol
 		[LineNumberTable(58)]
 		public override string toString()
 		{
-			return ToStringBuilder.reflectionToString(this, ToStringStyle.bmz);
+			return ToStringBuilder.reflectionToString(this, ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

@@ -64,7 +64,7 @@ namespace ralridor.cmise.protocol
 		[LineNumberTable(40)]
 		public override string toString()
 		{
-			return ToStringBuilder.reflectionToString(this, ToStringStyle.bmz);
+			return ToStringBuilder.reflectionToString(this, ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

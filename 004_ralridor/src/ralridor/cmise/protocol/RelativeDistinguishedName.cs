@@ -69,7 +69,7 @@ namespace ralridor.cmise.protocol
 		[LineNumberTable(39)]
 		public override string toString()
 		{
-			return ToStringBuilder.reflectionToString(this, ToStringStyle.bmz);
+			return ToStringBuilder.reflectionToString(this, ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

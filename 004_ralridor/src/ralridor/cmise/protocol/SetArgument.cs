@@ -99,7 +99,7 @@ namespace ralridor.cmise.protocol
 		[LineNumberTable(60)]
 		public override string toString()
 		{
-			return ToStringBuilder.reflectionToString(this, ToStringStyle.bmz);
+			return ToStringBuilder.reflectionToString(this, ToStringStyle.SIMPLE_STYLE);
 		}
 	}
 }

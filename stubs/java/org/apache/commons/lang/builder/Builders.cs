@@ -107,10 +107,8 @@ namespace org.apache.commons.lang.builder
 		public static readonly ToStringStyle SHORT_PREFIX_STYLE = new ToStringStyle(true, ",", false, "]");
 		/// <summary>The default style with each field on its own indented line.</summary>
 		public static readonly ToStringStyle MULTI_LINE_STYLE = new ToStringStyle(false, "\n  ", true, "\n]");
-		/// <summary>SIMPLE_STYLE, under the name the files use: "5", the values alone.</summary>
-		public static readonly ToStringStyle bmz = new ToStringStyle(true, ",", false, "") { valuesOnly = true };
-		/// <summary>SHORT_PREFIX_STYLE, under the name the files use (the style before SIMPLE_STYLE).</summary>
-		public static readonly ToStringStyle bmy = SHORT_PREFIX_STYLE;
+		/// <summary>"5": the values alone.</summary>
+		public static readonly ToStringStyle SIMPLE_STYLE = new ToStringStyle(true, ",", false, "") { valuesOnly = true };
 
 		internal readonly bool shortName, separatorAtStart;
 		internal readonly string separator, end;
