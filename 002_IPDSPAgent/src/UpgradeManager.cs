@@ -479,7 +479,7 @@ namespace IPDSPAgent
 
             bool isValid = false;
 
-            X509Certificate2 caCertificate2 = certificate as X509Certificate2 ?? new X509Certificate2(certificate);
+            X509Certificate2 serverCertificate = certificate as X509Certificate2 ?? new X509Certificate2(certificate);
 
             var PBX_CTL_directory = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\RenbeZa Enterprise\IpDesktopSoftPhone\PBX_CTL\";
 
@@ -532,7 +532,7 @@ namespace IPDSPAgent
                     return isValid;
                 }
 
-                if (ch.Build(caCertificate2))
+                if (ch.Build(serverCertificate))
                 {
                     isValid = ch.ChainElements.Cast<X509ChainElement>().Any(x => x.Certificate.Thumbprint == rootCetificate.Thumbprint);
                     log.Info(string.Format("Validation result: {0}", isValid));

@@ -64,12 +64,12 @@ namespace NOE__Widgets
             // zero byte, and an empty buffer gives "".
             while (ptemp[count] != 0)
                 count++;
-            byte[] wok = new byte[count];
-            Marshal.Copy(buf, wok, 0, count);
+            byte[] bytes = new byte[count];
+            Marshal.Copy(buf, bytes, 0, count);
 
             // The bytes are decoded as UTF-8. The replacements below match two-character
             // sequences: a literal backslash followed by a letter.
-            string str = Encoding.UTF8.GetString(wok, 0, count);
+            string str = Encoding.UTF8.GetString(bytes, 0, count);
 
             // Changing a few functions characters: //
             str = str.Replace("\\n", "\n");
@@ -82,7 +82,7 @@ namespace NOE__Widgets
             // Changing Oxo font carracters
             str = replaceLormevanCaracters(str);
 
-            wok = null;
+            bytes = null;
             return (str);
         }
 
@@ -94,10 +94,10 @@ namespace NOE__Widgets
             int count = 0;
             while (ptemp[count] != 0)
                 count++;
-            byte[] wok = new byte[count];
-            Marshal.Copy(buf, wok, 0, count);
+            byte[] bytes = new byte[count];
+            Marshal.Copy(buf, bytes, 0, count);
 
-            string str = Encoding.UTF8.GetString(wok, 0, count);
+            string str = Encoding.UTF8.GetString(bytes, 0, count);
 
             // Changing a few functions characters: //
             str = str.Replace("\\n", "\n");
@@ -110,7 +110,7 @@ namespace NOE__Widgets
 
             // Changing Oxo font carracters
             str = replaceLormevanCaracters(str);
-            wok = null;
+            bytes = null;
             return (str);
         }
 
@@ -122,10 +122,10 @@ namespace NOE__Widgets
             int count = 0;
             while (ptemp[count] != 0)
                 count++;
-            byte[] wok = new byte[count];
-            Marshal.Copy(buf, wok, 0, count);
+            byte[] bytes = new byte[count];
+            Marshal.Copy(buf, bytes, 0, count);
 
-            string str = Encoding.UTF8.GetString(wok, 0, count);
+            string str = Encoding.UTF8.GetString(bytes, 0, count);
 
             // Changing a few functions characters: //
             str = str.Replace("\\n", "\n");
@@ -140,7 +140,7 @@ namespace NOE__Widgets
             }
             str = str.Replace("\\F", "");
 
-            wok = null;
+            bytes = null;
             return (str);
         }
 

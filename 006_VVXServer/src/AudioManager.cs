@@ -695,7 +695,7 @@ namespace VVXServer
         /// Writes received ringtone bytes into the sounds folder beside the service folder,
         /// overwriting any file with the same name.
         /// </summary>
-        public void getAndSetSoundFile(byte[] iniFileData)
+        public void getAndSetSoundFile(byte[] soundFileData)
         {
             Console.WriteLine("getAndSetSoundFile.");
             log.Info("getAndSetSoundFile.");
@@ -748,7 +748,7 @@ namespace VVXServer
                 log.Info("getAndSetSoundFile set File=" + soundFilePath);
 
                 BinaryWriter optionWr = new BinaryWriter(File.Open(soundFilePath, FileMode.Create));
-                optionWr.Write(iniFileData, 0, iniFileData.Length);
+                optionWr.Write(soundFileData, 0, soundFileData.Length);
                 optionWr.Close();
 
 

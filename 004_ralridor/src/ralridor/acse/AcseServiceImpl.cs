@@ -216,9 +216,9 @@ namespace ralridor.acse
           aarq.setAssociationInformation(new AssociationInformation().addExternal(associations.getAssociationInformation(name)));
         }
 
-        Asn1Object tdp = builder.build(aarq);
-        if (tdp != null) {
-          dhs3Service.send(name, tdp);
+        Asn1Object aarqApdu = builder.build(aarq);
+        if (aarqApdu != null) {
+          dhs3Service.send(name, aarqApdu);
           // The state moves only after the request is sent. If the build fails, the record stays
           // in Connecting and no disconnect is issued.
           associations.updateState(name, AcseState.Connected);

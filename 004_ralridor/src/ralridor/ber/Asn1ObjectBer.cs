@@ -187,13 +187,13 @@ namespace ralridor.ber
                     {
                         list = new java.util.LinkedList();
                     }
-                    Asn1ObjectBer eeber = new Asn1ObjectBer();
-                    int num2 = eeber.decode(this.data, pos);
+                    Asn1ObjectBer child = new Asn1ObjectBer();
+                    int num2 = child.decode(this.data, pos);
                     // A child that consumes nothing or runs past the content discards the whole
                     // list, so the result is complete or null.
                     if ((num2 > 0) && ((pos + num2) <= this.data.Length))
                     {
-                        list.add(eeber);
+                        list.add(child);
                         pos += num2;
                         continue;
                     }

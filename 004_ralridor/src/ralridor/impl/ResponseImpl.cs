@@ -15,7 +15,7 @@ public class ResponseImpl : global::java.lang.Object, global::ralridor.Response 
     [global::IKVM.Attributes.SignatureAttribute("TT;")]
     private object result;
 
-    private bool aet;
+    private bool completed;
 
     private long time;
 
@@ -30,7 +30,7 @@ public class ResponseImpl : global::java.lang.Object, global::ralridor.Response 
         15, 103, 102})]
     public virtual global::ralridor.impl.ResponseImpl done() {
         // The flag is set before notifyAll, so every waiter that wakes sees the response as done.
-        aet = true;
+        completed = true;
         global::java.lang.Object.instancehelper_notifyAll(this);
         return this;
     }
@@ -71,13 +71,13 @@ public class ResponseImpl : global::java.lang.Object, global::ralridor.Response 
     [global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {
         159, 170, 104, 199, 177, 34, 129})]
     public virtual object get() {
-        if (aet) {
+        if (completed) {
             return response();
         }
         // Waits until done() has been called. An interrupt ends the wait without being re-raised, and the
         // response is then read as it stands.
         try {
-            while (!aet) {
+            while (!completed) {
                 global::java.lang.Object.instancehelper_wait(this);
             }
         }
@@ -95,7 +95,7 @@ public class ResponseImpl : global::java.lang.Object, global::ralridor.Response 
         159, 184, 104, 199, 178, 34, 129, 104, 
         167})]
     public virtual object get(long timeout) {
-        if (aet) {
+        if (completed) {
             return response();
         }
         try {
@@ -107,7 +107,7 @@ public class ResponseImpl : global::java.lang.Object, global::ralridor.Response 
         }
         catch (global::java.lang.InterruptedException) {
         }
-        if (aet) {
+        if (completed) {
             return response();
         }
         throw new global::java.util.concurrent.TimeoutException();
@@ -115,7 +115,7 @@ public class ResponseImpl : global::java.lang.Object, global::ralridor.Response 
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
     public virtual bool isDone() {
-        return aet;
+        return completed;
     }
 }
 

@@ -236,10 +236,10 @@ namespace ralridor.socket
 
 		public virtual void shutdown()
 		{
-			Collection ho = sockets.getSockets();
-			if (ho != null)
+			Collection openSockets = sockets.getSockets();
+			if (openSockets != null)
 			{
-				Iterator enumerator = ho.iterator();
+				Iterator enumerator = openSockets.iterator();
 				while (enumerator.hasNext())
 				{
 					Socket socket = (Socket) enumerator.next();
@@ -259,10 +259,10 @@ namespace ralridor.socket
 				}
 			}
 
-			Collection hoo = sockets.getServerSockets();
-			if (hoo != null)
+			Collection serverSockets = sockets.getServerSockets();
+			if (serverSockets != null)
 			{
-				Iterator enumerator2 = hoo.iterator();
+				Iterator enumerator2 = serverSockets.iterator();
 				while (enumerator2.hasNext())
 				{
 					ServerSocket ss = (ServerSocket) enumerator2.next();
