@@ -214,7 +214,7 @@ namespace IPDSPAgent
         public async Task<int> downloadIPDSPInstallationMsi(int delay, IpdspInfo info, Boolean bypass = false)
         {
 
-            int res = -1;
+            int res = ReturnCode.S_ERROR;
             toastSeqnumber = 1;
             if (!bypass)
             {
@@ -289,7 +289,7 @@ namespace IPDSPAgent
                             }
                             if ((Int64)totalBytesRead == contentLength)
                             {
-                                res = 0;
+                                res = ReturnCode.S_OK;
                             }
                         }
                         else log.Error(string.Format("Error downloadIPDSPInstallationMsi:{0}", response.StatusCode.ToString()));
@@ -330,7 +330,7 @@ namespace IPDSPAgent
                 else
                 {
                     log.Error("Error downloadIPDSPInstallationMsi: msi not signed by Northwind");
-                    res = -1;
+                    res = ReturnCode.S_ERROR;
                 }
 
             }

@@ -26,7 +26,7 @@ namespace IPDSPUpdateService
 
         public static int removeInstalledVersion(string version)
         {
-            int result = 0;
+            int result = ReturnCode.S_OK;
             try
             {
                 log.Info("removeInstalledVersion started");
@@ -90,7 +90,7 @@ namespace IPDSPUpdateService
 
         public static int launchVersionInstallation(string msipath,string parameters)
         {
-            int result = 0;
+            int result = ReturnCode.S_OK;
 
             if (File.Exists(msipath))
             {

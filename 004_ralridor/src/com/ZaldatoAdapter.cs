@@ -137,28 +137,28 @@ namespace com {
             private int convertProblemToInt(ralridor.Problem problem)
             {
                 if (problem == null) {
-                    return -31;
+                    return com.lormevan.dalvaro.mcdopbx.common.constants.PbxReturnCodeConstants.TIMEOUT_INT;
                 } else {
                     // A Problem constant not entered in ProblemSwitchMap keeps slot value 0 and
                     // falls to default. It then gives -2, the same as case 6.
                     switch (ZaldatoAdapter.ProblemSwitchMap.cases[problem.ordinal()]) {
                         case 1:
-                            return -1;
+                            return com.lormevan.dalvaro.mcdopbx.common.constants.PbxReturnCodeConstants.SERVER_UNREACHABLE_INT;
                         case 2:
                         // Four different problems share one code, so callers cannot tell them
                         // apart.
                         case 3:
                         case 4:
                         case 5:
-                            return -6;
+                            return com.lormevan.dalvaro.mcdopbx.common.constants.PbxReturnCodeConstants.PBX_UNREACHABLE_INT;
                         case 6:
-                            return -2;
+                            return com.lormevan.dalvaro.mcdopbx.common.constants.PbxReturnCodeConstants.REMOTE_FAILURE_INT;
                         case 7:
-                            return -7;
+                            return com.lormevan.dalvaro.mcdopbx.common.constants.PbxReturnCodeConstants.INVALID_USER_NUMBER_INT;
                         case 8:
-                            return 0;
+                            return com.lormevan.dalvaro.mcdopbx.common.constants.PbxReturnCodeConstants.OK_INT;
                         default:
-                            return -2;
+                            return com.lormevan.dalvaro.mcdopbx.common.constants.PbxReturnCodeConstants.REMOTE_FAILURE_INT;
                     }
                 }
             }
