@@ -27,7 +27,7 @@ namespace ralridor.acse {
       }
       if (acn.getObjectIdentifier() != null) {
 				// Tag 6 is the universal ASN.1 OBJECT IDENTIFIER tag.
-				return new Asn1ObjectIdentifier(6, acn.getObjectIdentifier());
+				return new Asn1ObjectIdentifier(Asn1Type.OBJECT_IDENTIFIER, acn.getObjectIdentifier());
       }
       // With no object identifier the result is null, and the AARQ then leaves out its [1] field.
       return null;
@@ -64,7 +64,7 @@ namespace ralridor.acse {
         return null;
       }
       // Tag 4 is the universal OCTET STRING tag.
-      return new Asn1OctetString(4, cat);
+      return new Asn1OctetString(Asn1Type.OCTET_STRING, cat);
     }
 
     /**
@@ -128,8 +128,8 @@ namespace ralridor.acse {
       }
       Asn1List o = new Asn1List().setTag(48);
       // Tag 2 is the universal INTEGER tag; the type is boxed for the ASN.1 integer.
-      o.add(new Asn1Integer(2, java.lang.Integer.valueOf(ave.getType())));
-      o.add(new Asn1OctetString(4, ave.getAssertion()));
+      o.add(new Asn1Integer(Asn1Type.INTEGER, java.lang.Integer.valueOf(ave.getType())));
+      o.add(new Asn1OctetString(Asn1Type.OCTET_STRING, ave.getAssertion()));
       return o;
     }
 

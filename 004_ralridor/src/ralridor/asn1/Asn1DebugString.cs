@@ -29,26 +29,26 @@ namespace ralridor.asn1
 			}
 			int num = obj.getTag();
 			global::java.lang.StringBuilder stringBuilder = new global::java.lang.StringBuilder(new global::java.lang.StringBuilder().append(tab).append("[").append(global::java.lang.Integer.toHexString(num)).append("] ").toString());
-			if (num == 2 || num == 10)
+			if (num == Asn1Type.INTEGER || num == Asn1Type.ENUMERATED)
 			{
 				stringBuilder.append((object)obj.getInteger());
 			}
 			else
 			{
-				if (num == 1)
+				if (num == Asn1Type.BOOLEAN)
 				{
 					stringBuilder.append((object)obj.getBoolean());
 				}
 				else
 				{
-					if (num == 4)
+					if (num == Asn1Type.OCTET_STRING)
 					{
 						stringBuilder.append(obj.getString());
 					}
 					else
 					{
 						// A null child is appended as the text "null".
-						if ((num & 32) != 0 && obj.getList() != null)
+						if ((num & Asn1Form.CONSTRUCTED) != 0 && obj.getList() != null)
 						{
 							global::java.util.Iterator iterator = obj.getList().iterator();
 							while (iterator.hasNext())

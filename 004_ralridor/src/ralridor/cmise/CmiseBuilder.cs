@@ -26,7 +26,7 @@ namespace ralridor.cmise
             bool[] array = new bool[2];
             array[0] = pv.getVersion1();
             array[1] = pv.getVersion2();
-            return new Asn1BitString(3, array);
+            return new Asn1BitString(Asn1Type.BIT_STRING, array);
         }
 
         public virtual Asn1Object build(FunctionalUnits fu)
@@ -46,7 +46,7 @@ namespace ralridor.cmise
                 fu.isExtendedService(),
                 fu.isCancelGet()
             };
-            return new Asn1BitString(3, array);
+            return new Asn1BitString(Asn1Type.BIT_STRING, array);
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace ralridor.cmise
             Asn1List asn1List = new Asn1List(40);
             if (ex.getObjectId() != null)
             {
-                asn1List.add(new Asn1ObjectIdentifier(6, ex.getObjectId()));
+                asn1List.add(new Asn1ObjectIdentifier(Asn1Type.OBJECT_IDENTIFIER, ex.getObjectId()));
             }
             else
             {

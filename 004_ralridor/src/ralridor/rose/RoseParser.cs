@@ -27,7 +27,7 @@ namespace ralridor.rose
 			}
 			java.util.Iterator iterator = list.iterator();
 			Asn1Object first = (Asn1Object)iterator.next();
-			java.lang.Integer invokeId = (first.getTag() == 2) ? first.getInteger() : null;
+			java.lang.Integer invokeId = (first.getTag() == Asn1Type.INTEGER) ? first.getInteger() : null;
 			Asn1Object current = next(iterator);
 			// Only a reject may carry NULL for its invoke id.
 			if (invokeId == null && data.getTag() != 164)

@@ -252,7 +252,7 @@ namespace ralridor.smase
 						}
 						if (valTmp2 != null)
 						{
-							valTmp = new Asn1Boolean(1, valTmp2);
+							valTmp = new Asn1Boolean(Asn1Type.BOOLEAN, valTmp2);
 						}
 						else
 						{
@@ -294,7 +294,7 @@ namespace ralridor.smase
 						if (valTmp3 != null)
 						{
 							// Byte-string values are encoded exactly like plain octet strings.
-							valTmp = new Asn1OctetString(4, valTmp3);
+							valTmp = new Asn1OctetString(Asn1Type.OCTET_STRING, valTmp3);
 						}
 						else
 						{
@@ -319,7 +319,7 @@ namespace ralridor.smase
 						}
 						if (valTmp4 != null)
 						{
-							valTmp = new Asn1Integer(10, valTmp4);
+							valTmp = new Asn1Integer(Asn1Type.ENUMERATED, valTmp4);
 						}
 						else
 						{
@@ -353,7 +353,7 @@ namespace ralridor.smase
 						}
 						if (valTmp5 != null)
 						{
-							valTmp = new Asn1Integer(2, valTmp5);
+							valTmp = new Asn1Integer(Asn1Type.INTEGER, valTmp5);
 						}
 						else
 						{
@@ -379,7 +379,7 @@ namespace ralridor.smase
 						}
 						if (valTmp6 != null)
 						{
-							valTmp = new Asn1OctetString(4, valTmp6);
+							valTmp = new Asn1OctetString(Asn1Type.OCTET_STRING, valTmp6);
 						}
 						else
 						{
