@@ -10,7 +10,7 @@ namespace Ralridor.Tests
     // The stand-in with its FTP service (on port 21, open until the process ends), login mtcl/mtcl.
     public class FtpPbxFixture : PbxFixture
     {
-        public FtpPbxFixture() : base("2535", "--ftp", "mtcl", "mtcl") { }
+        public FtpPbxFixture() : base(MainAppTests.PbxPort.ToString(), "--ftp", "mtcl", "mtcl") { }
     }
 
     // The public API's jobs, each a library call through ZaldatoImpl and the stack ZaldatoStack wires,
@@ -171,7 +171,7 @@ namespace Ralridor.Tests
         public void OperationsRefusedForResourceLimitationFailOrAreRetried()
         {
             // The stand-in takes one operation in 300 ms on each association.
-            var pbx = global::pbx.Pbx.Start("2535", "--limit", "1", "300");
+            var pbx = global::pbx.Pbx.Start(MainAppTests.PbxPort.ToString(), "--limit", "1", "300");
             var plain = new ZaldatoFactory().makeZaldato();
             var retrying = new ZaldatoFactory().retryOnResourceLimitation(null);
             try

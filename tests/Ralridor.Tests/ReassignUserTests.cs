@@ -14,7 +14,7 @@ namespace Ralridor.Tests
     {
         readonly TcpListener pbx;
 
-        public PbxFixture() : this("2535") { }
+        public PbxFixture() : this(MainAppTests.PbxPort.ToString()) { }
 
         protected PbxFixture(params string[] args) => pbx = global::pbx.Pbx.Start(args);
 
@@ -97,7 +97,7 @@ namespace Ralridor.Tests
         /// <summary>A PBX on 127.0.0.2:2535 that takes the link and the association, then answers nothing.</summary>
         internal static TcpListener SilentPbx()
         {
-            var silent = new TcpListener(IPAddress.Parse("127.0.0.2"), 2535);
+            var silent = new TcpListener(IPAddress.Parse("127.0.0.2"), MainAppTests.PbxPort);
             silent.Start();
             new Thread(() =>
             {
