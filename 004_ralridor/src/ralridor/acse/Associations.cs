@@ -35,7 +35,7 @@ namespace ralridor.acse
 		public virtual AcseState getState(string name)
 		{
 			// A name that was never created, or was removed, gives null rather than an exception.
-			return (AcseState)(object)states.get((object)name);
+			return (AcseState)states.get((object)name);
 		}
 		
 		[global::IKVM.Attributes.LineNumberTable(new byte[]
@@ -62,7 +62,7 @@ namespace ralridor.acse
 		[global::IKVM.Attributes.LineNumberTable(34)]
 		public virtual ralridor.asn1.Asn1Object getAssociationInformation(string name)
 		{
-			return (ralridor.asn1.Asn1Object)(object)associationInformations.get((object)name);
+			return (ralridor.asn1.Asn1Object)associationInformations.get((object)name);
 		}
 
 		public virtual void updateState(string name, AcseState state)
@@ -83,7 +83,7 @@ namespace ralridor.acse
 		[global::IKVM.Attributes.LineNumberTable(38)]
 		public virtual string getEventsRoutingDiscriminatorId(string name)
 		{
-			return (string)(object)eventsRoutingDiscriminatorIds.get((object)name);
+			return (string)eventsRoutingDiscriminatorIds.get((object)name);
 		}
 	}
 }

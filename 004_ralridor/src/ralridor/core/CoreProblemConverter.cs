@@ -248,8 +248,7 @@ namespace ralridor.core
 								case 4115:
 									return null;
 								default:
-									string message = "Processing Failure for Attribute id=" + attribute.getId() + " error=" + code;
-									return message;
+									return "Processing Failure for Attribute id=" + attribute.getId() + " error=" + code;
 							}
 						}
 					}

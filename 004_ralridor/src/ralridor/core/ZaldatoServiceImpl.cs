@@ -545,13 +545,13 @@ namespace ralridor.core
 			Iterator iterator = outdatedContextList.iterator();
 			while (iterator.hasNext())
 			{
-				ZaldatoSessionContext zaldatoSessionContext = (ZaldatoSessionContext)(object)iterator.next();
+				ZaldatoSessionContext zaldatoSessionContext = (ZaldatoSessionContext)iterator.next();
 				zaldatoSessionContext.disconnect();
 			}
 			iterator = sessionContextManager.getSessionContexts().iterator();
 			while (iterator.hasNext())
 			{
-				ZaldatoSessionContext zaldatoSessionContext = (ZaldatoSessionContext)(object)iterator.next();
+				ZaldatoSessionContext zaldatoSessionContext = (ZaldatoSessionContext)iterator.next();
 				if (zaldatoSessionContext.getConnectionTickTimeout() < 0)
 				{
 					zaldatoSessionContext.getConnection().checkConnection();

@@ -59,7 +59,7 @@ namespace ralridor.dhs3
 		public virtual ralridor.dhs3.Dhs3State getState(string name)
 		{
 			// Null for a name that was never created or has already been removed.
-			return (ralridor.dhs3.Dhs3State) (object) states.get((object) name);
+			return (ralridor.dhs3.Dhs3State) states.get((object) name);
 		}
 		
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {
@@ -91,7 +91,7 @@ namespace ralridor.dhs3
 		[global::IKVM.Attributes.LineNumberTableAttribute(46)]
 		public virtual global::java.lang.Integer getPort(string name)
 		{
-			return (global::java.lang.Integer) (object) ports.get((object) name);
+			return (global::java.lang.Integer) ports.get((object) name);
 		}
 		
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] {

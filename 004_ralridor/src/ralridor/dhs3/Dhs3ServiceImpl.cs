@@ -36,7 +36,7 @@ namespace ralridor.dhs3
 			byte[] frame = arrays.createByteArray(length + 2);
 			// Only the low 16 bits of the length are written, so the payload must stay below 65535
 			// bytes for the header to match the frame.
-			frame[0] = (byte) ((int) length >> 8);
+			frame[0] = (byte) (length >> 8);
 			frame[1] = (byte) length;
 			// The command is cut to one byte; the callers pass 4 for data and 67 for the
 			// handshake.

@@ -110,7 +110,7 @@ private int readLength()
             }
             // The length includes the command byte, so a length of 5 gives 4 data bytes and a
             // length of 1 gives empty data.
-            msg.setData(Arrays.copyOfRange(bytes, 1, (int)bytes.Length));
+            msg.setData(Arrays.copyOfRange(bytes, 1, bytes.Length));
             return msg;
         }
 

@@ -548,8 +548,7 @@ namespace ralridor.impl
             ZaldatoObject zaldatoObject = getZaldatoObjectFactory().createZaldatoObject();
             zaldatoObject.setObjectClass("ACD2_Operator_data").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Operator_Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("PrivateMCDU"));
             java.util.List result = getConnection().get(zaldatoObject);
-            string opData = getZaldatoObjectTool().getStringAttributeValue(result, "PrivateMCDU");
-            return opData;
+            return getZaldatoObjectTool().getStringAttributeValue(result, "PrivateMCDU");
         }
 
         /** <p>Logon the agent. Depending on agent facilities and IQ configuration, the agent may be requested to enter secret code and/or

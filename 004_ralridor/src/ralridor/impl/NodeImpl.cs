@@ -595,7 +595,7 @@ namespace ralridor.impl
                     string groupNumber = (string)((global::ralridor.core.ZaldatoAttribute)current.getObjectInstance().get(2)).getValue();
                     // The connection must hand back an AttendantGroupImpl here, because the id and
                     // name setters are used through that class.
-                    global::ralridor.impl.AttendantGroupImpl group = (global::ralridor.impl.AttendantGroupImpl)(object)this.getConnection().makeAttendantGroup(groupNumber);
+                    global::ralridor.impl.AttendantGroupImpl group = (global::ralridor.impl.AttendantGroupImpl)this.getConnection().makeAttendantGroup(groupNumber);
                     // The group id and name are read by position, from attributes 1 and 2, not by
                     // id. The exchange must return them in that order, with the id as an Integer
                     // and the name as a string. Otherwise the casts throw. Attribute 0 is not

@@ -538,9 +538,7 @@ namespace ralridor.impl
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Station_Group_Directory_Number"));
 			java.util.List rep;
 			rep = getConnection().get(criterionObject);
-			string group;
-			group = getZaldatoObjectTool().getStringAttributeValue(rep, "Station_Group_Directory_Number");
-			return group;
+			return getZaldatoObjectTool().getStringAttributeValue(rep, "Station_Group_Directory_Number");
 		}
 		
 		
@@ -1391,9 +1389,7 @@ namespace ralridor.impl
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Private_Calling_Number"));
 			java.util.List subscriber;
 			subscriber = getConnection().get(criterionObject);
-			string privateCallingNumber;
-			privateCallingNumber = getZaldatoObjectTool().getStringAttributeValue(subscriber, "Private_Calling_Number");
-			return privateCallingNumber;
+			return getZaldatoObjectTool().getStringAttributeValue(subscriber, "Private_Calling_Number");
 		}
 		
 		
@@ -1455,9 +1451,7 @@ namespace ralridor.impl
 			criterionObject.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("SIP_Passwd"));
 			java.util.List subscriber;
 			subscriber = getConnection().get(criterionObject);
-			string password;
-			password = getZaldatoObjectTool().getStringAttributeValue(subscriber, "SIP_Passwd");
-			return password;
+			return getZaldatoObjectTool().getStringAttributeValue(subscriber, "SIP_Passwd");
 		}
 		
 		[ThrowsAttribute(new string[]{
@@ -1505,9 +1499,7 @@ namespace ralridor.impl
 			criterionObject.setObjectClass("Dynamic_State_Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("One_Instance").setValue(java.lang.Integer.valueOf(1))).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Associated_room_guest"));
 			java.util.List rep;
 			rep = getConnection().get(criterionObject);
-			string name;
-			name = getZaldatoObjectTool().getStringAttributeValue(rep, "Associated_room_guest");
-			return name;
+			return getZaldatoObjectTool().getStringAttributeValue(rep, "Associated_room_guest");
 		}
 
         /// <exception cref="ZaldatoProblemException" />
@@ -1597,9 +1589,7 @@ namespace ralridor.impl
 			crit.setObjectClass("Subscriber").addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Network_Node_Number").setValue(java.lang.Integer.valueOf(1))).addObjectInstance(getZaldatoObjectFactory().createZaldatoAttribute().setId("Directory_Number").setValue(getDirectoryNumber())).addAttribute(getZaldatoObjectFactory().createZaldatoAttribute().setId("Language_Id"));
 			java.util.List rep;
 			rep = getConnection().get(crit);
-			java.lang.Integer id;
-			id = getZaldatoObjectTool().getIntegerAttributeValue(rep, "Language_Id");
-			return id;
+			return getZaldatoObjectTool().getIntegerAttributeValue(rep, "Language_Id");
 		}
 		
 		        /// <exception cref="ZaldatoProblemException" />

@@ -101,7 +101,7 @@ namespace ralridor.mib
 
 		public virtual MibAttribute setEcho(bool echo)
 		{
-            this.echo = echo ? true : false;
+            this.echo = echo;
 			return this;
 		}
 

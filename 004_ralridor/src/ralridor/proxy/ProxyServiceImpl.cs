@@ -85,7 +85,7 @@ namespace ralridor.proxy
 			global::java.util.Iterator iterator = this.redirectToConnect.values().iterator();
 			while (iterator.hasNext())
 			{
-				ralridor.proxy.ProxyServiceImpl.ConnectObject connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)(object)iterator.next();
+				ralridor.proxy.ProxyServiceImpl.ConnectObject connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)iterator.next();
 				if (connectObject != null)
 				{
 					this.connection.disconnect(connectObject.getListenName());
@@ -109,7 +109,7 @@ namespace ralridor.proxy
 		public virtual void connected(string listenName, string name)
 		{
 			// Called when a client is accepted on a listen name. Unknown listen names are ignored.
-			ralridor.proxy.ProxyServiceImpl.ConnectObject connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)(object)this.listenToConnect.get(listenName);
+			ralridor.proxy.ProxyServiceImpl.ConnectObject connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)this.listenToConnect.get(listenName);
 			if (connectObject != null)
 			{
 				this.listener.connected(connectObject.getLocalName());
@@ -129,7 +129,7 @@ namespace ralridor.proxy
 		{
 			// Only client names are looked up, so disconnects of listen or outbound names do
 			// nothing here.
-			ralridor.proxy.ProxyServiceImpl.ConnectObject connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)(object)this.nameToConnect.get(name);
+			ralridor.proxy.ProxyServiceImpl.ConnectObject connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)this.nameToConnect.get(name);
 			if (connectObject != null)
 			{
 				// The entry is unlinked and, for the current client, nameToSend cleared before the
@@ -153,7 +153,7 @@ namespace ralridor.proxy
 		{
 			// Data from the remote host is reported as received and forwarded to the current
 			// client. Once the client has gone, it is only reported.
-			ralridor.proxy.ProxyServiceImpl.ConnectObject connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)(object)this.redirectToConnect.get(name);
+			ralridor.proxy.ProxyServiceImpl.ConnectObject connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)this.redirectToConnect.get(name);
 			if (connectObject != null)
 			{
 				this.listener.received(connectObject.getLocalName(), data);
@@ -166,7 +166,7 @@ namespace ralridor.proxy
 			{
 				// Otherwise the name belongs to a client: its data is reported as sent and
 				// forwarded to the remote host.
-				connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)(object)this.nameToConnect.get(name);
+				connectObject = (ralridor.proxy.ProxyServiceImpl.ConnectObject)this.nameToConnect.get(name);
 				if (connectObject != null)
 				{
 					this.listener.sent(connectObject.getLocalName(), data);

@@ -119,7 +119,7 @@ namespace ralridor.queue
 				69, 110})]
 			public virtual void invoke(global::java.lang.Runnable task)
 			{
-				((global::java.util.concurrent.Executor)(object)this.service).execute(task);
+				this.service.execute(task);
 			}
 		}
 		

@@ -369,8 +369,7 @@ namespace com.ale.lorlalin
                     return -1;
 
                 Node connNode = connection.makeNode ();
-                int nodeNb = connNode.getNodeNumber ();
-                return nodeNb;
+                return connNode.getNodeNumber ();
 
             } catch (ZaldatoException e) {
                 java.lang.System.@out.println ( new java.util.Date() + " getConnectionNodeNb " + e);
@@ -390,8 +389,7 @@ namespace com.ale.lorlalin
                     return -1;
 
                 User myUser = connection.makeUser (extentionNumber);
-                int nodeNb = myUser.getNodeNumber ();
-                return nodeNb;
+                return myUser.getNodeNumber ();
 
             } catch (ZaldatoException e) {
                 java.lang.System.@out.println ( new java.util.Date() + " getExtentionNodeNb " + e);

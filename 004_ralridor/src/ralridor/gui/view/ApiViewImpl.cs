@@ -14,8 +14,7 @@ namespace ralridor.gui.view {
 		/// Tabbed pane with no tabs.
 		/// </summary>
 		private javax.swing.JComponent getPanel() {
-			var panel = new javax.swing.JTabbedPane();
-			return panel;
+			return new javax.swing.JTabbedPane();
 		}
 		public virtual void show() {
 			frame = new javax.swing.JFrame("Zaldato Api");

@@ -124,8 +124,7 @@ namespace ralridor.gui.view {
         /// the Action click, and no request is sent.
         /// </summary>
         public java.lang.Integer getActionTypeFromPanel() {
-            java.lang.Integer i = java.lang.Integer.valueOf(java.lang.Integer.parseInt(jTextActionType.getText()));
-            return i;
+            return java.lang.Integer.valueOf(java.lang.Integer.parseInt(jTextActionType.getText()));
         }
 
         /// <summary>
