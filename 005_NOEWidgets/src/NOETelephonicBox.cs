@@ -880,8 +880,7 @@ namespace NOE__Widgets
             // Any failure while computing bounds yields an empty rectangle.
             try
             {
-                // Matches telBoxItemWidth, the full slot width including both caps.
-                int itemWidth = 40;
+                int itemWidth = telBoxItemWidth;
                 int itemHeight = (skins["tab_left"] as Bitmap).Height;
 
                 int _itemPosition = this.itemPosition;
