@@ -209,49 +209,12 @@ namespace VVXServer
         }
 
         /// <summary>
-        /// Returns only the private half of a fresh 2048-bit RSA key pair.
-        /// </summary>
-        private static AsymmetricKeyParameter CreatePrivateKey(string subjectName = "CN=root")
-        {
-            var random = new SecureRandom(new CryptoApiRandomGenerator());
-            var randomGenerator = new X509V3CertificateGenerator();
-
-            // The serial is random in [1, Int64.MaxValue], so it is positive and at most 8 bytes
-            // long.
-            var serialNumber = BigIntegers.CreateRandomInRange(BigInteger.One, BigInteger.ValueOf(Int64.MaxValue), random);
-            randomGenerator.SetSerialNumber(serialNumber);
-
-            var subjectDN = new X509Name(subjectName);
-            var issuerDN = subjectDN;
-            randomGenerator.SetIssuerDN(issuerDN);
-            randomGenerator.SetSubjectDN(subjectDN);
-
-            var notBefore = DateTime.UtcNow.Date;
-            var notAfter = notBefore.AddYears(70);
-            randomGenerator.SetNotBefore(notBefore);
-            randomGenerator.SetNotAfter(notAfter);
-
-            // Generating the key pair
-            var keyGenerationParameters = new KeyGenerationParameters(random, 2048);
-            var keyPairGenerator = new RsaKeyPairGenerator();
-            keyPairGenerator.Init(keyGenerationParameters);
-
-            var subjectKeyPair = keyPairGenerator.GenerateKeyPair();
-            return subjectKeyPair.Private;
-        }
-
-        /// <summary>
         /// Builds a localhost certificate valid from today's UTC midnight for 70 years, and
         /// attaches the private key that matches its public key.
         /// </summary>
         public static X509Certificate2 CreateSelfSignedCert(string subjectName = "CN=localhost", string issuerName = "CN=root" )
         {
-            var issuerKey = CreatePrivateKey("CN=root");
-
             var random = new SecureRandom(new CryptoApiRandomGenerator());
-
-            //The Signature Algorithm here can be SHA256WITHRSA or SHA512WITHRSA
-            var signatureFactory = new Asn1SignatureFactory("SHA512WITHRSA", issuerKey, random);
 
             // Generating the Certificate
             var certificateGenerator = new X509V3CertificateGenerator();
@@ -293,6 +256,7 @@ namespace VVXServer
 
             var subjectKeyPair = keyPairGenerator.GenerateKeyPair();
             certificateGenerator.SetPublicKey(subjectKeyPair.Public);
+            // Signed with its own key: the certificate is self-signed. The Signature Algorithm here can be SHA256WITHRSA or SHA512WITHRSA
             Org.BouncyCastle.X509.X509Certificate certificate = certificateGenerator.Generate(new Asn1SignatureFactory("SHA512WITHRSA", subjectKeyPair.Private, random));
             // An X509Certificate2 built from DER holds only the public part; the private key is
             // attached below.
