@@ -63,6 +63,8 @@ namespace Ralridor.Tests
         public void MacMovesToAnotherExtension()
         {
             reassign.init("127.0.0.1");
+            Assert.Equal(-1, reassign.setUserMacAddress("", "00:80:9F:12:34:02", "4321")); // not the owner's pin
+            Assert.Equal("30002", reassign.getUserExtentionFromMacAddress("00:80:9F:12:34:02"));
             Assert.Equal(-1, reassign.setUserMacAddress("30003", "00:80:9F:12:34:02", "0000"));
             Assert.Equal(0, reassign.setUserMacAddress("30003", "00:80:9F:12:34:02", "4321"));
             Assert.Equal("30003", reassign.getUserExtentionFromMacAddress("00:80:9F:12:34:02"));

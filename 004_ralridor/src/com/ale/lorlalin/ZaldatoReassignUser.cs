@@ -287,6 +287,12 @@ namespace com.ale.lorlalin
                     try {
                         User myUserPrev = connection.makeUser (extNum);
 
+                        // without an extension, the pin is the owner's
+                        if (extentionNumber.Length == 0 && string.CompareOrdinal (myUserPrev.getSecretCode (), pin) != 0) {
+                            java.lang.System.@out.println ( new java.util.Date() + " Invalid pin");
+                            return -1;
+                        }
+
                         java.lang.System.@out.println ( new java.util.Date() + " resetting mac address begin");
                         myUserPrev.resetMacAddress ();
                         myUserPrev.setStationType (StationType.NOE_C_COLOR_IP_8068s);
