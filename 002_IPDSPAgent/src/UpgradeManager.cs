@@ -534,7 +534,9 @@ namespace IPDSPAgent
 
                 if (ch.Build(serverCertificate))
                 {
-                    isValid = ch.ChainElements.Cast<X509ChainElement>().Any(x => x.Certificate.Thumbprint == rootCetificate.Thumbprint);
+                    // the PBX roots replace the store's, not the host name check
+                    isValid = (sslPolicyErrors & System.Net.Security.SslPolicyErrors.RemoteCertificateNameMismatch) == 0
+                        && ch.ChainElements.Cast<X509ChainElement>().Any(x => x.Certificate.Thumbprint == rootCetificate.Thumbprint);
                     log.Info(string.Format("Validation result: {0}", isValid));
                     return isValid;
                 }
