@@ -413,6 +413,8 @@ namespace ralridor.gui.controller
 			MgrTreeNode mgrTreeNode = (MgrTreeNode)this.treeNodes.get(node);
 			global::ralridor.mib.MibObject managedObject = mgrTreeNode.managedObjectClass;
 			this.lastNodeSelected = node;
+			// A null path is an empty one, saved too, so tableChanged never reads an older node's path.
+			pathToRoot = pathToRoot ?? new string[0];
 			if (pathToRoot != null)
 			{
 				// A private copy is kept so that tableChanged later addresses the same instance,
