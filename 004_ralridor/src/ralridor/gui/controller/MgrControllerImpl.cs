@@ -415,13 +415,10 @@ namespace ralridor.gui.controller
 			this.lastNodeSelected = node;
 			// A null path is an empty one, saved too, so tableChanged never reads an older node's path.
 			pathToRoot = pathToRoot ?? new string[0];
-			if (pathToRoot != null)
-			{
-				// A private copy is kept so that tableChanged later addresses the same instance,
-				// even if the caller reuses the array.
-				this.lastNodeSelectedPath = new string[pathToRoot.Length];
-				ByteCodeHelper.arraycopy_fast(pathToRoot, 0, this.lastNodeSelectedPath, 0, pathToRoot.Length);
-			}
+			// A private copy is kept so that tableChanged later addresses the same instance,
+			// even if the caller reuses the array.
+			this.lastNodeSelectedPath = new string[pathToRoot.Length];
+			ByteCodeHelper.arraycopy_fast(pathToRoot, 0, this.lastNodeSelectedPath, 0, pathToRoot.Length);
 			// Selecting an instance adds its child classes to the tree and requests all of its
 			// attributes.
 			if (mgrTreeNode.objectInstance)
